@@ -1,0 +1,14 @@
+using Framework.DBAccess;
+using ElsaFen.MC.IDAL;
+using Framework.DBAccess.BaseDALCriteria;
+
+namespace ElsaFen.MC.MSSQLDAL.HR
+{
+    /// <summary>
+    /// Data access for deleted staff records; all storage operations come from the shared base
+    /// class.
+    /// </summary>
+    public class DeletedEmployee : BaseDAL<Common.Entities.DeletedEmployee>, IDeletedEmployee
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using System.Data.SqlClient;
+using Framework.DBAccess;
+using ElsaFen.Common.Entities;
+using ElsaFen.MC.IDAL;
+
+namespace ElsaFen.MC.MSSQLDAL.SystemSetting
+{
+    /// <summary>
+    /// Data access for parking area rows; every operation comes from BaseDAL.
+    /// </summary>
+    public class ParkArea : BaseDAL<park_parking_area>, IParkArea
+    {
+
+    }
+}

@@ -1,0 +1,14 @@
+using System;
+namespace ElsaFen.Common.Model.Enum
+{
+    /// <summary>
+    /// The last member has no trailing comma, unlike the others. 0 has no member.
+    /// </summary>
+    public enum enumDeviceType
+    {
+        IPCamera = 1,
+        ZK_TC=2,
+        ZK_IPCamera=3,
+        ZK_IPCameraEx=4
+    }
+}

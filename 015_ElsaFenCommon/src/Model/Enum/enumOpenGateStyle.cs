@@ -1,0 +1,11 @@
+namespace ElsaFen.Common.Model.Enum
+{
+	/// <summary>
+	/// Confirm is 0, so an unset value means manual confirmation, not Auto.
+	/// </summary>
+	public enum enumOpenGateStyle
+	{
+		Auto = 1,//自动开闸
+		Confirm = 0//人工确认开闸
+	}
+}

@@ -1,0 +1,14 @@
+namespace ElsaFen.Common.Model.Enum
+{
+	/// <summary>
+	/// Starts at 1, so a zero value matches no start result.
+	/// </summary>
+	public enum enumStartRemoteThreadType
+	{
+		OK = 1,
+		HasStarted = 2,
+		HasStopped = 3,
+		Fail = 4,
+		NoDevice = 5
+	}
+}

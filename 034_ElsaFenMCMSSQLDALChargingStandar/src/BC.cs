@@ -1,0 +1,14 @@
+using ElsaFen.Common.Entities;
+using ElsaFen.MC.IDAL;
+using Framework.DBAccess;
+using System.Data.SqlClient;
+
+namespace ElsaFen.MC.MSSQLDAL.ChargingStandard
+{
+    /// <summary>
+    /// Data access for BC entities; every operation is inherited from BaseDAL.
+    /// </summary>
+    public class BC : BaseDAL<ElsaFen.Common.Entities.BC>, IBC
+    {
+    }
+}

@@ -1,0 +1,15 @@
+using ElsaFen.Common.Entities;
+using ElsaFen.MC.IDAL;
+using Framework.DBAccess;
+using System.Data.SqlClient;
+
+namespace ElsaFen.MC.MSSQLDAL.ChargingStandard
+{
+    /// <summary>
+    /// Data access for parkwxallstatement records; every operation is inherited from BaseDAL.
+    /// </summary>
+    public class ParkWxAllStatement : BaseDAL<parkwxallstatement>, IParkWxAllStatement
+    {
+        
+    }
+}

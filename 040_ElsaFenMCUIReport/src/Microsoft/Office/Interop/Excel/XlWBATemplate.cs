@@ -1,0 +1,17 @@
+namespace Microsoft.Office.Interop.Excel
+{
+    using System.Runtime.InteropServices;
+
+    /// <summary>
+    /// Values are Excel's own constants and are passed to COM as-is, so they must not be
+    /// renumbered.
+    /// </summary>
+    [TypeIdentifier("00020813-0000-0000-c000-000000000046", "Microsoft.Office.Interop.Excel.XlWBATemplate")]
+    public enum XlWBATemplate
+    {
+        xlWBATChart = -4109,
+        xlWBATExcel4IntlMacroSheet = 4,
+        xlWBATExcel4MacroSheet = 3,
+        xlWBATWorksheet = -4167
+    }
+}
