@@ -127,7 +127,7 @@ namespace Framework.DBAccess
 
             // The path is built from the current working directory, which can differ from the
             // executable's folder.
-            xml.Load(Environment.CurrentDirectory + "\\" + filename);
+            xml.Load(System.Environment.CurrentDirectory + "\\" + filename);
 
             XmlNode node = xml.SelectSingleNode("configuration");
 
@@ -188,7 +188,7 @@ namespace Framework.DBAccess
                 }
             }
             // The file is saved even when no entry was changed.
-            xml.Save(Environment.CurrentDirectory + "\\" + filename);
+            xml.Save(System.Environment.CurrentDirectory + "\\" + filename);
         }
 
         public static Configuration GetConfiguration(string connectString, ServerType type)

@@ -113,6 +113,14 @@ namespace Framework.Language
         }
 
         /// <summary>
+        /// 按代码取当前语言的文字
+        /// </summary>
+        public static string GetTextByCode(string code)
+        {
+            return GetLanguageRes().GetString(code);
+        }
+
+        /// <summary>
         /// 根据参数获取相应的语言
         /// </summary>
         /// <param name="label"></param>

@@ -13,7 +13,9 @@ namespace Framework.ModelBase
         /// <summary>
         /// MSSQL
         /// </summary>
-        MSSQL=1
+        MSSQL=1,
+        PostgreSql = Postgres,
+        MSSqlServer = MSSQL
        
     }
 }

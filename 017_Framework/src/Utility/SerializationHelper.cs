@@ -74,6 +74,37 @@ namespace Framework.Utility
         }
 
         /// <summary>
+        /// 二进制序列化为字节
+        /// </summary>
+        public static byte[] SerializeToBytes(object graph)
+        {
+            using (MemoryStream ms = new MemoryStream())
+            {
+                new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(ms, graph);
+                return ms.ToArray();
+            }
+        }
+
+        /// <summary>
+        /// 从字节反序列化
+        /// </summary>
+        public static object DeserializeFromBytes(byte[] bytes)
+        {
+            using (MemoryStream ms = new MemoryStream(bytes))
+            {
+                return new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(ms);
+            }
+        }
+
+        /// <summary>
+        /// 经二进制序列化得到对象的深拷贝
+        /// </summary>
+        public static object DeepClone(object obj)
+        {
+            return DeserializeFromBytes(SerializeToBytes(obj));
+        }
+
+        /// <summary>
         /// 序列化
         /// </summary>
         /// <param name="t">对象</param>
@@ -293,7 +324,7 @@ namespace Framework.Utility
             // value is never returned.
             if (!DateTime.TryParse(str, out TimeTemp))
             {
-                WriteException.PrintLog(Language.GetTextByCode("2007") + str + "ToDateTime");
+                WriteException.PrintLog(Language.Language.GetTextByCode("2007") + str + "ToDateTime");
             }
             return TimeTemp;
         }
@@ -311,7 +342,7 @@ namespace Framework.Utility
             // An unparseable value is logged and returns 0, indistinguishable from a real 0.
             if (!int.TryParse(str, out val))
             {
-                WriteException.PrintLog(Language.GetTextByCode("2007") + str + "ToInt");
+                WriteException.PrintLog(Language.Language.GetTextByCode("2007") + str + "ToInt");
             }
             return val;
         }
@@ -329,7 +360,7 @@ namespace Framework.Utility
             // machines.
             if (!decimal.TryParse(str, out val))
             {
-                WriteException.PrintLog(Language.GetTextByCode("2007") + str + "ToDecimal");
+                WriteException.PrintLog(Language.Language.GetTextByCode("2007") + str + "ToDecimal");
             }
             return val;
         }

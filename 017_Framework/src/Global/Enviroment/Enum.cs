@@ -161,7 +161,8 @@ namespace Framework.Global.Enviroment
         /// <summary>
         /// Oracle
         /// </summary>
-        ORACLE
+        ORACLE,
+        MySQL = MYSQL
     }
     /// <summary>
     /// 错误代码
@@ -227,6 +228,20 @@ namespace Framework.Global.Enviroment
         ///数据不存在
         /// </summary>
         DataNotExist = 404,
+
+        // 同一含义的其他名称
+        Success = SAVESUCCEED, SUCCESS = SAVESUCCEED, OK = SAVESUCCEED, FMT_OK = SAVESUCCEED, Succeed = SAVESUCCEED,
+        FMT_ERR = SAVEFAILED, Failure = SAVEFAILED, SERVER_ERROR = SAVEFAILED, DB_ERROR = SAVEFAILED, DATAERROR = SAVEFAILED,
+        ExceptionError = SAVEFAILED, OperateFailed = SAVEFAILED, UpdateFailed = SAVEFAILED, UpdateDataError = SAVEFAILED,
+        HR_ADD_DEPARTMENT_ERROR = SAVEFAILED, HR_EDIT_DEPARTMENT_ERROR = SAVEFAILED, HR_DELETE_DEPARTMENT_ERROR = SAVEFAILED,
+        FMT_ERR_109 = RepeatData, E_DUPLICATE = RepeatData, ROLE_HAS_EXIST = RepeatData, UserIsExist = RepeatData,
+        RepeatUser = RepeatData, HR_ADD_DUMPLICATE_DEPARTMENT = RepeatData,
+        FMT_ERR_404 = DataNotExist, E_DATA_NOT_EXIST = DataNotExist, NoExist = DataNotExist, OBJECT_NOT_FOUND = DataNotExist,
+        NOT_HAVE_DATA = DataNotExist, HR_DEPARTMENT_NOT_EXIST = DataNotExist, UserNotFound = DataNotExist,
+        /// <summary>
+        /// 未知错误
+        /// </summary>
+        UnKnow = -1,
     }
     /// <summary>
     /// 数据窗体类型
@@ -254,6 +269,9 @@ namespace Framework.Global.Enviroment
         /// <summary>
         /// 超级管理员
         /// </summary>
-        Admin
+        Admin,
+        // 系统管理员角色
+        SYSTEM = Admin,
+        SuperAdminRole = Admin
     }
 }

@@ -163,7 +163,7 @@ namespace Framework.Global.Enviroment
                                                                        "UTC+11:30", "UTC+12:00","UTC+12:30","UTC+13:00",
                                                                        "UTC+13:30"};
 
-        public static Framework.Language.Languages currentLanguage = Framework.Language.Languages.us;
+        public static Framework.Global.Enviroment.Languages currentLanguage = Framework.Global.Enviroment.Languages.us;
         //主要用于权限控制时，判断是否是系统管理员登录的定义变量
         public static int CurrentRoleID = 0;
 
