@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ElsaFen.Framework.ModelBase;
+using Framework.ModelBase;
 namespace ElsaFen.Common.Entities
 {
     /// <summary>
@@ -157,9 +157,9 @@ namespace ElsaFen.Common.Entities
         /// Binary serialization stores the field name disPlayField, while code binds to the
         /// property DispalyField. Renaming either one changes a different contract.
         /// </summary>
-        private List<ElsaFen.Framework.Global.Enviroment.SelectedColumnInfo> disPlayField;
+        private List<Framework.Global.Enviroment.SelectedColumnInfo> disPlayField;
 
-        public virtual List<ElsaFen.Framework.Global.Enviroment.SelectedColumnInfo> DispalyField
+        public virtual List<Framework.Global.Enviroment.SelectedColumnInfo> DispalyField
         {
             get { return disPlayField; }
             set { disPlayField = value; }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using ElsaFen.Framework.ModelBase;
+using Framework.ModelBase;
 using System.Collections;
 
 namespace ElsaFen.Common.Entities

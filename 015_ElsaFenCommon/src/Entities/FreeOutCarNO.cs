@@ -1,7 +1,7 @@
 using System;
-using ElsaFen.Framework.ModelBase;
+using Framework.ModelBase;
 using ElsaFen.Common.Entities;
-using ElsaFen.Framework.Global.Enviroment;
+using Framework.Global.Enviroment;
 
 namespace ElsaFen.Common.Entities
 {

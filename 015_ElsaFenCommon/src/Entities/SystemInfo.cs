@@ -310,6 +310,24 @@ namespace ElsaFen.Common.Entities
                 freeOutCarNO = value;
             }
         }
+    
+        /// <summary>
+        /// 计费方式
+        /// </summary>
+        public virtual int ChargeType { get; set; }
+        /// <summary>
+        /// 月租车余额报警金额
+        /// </summary>
+        public virtual double MonChargeAlarmMoney { get; set; }
+        /// <summary>
+        /// 月租车过期转临时车（1）
+        /// </summary>
+        public virtual int montotem { get; set; }
+        public virtual bool IsUsePYun { get; set; }
+        /// <summary>
+        /// 检查假牌
+        /// </summary>
+        public virtual bool licensecheck { get; set; }
     }
 
     

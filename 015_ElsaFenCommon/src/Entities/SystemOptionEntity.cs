@@ -1,9 +1,9 @@
 using System;
-using ElsaFen.Framework.ModelBase;
+using Framework.ModelBase;
 using ElsaFen.Common.Entities;
 
 
-using ElsaFen.Framework.Global.Enviroment;
+using Framework.Global.Enviroment;
 
 namespace ElsaFen.Common.Entities
 {

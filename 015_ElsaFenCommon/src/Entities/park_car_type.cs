@@ -176,5 +176,34 @@ namespace ElsaFen.Common.Entities
         {
             return name;
         }
+    
+        /// <summary>
+        /// 车牌颜色（按颜色取默认车类）
+        /// </summary>
+        public virtual string carcolor { get; set; }
+        /// <summary>
+        /// 自动开闸方式
+        /// </summary>
+        public virtual int autoopenflag { get; set; }
+        /// <summary>
+        /// 余额不足时的处理方式
+        /// </summary>
+        public virtual int creditlowtype { get; set; }
+        /// <summary>
+        /// 无入场记录时按本车类收费及其金额
+        /// </summary>
+        public virtual bool enableunmach { get; set; }
+        public virtual double carunmarch { get; set; }
+        /// <summary>
+        /// 通道限制：启用标志，允许的通道id（以逗号结尾）
+        /// </summary>
+        public virtual int channellimitflag { get; set; }
+        public virtual string channellimitrule { get; set; }
+        /// <summary>
+        /// 时段限制：规则类型、限制类型、规则内容
+        /// </summary>
+        public virtual int ruletype { get; set; }
+        public virtual int limttype { get; set; }
+        public virtual string rule { get; set; }
     }
 }

@@ -243,5 +243,27 @@ namespace ElsaFen.Common.Model
             m_CarNo = carNo;
             m_CapturePictureSavePath = capturePictureSavePath;
         }
+    
+        #region 识别结果的附加信息
+        public string Color { get; set; }
+        public string AutoLogos { get; set; }
+        public string VehicleType { get; set; }
+        public string imageTimeStamp { get; set; }
+        public bool bAlarmPlate { get; set; }
+        public bool bFakePlate { get; set; }
+        public bool IsEmptyCardnumber { get; set; }
+        public bool IsFastAccess { get; set; }
+        /// <summary>
+        /// 脱机记录类型：0入场记录，1出场记录，2缴费记录
+        /// </summary>
+        public int Logtype { get; set; }
+        /// <summary>
+        /// 车牌在图片中的位置
+        /// </summary>
+        public int left { get; set; }
+        public int right { get; set; }
+        public int top { get; set; }
+        public int bottom { get; set; }
+        #endregion
     }
 }

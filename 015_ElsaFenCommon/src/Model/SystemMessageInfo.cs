@@ -1,6 +1,6 @@
 using System;
 using System.Runtime.Serialization;
-using ElsaFen.Framework.ModelBase;
+using Framework.ModelBase;
 
 
 namespace ElsaFen.Common.Model

@@ -250,9 +250,6 @@ namespace Framework.DBAccess
         {
             ISessionFactory session = GetInstance();
 
-            if (!session.IsClosed)
-                session.Close();
-
             ISession s = session.OpenSession();
 
             return s;

@@ -11,5 +11,10 @@ namespace ElsaFen.Common.Model.Enum
         Lost = 2,
         Quit = 3,
         Reissued = 4,
+        // 调用方使用的成员
+        enumCardStatusUnRegister = NoUsed,
+        enumCardStatusReturnOrDelay = Quit,
+        enumCardStatusLoss = Lost,
+        hadIn = 5,
     }
 }

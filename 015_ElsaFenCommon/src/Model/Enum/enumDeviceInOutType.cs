@@ -9,5 +9,8 @@ namespace ElsaFen.Common.Model.Enum
     {
         In = 1,
         Out = 2,
+        // 调用方使用的成员
+        Input = In,
+        Output = Out,
     }
 }

@@ -9,6 +9,12 @@ namespace ElsaFen.Common.Model.Enum
         IPCamera = 1,
         ZK_TC=2,
         ZK_IPCamera=3,
-        ZK_IPCameraEx=4
+        ZK_IPCameraEx=4,
+        // 调用方使用的成员
+        LPRecognise = 5,
+        IpCameraVehicle = 6,
+        ReadCard = 7,
+        PSam = 8,
+        Gate = 9,
     }
 }

@@ -10,5 +10,8 @@ namespace ElsaFen.Common.Model.Enum
         Money = 1,
         Hour=2,
         Percent = 3,
+        // 调用方使用的成员
+        TimeDuration = Hour,
+        FixAmount = Money,
     }
 }

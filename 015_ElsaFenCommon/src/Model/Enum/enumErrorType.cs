@@ -56,5 +56,10 @@ namespace ElsaFen.Common.Model.Enum
         /// UnKnown is 88, matching enumErrorSource.UnKnown. Values 47 to 87 are unused.
         /// </summary>
         UnKnown=88,
+        // 调用方使用的成员
+        UnknownError = UnKnown,
+        NotExist = DataNotExistOrChanged,
+        Exist = DataExists,
+        NoPermissions = 89,
     }
 }

@@ -8,6 +8,10 @@ namespace ElsaFen.Common.Model.Enum
     {
         Add=1,     //加
         Minus=2,   //减
-        NoAction=3,//不做处理
+        NoAction=3,//不做处理,
+        // 调用方使用的成员
+        addType = 4,
+        subType = 5,
+        YuWeiScreen = 6,
     }
 }

@@ -14,5 +14,19 @@ namespace ElsaFen.Common.Model.Enum
         Stop = 0x04,
         None = 0xff,
         UnKnown = 0x06,
+		// 调用方使用的成员
+		enuGateOffline = 7,
+		enumClose = Closed,
+		enumOpen = Open,
+		GateStatus_Fail = UnKnown,
+		ENUM_GATESTATUS_UNEXIST = None,
+		enuGateOpend = Open,
+		enuGateClosed = Closed,
+		STOPPED = Stop,
+		CLOSING = Closeing,
+		OPENING = Opening,
+		Close = Closed,
+		Kong = None,
+		Opend = Open,
 	}
 }

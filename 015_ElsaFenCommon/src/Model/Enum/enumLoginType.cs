@@ -8,6 +8,10 @@ namespace ElsaFen.Common.Model.Enum
 		NoneLogin,
 		CheckPass,
 		AccountNotExists,
-		PasswordError
+		PasswordError,
+		// 调用方使用的成员
+		SUCCESS = CheckPass,
+		UIDERROR = AccountNotExists,
+		PWDERROR = PasswordError,
 	}
 }

@@ -90,5 +90,14 @@ namespace ElsaFen.Common.Model.Enum
 		/// Kept apart at -99, well below the numbered codes ending at -25.
 		/// </summary>
 		UnkownError = -99,
+		// 调用方使用的成员
+		SUCCESSFUL = OK,
+		Success = OK,
+		SUCCESS = OK,
+		success = OK,
+		Net = RequestSendFail,
+		systemError = UnkownError,
+		ExceptionErr = InnerFailed,
+		FailAgain = RequestUnRespose,
 	}
 }

@@ -22,6 +22,9 @@ namespace ElsaFen.Common.Model.Enum
 		ForbiddentakeTempCard = 14,//禁止出临时卡
 		AllowtakeTempCard = 15,//允许出临时卡
 		OpenDoubleGate = 16,//双龙设备打开双龙路
-		HasRecogniseAllowToPickCard = 17//拍照后允许出卡
+		HasRecogniseAllowToPickCard = 17,//拍照后允许出卡
+		// 调用方使用的成员
+		Temp = 18,
+		ScanAndManualUnlock = 19,
 	}
 }

@@ -9,6 +9,11 @@ namespace ElsaFen.Common.Model.Enum
 		HasStarted = 2,
 		HasStopped = 3,
 		Fail = 4,
-		NoDevice = 5
+		NoDevice = 5,
+		// 调用方使用的成员
+		ALREADY_START = HasStarted,
+		NO_DEVICE = NoDevice,
+		SUCCESSFUL = OK,
+		ALREADY_STOP = HasStopped,
 	}
 }

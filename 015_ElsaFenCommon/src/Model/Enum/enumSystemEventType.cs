@@ -73,7 +73,20 @@ namespace ElsaFen.Common.Model.Enum
 		/// <summary>
 		/// 系统管理信息
 		/// </summary>
-		SystemInfomationEvent = 14
-
+		SystemInfomationEvent = 14,
+		// 调用方使用的成员
+		CarNoInfo = 15,
+		Information = 16,
+		ParkLotMsg = 17,
+		CarRecognised = 18,
+		入场出口记录判断 = 19,
+		Tips = 20,
+		人工开闸 = 21,
+		TwinkleLog = 22,
+		Normal = 23,
+		NoLimitTime = 24,
+		信息提醒 = 25,
+		闸机事件 = 26,
+		停车缴费异常事件 = 27,
 	}
 }

@@ -20,6 +20,20 @@ namespace ElsaFen.Common.Model.Enum
 		/// <summary>
 		/// None is 4, not 0, so default 0 matches no member.
 		/// </summary>
-		None = 4
+		None = 4,
+		// 调用方使用的成员
+		Tips = Information,
+		Warn = Warning,
+		RecogniseResult = 5,
+		Security = 6,
+		SystemHaveRestored_Time = 7,
+		RunTime = 8,
+		出入口退卡相关 = 9,
+		StausError = 10,
+		Alarm = 11,
+		AlterMessage = 12,
+		出场消息 = 13,
+		警报事件 = 14,
+		刷卡无效消息 = 15,
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using Framework.Delegate;
 using ElsaFen.Common.Entities;
 using ElsaFen.Common.Model;
@@ -36,17 +37,37 @@ namespace ElsaFen.MC.IBIZ
         /// </summary>
         bool ReConnect(int type = 0);
 
-        void Capture(string picPath);
+        void Capture(string picPath, List<string> vs);
 
         /// <summary>
         /// 执行
         /// </summary>
-        CResponse Execute(CRequest CRequest);
+        CResponse Execute(CRequest CRequest, string imageTimeSatap = "");
 
         /// <summary>
         /// 搜索设备回调,当跨线程操作界面控件时要同的异步方式进行操作
         /// </summary>
-        event TwoParamsHandler<string, int> OnCallBackDeviceList;
+        event ThreeParamsHandler<string, int, ushort> OnCallBackDeviceList;
+
+        /// <summary>
+        /// 搜索设备回调（带Web端口）
+        /// </summary>
+        event FourParamsHandler<string, int, ushort, ushort> NewOnCallBackDeviceList;
+
+        /// <summary>
+        /// 重新挂接图片回调
+        /// </summary>
+        bool CallbackPictrueBox();
+
+        /// <summary>
+        /// 是否为辅助相机
+        /// </summary>
+        bool IsAuxiliaryCameraFlag();
+
+        /// <summary>
+        /// 车队信号
+        /// </summary>
+        int GetCarTeamSignal();
 
         /// <summary>
         /// 停止查找识别器

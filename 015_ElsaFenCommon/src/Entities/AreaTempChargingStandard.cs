@@ -1,0 +1,35 @@
+using System;
+using System.Collections.Generic;
+using Framework.ModelBase;
+using ElsaFen.Common.Model.Enum;
+
+namespace ElsaFen.Common.Entities
+{
+    /// <summary>
+    /// 区域临时车收费标准
+    /// </summary>
+    [Serializable]
+    public class AreaTempChargingStandard : BasicInfo
+    {
+        public virtual park_parking_area ParkArea { get; set; }
+        public virtual park_car_type ParkCarType { get; set; }
+        public virtual int ChargeModel { get; set; }
+        public virtual int NightChargeModel { get; set; }
+        public virtual DateTime Daytime { get; set; }
+        public virtual DateTime Nighttime { get; set; }
+        public virtual int DayOrNight { get; set; }
+        public virtual int FreeMinutes { get; set; }
+        public virtual double RollingChargeLimit { get; set; }
+        public virtual double MaxFeePerDay { get; set; }
+        public virtual int NaturalDays { get; set; }
+        public virtual int BestraddleTime { get; set; }
+        public virtual int IncludingFlag { get; set; }
+        public virtual int ScrollingBillingFlag { get; set; }
+        public virtual int daymaxvalueflag { get; set; }
+        public virtual int FixCarLong { get; set; }
+        public virtual int FixCarLongDay { get; set; }
+        public virtual double FixCardLongCharge { get; set; }
+        public virtual IList<ParkTempChargingStandardEx> LstParkTempChargingStandardEx { get; set; }
+        public virtual IList<ParkTempChargingStandardEx> LstParkTempChargingStandardExNight { get; set; } = new List<ParkTempChargingStandardEx>();
+    }
+}

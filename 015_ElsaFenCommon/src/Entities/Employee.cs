@@ -1,0 +1,33 @@
+using System;
+using System.Collections.Generic;
+using Framework.ModelBase;
+using ElsaFen.Common.Model.Enum;
+
+namespace ElsaFen.Common.Entities
+{
+    /// <summary>
+    /// 人员
+    /// </summary>
+    [Serializable]
+    public class Employee : BasicInfo
+    {
+        public virtual string pin { get; set; }
+        public virtual EmployeeName name { get; set; }
+        public virtual string ssn { get; set; }
+        public virtual DateTime birthday { get; set; }
+        public virtual string email { get; set; }
+        public virtual string mobile_phone { get; set; }
+        public virtual string person_pwd { get; set; }
+        public virtual int person_type { get; set; }
+        public virtual string photo_path { get; set; }
+        public virtual int is_from { get; set; }
+        public virtual string F_ID { get; set; }
+        public virtual long middleware_id { get; set; }
+        public virtual Department department { get; set; }
+        public virtual string create_operator { get; set; }
+        public virtual DateTime create_time { get; set; }
+        public virtual IList<park_car_number> CarNOList { get; set; }
+        public Employee() { }
+        public Employee(string firstName, string lastName) { name = new EmployeeName(firstName, lastName); }
+    }
+}

@@ -1,0 +1,52 @@
+namespace ElsaFen.Common.Model.Enum
+{
+    /// <summary>
+    /// 车辆进出有效性判断结果
+    /// </summary>
+    public enum enumCardInOutValid
+    {
+        valid = 1,
+        Valid = valid,
+        Ok = 2,
+        Yes = 3,
+        ON = 4,
+        NotIn = 5,
+        NotInPark = 6,
+        HasInPark = 7,
+        NoRecord = 8,
+        noEntryRecord = 9,
+        errorEntryRecordExist = 10,
+        MultiInOut = 11,
+        InvalidInOut = 12,
+        CarOut = 13,
+        OutIN0 = 14,
+        QueryByPerson = 15,
+        ChargeluRu = 16,
+        ChargeStanderNotSetOverTime = 17,
+        BeyondTimePleaseCharge = 18,
+        BackAndChargeAgin = 19,
+        NoOutForThisChargeBigCartNotIn = 20,
+        NotPermissions = 21,
+        BlackTabelCard = 22,
+        InvalidBlankList = 23,
+        Parkfull = 24,
+        WriteSuccess = 25,
+        持卡人膛安全检查异常 = 26,
+        收费标准未设置 = 27,
+        余额不足 = 28,
+        替换 = 29,
+        enumCardInOutValidInOtherCarlot = 30,
+        enumCardInOutValidOutOtherCarlot = 31,
+        enumCardInOutValidInOtherEntrance = 32,
+        enumCardInOutValidOutOtherExit = 33,
+        enumCardInOutValidDriverOutExit = 34,
+        enumCardInOutValidMonthInOtherEntrance = 35,
+        enumCardOutInOtherEntrance = 36,
+        enumCardInOutValidNoExist = 37,
+        enumCardInOutValidTempCardIn = 38,
+        enumCardInOutValidMonthCardIn = 39,
+        enumCardInOutValidUnavailable = 40,
+        enumCardInOutValidMonthInOutEntrance = 41,
+        enumCardInOutValidLostcardreTriality = 42,
+    }
+}

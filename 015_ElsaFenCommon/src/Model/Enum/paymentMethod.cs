@@ -1,0 +1,10 @@
+namespace ElsaFen.Common.Model.Enum
+{
+    /// <summary>
+    /// 支付方式（park_parking_meter.payment_method）
+    /// </summary>
+    public enum paymentMethod
+    {
+        disCountCharge = 14,
+    }
+}

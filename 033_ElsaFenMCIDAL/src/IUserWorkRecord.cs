@@ -1,0 +1,9 @@
+using Framework.IDALBase;
+using ElsaFen.Common.Entities;
+
+namespace ElsaFen.MC.IDAL
+{
+    public interface IUserWorkRecord : IDALBasicBase<ParkUserWorkRecord>
+    {
+    }
+}
