@@ -15,15 +15,16 @@ namespace Model
         /// as under some test runners. In that case lookups throw and GetText returns an empty
         /// string.
         /// </summary>
-        private static ResourceManager rm_CN = new ResourceManager("CyriNex.Languages.Resource_CN", Assembly.GetEntryAssembly());//获取语言包
-        private static ResourceManager rm_EN = new ResourceManager("CyriNex.Languages.Resource_EN", Assembly.GetEntryAssembly());
-        private static ResourceManager rm_MX = new ResourceManager("CyriNex.Languages.Resource_MX", Assembly.GetEntryAssembly());
-        private static ResourceManager rm_TH = new ResourceManager("CyriNex.Languages.Resource_TH", Assembly.GetEntryAssembly());
-        private static ResourceManager rm_TR = new ResourceManager("CyriNex.Languages.Resource_TR", Assembly.GetEntryAssembly());
-        private static ResourceManager rm_ES = new ResourceManager("CyriNex.Languages.Resource_ES", Assembly.GetEntryAssembly());
-        private static ResourceManager rm_ID = new ResourceManager("CyriNex.Languages.Resource_ID", Assembly.GetEntryAssembly());
-        private static ResourceManager rm_TW = new ResourceManager("CyriNex.Languages.Resource_TW", Assembly.GetEntryAssembly());
-        private static ResourceManager rm_VI = new ResourceManager("CyriNex.Languages.Resource_VI", Assembly.GetEntryAssembly());
+        private static Assembly entryAssembly = Assembly.GetEntryAssembly() ?? typeof(LangeHelper).Assembly;
+        private static ResourceManager rm_CN = new ResourceManager("CyriNex.Languages.Resource_CN", entryAssembly);//获取语言包
+        private static ResourceManager rm_EN = new ResourceManager("CyriNex.Languages.Resource_EN", entryAssembly);
+        private static ResourceManager rm_MX = new ResourceManager("CyriNex.Languages.Resource_MX", entryAssembly);
+        private static ResourceManager rm_TH = new ResourceManager("CyriNex.Languages.Resource_TH", entryAssembly);
+        private static ResourceManager rm_TR = new ResourceManager("CyriNex.Languages.Resource_TR", entryAssembly);
+        private static ResourceManager rm_ES = new ResourceManager("CyriNex.Languages.Resource_ES", entryAssembly);
+        private static ResourceManager rm_ID = new ResourceManager("CyriNex.Languages.Resource_ID", entryAssembly);
+        private static ResourceManager rm_TW = new ResourceManager("CyriNex.Languages.Resource_TW", entryAssembly);
+        private static ResourceManager rm_VI = new ResourceManager("CyriNex.Languages.Resource_VI", entryAssembly);
         //当前语言包类型
         public static E_Nation m_Nation = E_Nation.e_CN;
 

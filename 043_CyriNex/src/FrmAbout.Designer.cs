@@ -272,7 +272,7 @@ namespace CyriNex
             // FrmAbout
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImage = global::CyriNex.Properties.Resources.BackImg;
             this.ClientSize = new System.Drawing.Size(420, 250);
             this.Controls.Add(this.tableLayoutPanel1);

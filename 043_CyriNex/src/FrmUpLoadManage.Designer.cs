@@ -261,7 +261,7 @@ namespace CyriNex
             // FrmUpLoadManage
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackColor = System.Drawing.SystemColors.Control;
             this.BackgroundImage = global::CyriNex.Properties.Resources.BackImg_Setting;
             this.ClientSize = new System.Drawing.Size(420, 250);

@@ -111,7 +111,7 @@ namespace CyriNex
             else
             {
                 string exePath = AppDomain.CurrentDomain.SetupInformation.ApplicationBase + "GalnoDor.exe";
-                StartProcess(exePath);
+                if (File.Exists(exePath)) StartProcess(exePath);
             }
         }
 

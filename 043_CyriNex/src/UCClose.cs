@@ -556,7 +556,7 @@ namespace CyriNex
             // UCClose
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.None;
             this.BackgroundImage = global::CyriNex.Properties.Resources.BackImg;
             this.Controls.Add(this.txtLoginName);
             this.Controls.Add(this.picClose);

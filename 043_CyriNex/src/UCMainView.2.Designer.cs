@@ -37,9 +37,6 @@ namespace CyriNex
         /// <summary>
         /// 视频集合
         /// </summary>
-        public List<UCView> lstMonitorView = new List<UCView>();
-        public UCInOutImage ucInOutImage = new UCInOutImage();
-        public UCInSure ucInSure=new UCInSure();
         public void EditDevice(string id, string ip, string deviceName, string userName, string passWord, string displayType, UInt16 port,
              UInt16 lprDeviceType, string DevUd, UInt16 UseP2PConn)
         {

@@ -6,12 +6,10 @@ using System.Reflection;
 using System.Windows.Forms;
 using DeviceSDK;
 using CyriNex.Properties;
-using MmTimer;
 using System.Media;
 using System.IO.Ports;
 using Model;
 using CyriNex.UCForms;
-using CyriNex.UCForms.Sailings;
 
 namespace CyriNex
 {

@@ -438,7 +438,7 @@ namespace CyriNex
                 //如果存在文件
                 if (File.Exists(dirFile))
                 {
-                    fs = new FileStream(dirFile, FileMode.Append, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    fs = new FileStream(dirFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 }
                 else
                 {
@@ -490,7 +490,7 @@ namespace CyriNex
                 //如果存在文件
                 if (File.Exists(dirFile))
                 {
-                    fs = new FileStream(dirFile, FileMode.Append, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    fs = new FileStream(dirFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 }
                 else
                 {
@@ -542,7 +542,7 @@ namespace CyriNex
                 //如果存在文件
                 if (File.Exists(dirFile))
                 {
-                    fs = new FileStream(dirFile, FileMode.Append, FileAccess.ReadWrite, FileShare.ReadWrite);
+                    fs = new FileStream(dirFile, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 }
                 else
                 {
