@@ -1,6 +1,5 @@
 using Framework.DBAccess;
 using ElsaFen.MC.IDAL;
-using Framework.DBAccess.BaseDALCriteria;
 
 namespace ElsaFen.MC.MSSQLDAL.HR
 {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Framework.DBAccess;
 using ElsaFen.MC.IDAL;
-using Framework.DBAccess.BaseDALCriteria;
 using ElsaFen.Common.Entities;
 
 namespace ElsaFen.MC.MSSQLDAL.HR

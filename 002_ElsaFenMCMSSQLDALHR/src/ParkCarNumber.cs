@@ -1,6 +1,5 @@
 using ElsaFen.MC.IDAL;
 using Framework.DBAccess;
-using Framework.DBAccess.BaseDALCriteria;
 
 namespace ElsaFen.MC.MSSQLDAL.HR
 {

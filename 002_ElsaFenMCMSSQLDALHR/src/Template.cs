@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using Framework.DBAccess;
 using ElsaFen.MC.IDAL;
-using Framework.DBAccess.BaseDALCriteria;
 using ElsaFen.Common.Entities;
 
 namespace ElsaFen.MC.MSSQLDAL.HR

@@ -6,7 +6,7 @@ namespace ElsaFen.MC.MSSQLDAL.DeviceManage
     /// <summary>
     /// Station
     /// </summary>
-    public class WorkStation : BaseDAL<park_workStation>
+    public class WorkStation : BaseDAL<park_workStation>, IDAL.IWorkStation
     {
 
     }

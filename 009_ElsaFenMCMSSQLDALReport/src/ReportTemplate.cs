@@ -5,7 +5,12 @@ using Framework.DBAccess;
 using System.Data.SqlClient;
 using System.Data;
 using ElsaFen.Common.Entities;
+#if POSTGRESDAL
+using MSSQL = Framework.DBAccess.Postgres;
+namespace ElsaFen.MC.PostgresDAL.Report
+#else
 namespace ElsaFen.MC.MSSQLDAL.Report
+#endif
 {
     public class ReportTemplate : BaseDAL<Common.Entities.ReportTemplate>, IReportTemplate
     {

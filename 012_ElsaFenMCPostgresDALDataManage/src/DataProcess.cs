@@ -20,7 +20,7 @@ namespace ElsaFen.MC.PostgresDAL.DataManage
         {
             try
             {
-                // Rejects values that cmd.exe would read as operators, quoting, variable expansion
+                // Rejects values that the shell would read as operators, quoting, variable expansion
                 // or line breaks, since the command text goes to a shell. A null value passes this
                 // check.
                 if (!IsSafeShellArgument(strDBName) || !IsSafeShellArgument(path))
@@ -47,7 +47,7 @@ namespace ElsaFen.MC.PostgresDAL.DataManage
                     string strIp = str.Substring(str.IndexOf('=') + 1);
                     StringBuilder strbuider = new StringBuilder();
                     // The port (5432) and user (postgres) are fixed here, not read from the
-                    // connection string. The '<' redirection is done by cmd.exe, so the file at
+                    // connection string. The '<' redirection is done by the shell, so the file at
                     // path is fed to psql as its input.
                     strbuider.AppendFormat("psql -h {0} -p 5432 -U postgres -d {1} < {2} ", strIp, strDBName, path);
                     String strContent = strbuider.ToString();
@@ -62,9 +62,9 @@ namespace ElsaFen.MC.PostgresDAL.DataManage
         }
         private static bool IsSafeShellArgument(string value)
         {
-            // The character set covers cmd.exe's metacharacters and newlines. Spaces are still
+            // The character set covers cmd.exe's and sh's metacharacters and newlines. Spaces are still
             // allowed.
-            return value == null || value.IndexOfAny(new[] { '&', '|', '<', '>', '^', '"', '%', '\r', '\n' }) < 0;
+            return value == null || value.IndexOfAny(new[] { '&', '|', '<', '>', '^', '"', '%', '\r', '\n', ';', '$', '`' }) < 0;
         }
         private static string EscapeSqlText(string value)
         {
@@ -77,18 +77,21 @@ namespace ElsaFen.MC.PostgresDAL.DataManage
             try
             {
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
-                p.StartInfo.FileName = "cmd.exe";
-                p.StartInfo.WorkingDirectory = workingDirectory;
+                // Off Windows the command goes to sh and psql/pg_dump are taken from PATH.
+                bool unix = System.IO.Path.DirectorySeparatorChar == '/';
+                p.StartInfo.FileName = unix ? "sh" : "cmd.exe";
+                p.StartInfo.WorkingDirectory = unix ? "" : workingDirectory;
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.RedirectStandardInput = true;
                 p.StartInfo.RedirectStandardOutput = true;
                 p.StartInfo.CreateNoWindow = true;
                 p.Start();
-                // The command and then "exit" are written to the shell's input. Close releases the
-                // process handle without waiting, so the tool may still be running when this
-                // method returns.
+                // The command and then "exit" are written to the shell's input. The tool's output is
+                // read to its end, so the tool has finished when this method returns.
                 p.StandardInput.WriteLine(command);
                 p.StandardInput.WriteLine("exit");
+                p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
                 p.Close();
             }
             catch (Exception ex)
@@ -141,8 +144,8 @@ namespace ElsaFen.MC.PostgresDAL.DataManage
 
             StringBuilder strbuider = new StringBuilder();
             // The database name comes from the connection string, while the output path comes from
-            // the caller. '>' is a cmd.exe redirection, so the dump is written to that file.
-            strbuider.AppendFormat("pg_dump.exe -h {0} -p 5432 -U postgres {1} > {2}", strIp, strDataName, strPath);
+            // the caller. '>' is a shell redirection, so the dump is written to that file.
+            strbuider.AppendFormat("pg_dump -h {0} -p 5432 -U postgres {1} > {2}", strIp, strDataName, strPath);
             String strContent = strbuider.ToString();
             String strContorl = @"C:\DataJALVARA\postgresql\bin";
             StartCmd(strContorl, strContent);

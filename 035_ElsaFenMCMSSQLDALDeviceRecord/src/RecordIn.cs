@@ -321,7 +321,7 @@ namespace ElsaFen.MC.MSSQLDAL.DeviceRecord
             Info.WorkStationIP = dr["WorkStationIP"].ToString();
             Info.remark = dr["remark"].ToString();
             Info.CarType = EnvironmentInfo.ListCardTypeInfo.FirstOrDefault(w => w.id == int.Parse(dr["register_type"].ToString()));
-            Info.UserAuth = userDal.GetUserRole(dr["auth_user_id"] == null ? 0 : int.Parse(dr["auth_user_id"].ToString()));
+            Info.UserAuth = userDal.GetUserRole(dr["auth_user_id"] == DBNull.Value ? 0 : int.Parse(dr["auth_user_id"].ToString()));
 
             return Info;
         }

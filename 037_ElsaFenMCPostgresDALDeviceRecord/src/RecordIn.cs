@@ -1,6 +1,5 @@
 using Framework.DBAccess;
 using Framework.Utility;
-using NPOI.HSSF.Record;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -282,7 +281,7 @@ namespace ElsaFen.MC.PostgresDAL.DeviceRecord
             Info.remark = dr["remark"].ToString();
 
             Info.CarType = ElsaFen.Common.Entities.EnvironmentInfo.ListCardTypeInfo.FirstOrDefault(v => v.id == int.Parse(dr["register_type"].ToString()));
-            Info.UserAuth = userDal.GetUserRole((dr["auth_user_id"] == null) ? 0 : int.Parse(dr["auth_user_id"].ToString()));
+            Info.UserAuth = userDal.GetUserRole((dr["auth_user_id"] == DBNull.Value) ? 0 : int.Parse(dr["auth_user_id"].ToString()));
             return Info;
         }
 
