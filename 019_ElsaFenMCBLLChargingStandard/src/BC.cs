@@ -25,8 +25,8 @@ namespace ElsaFen.MC.BLL.ChargingStandard
             List<Common.Entities.BC> ListBC = GetAll();
             Common.Entities.BC oBC = ListBC.Find(
                 v => (v.BeginDate > v.EndDate
-                    && Convert.ToDateTime(v.BeginDate.ToShortDateString() + " " + dt.ToShortTimeString()) > v.BeginDate
-                    && Convert.ToDateTime(v.BeginDate.ToShortDateString() + " " + dt.ToShortTimeString()) < v.EndDate.AddDays(1))
+                    && (Convert.ToDateTime(v.BeginDate.ToShortDateString() + " " + dt.ToShortTimeString()) > v.BeginDate
+                    || Convert.ToDateTime(v.BeginDate.ToShortDateString() + " " + dt.ToShortTimeString()) < v.EndDate))
                     || (v.BeginDate < v.EndDate
                         && Convert.ToDateTime(v.BeginDate.ToShortDateString() + " " + dt.ToShortTimeString()) > v.BeginDate//&& 如果当前系统时间在上班时间之后
                         && Convert.ToDateTime(v.BeginDate.ToShortDateString() + " " + dt.ToShortTimeString()) < v.EndDate)//且如果当前系统时间在交班时间之前

@@ -1,6 +1,5 @@
 using ElsaFen.Common.Entities;
 using ElsaFen.MC.IDAL;
-using ElsaFen.Common.Utility;
 
 namespace ElsaFen.MC.BLL.ChargingStandard
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using ElsaFen.MC.BLL.BaseBIZ;
 using ElsaFen.Common.Entities;
 using ElsaFen.MC.IDAL;
-using ElsaFen.Common.Utility;
 using System.Linq;
 using Framework.Global.Enviroment;
 using System.Collections;

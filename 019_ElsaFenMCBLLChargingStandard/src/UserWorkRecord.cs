@@ -4,7 +4,7 @@ using ElsaFen.Common.Entities;
 using ElsaFen.MC.BLL.BaseBIZ;
 using ElsaFen.MC.IDAL;
 using System.Collections;
-using ElsaFen.Framework.Utility;
+using Framework.Utility;
 using System.Linq;
 using System.Data;
 

@@ -7,19 +7,14 @@ using ElsaFen.Common.Entities;
 using ElsaFen.Common.Model;
 using ElsaFen.Common.Model.Enum;
 
-using ElsaFen.Framework.Command;
-using ElsaFen.Framework.Command.HID;
-using ElsaFen.Framework.Command.HID.Variable;
 
 using ElsaFen.MC.IDAL;
 using ElsaFen.MC.BLL.DeviceRecord;
 using ElsaFen.MC.IBIZ;
 using ElsaFen.MC.BLL.SystemSetting;
 using ElsaFen.TC.IBIZ;
-using ElsaFen.Framework.Delegate;
-using ElsaFen.Framework.Utility;
-using ElsaFen.Framework.Common.CarControlService;
-using ElsaFen.Framework.Common.CarControlService.Model;
+using Framework.Delegate;
+using Framework.Utility;
 
 namespace ElsaFen.MC.BLL.DeviceMonitor
 {
@@ -358,7 +353,7 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
             }
             catch (Exception ex)
             {
-                ElsaFen.Framework.Utility.WriteException.Write(ex);
+                Framework.Utility.WriteException.Write(ex);
             }
         }
 
@@ -542,7 +537,7 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
             }
             catch (Exception ex)
             {
-                ElsaFen.Framework.Utility.WriteException.Write(ex);
+                Framework.Utility.WriteException.Write(ex);
             }
         }
 
@@ -652,9 +647,9 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
                     var recordCharge = new park_parking_meter();
                     recordCharge.ParkID = EnvironmentInfo.ParkID;
                     recordCharge.charging_type = 1;
-                    recordCharge.receive_amount = offLineCharge.ActualAmount;
-                    recordCharge.discount_amount = offLineCharge.DiscountAmount;
-                    recordCharge.receivable_amount = offLineCharge.ReceivableAmount;
+                    recordCharge.receive_amount = (double)offLineCharge.ActualAmount;
+                    recordCharge.discount_amount = (double)offLineCharge.DiscountAmount;
+                    recordCharge.receivable_amount = (double)offLineCharge.ReceivableAmount;
                     recordCharge.car_type = offLineCharge.CarTypeID;
                     recordCharge.charge_time = offLineCharge.ChargeTime;
                     recordCharge.charging_type = 1;
@@ -774,7 +769,7 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
             }
             catch (Exception ex)
             {
-                ElsaFen.Framework.Utility.WriteException.Write(ex);
+                Framework.Utility.WriteException.Write(ex);
             }
         }
         #endregion

@@ -37,6 +37,17 @@ namespace ElsaFen.MC.BLL.DeviceRecord
 
         }
 
+        /// <summary>
+        /// 新增脱机出入场记录，成功后加入缓存（不重新加载全表）
+        /// </summary>
+        public bool AddDeviceInOut(List<object> listInOutRecord)
+        {
+            bool result = tempDal.BatchAddEntity(listInOutRecord);
+            if (result)
+                listLast10000.AddRange(listInOutRecord.OfType<DeviceRecordInOut>());
+            return result;
+        }
+
         private void ReLoad()
         {
             int recordIndex = 0;

@@ -638,5 +638,70 @@ namespace ElsaFen.MC.BLL.DeviceRecord
                 return false;
             }
         }
+
+        /// <summary>
+        /// 根据脱机记录号获取进场记录，车牌为空时不按车牌过滤
+        /// </summary>
+        public ElsaFen.Common.Entities.park_recordin GetTCCarInByOfflineID(int ParkID, string CarNO, int OfflineID)
+        {
+            string hql = " from park_recordin r where r.ParkID=:ParkID and r.offlineid=:OfflineID";
+            System.Collections.Hashtable ht = new System.Collections.Hashtable();
+            ht.Add("ParkID", ParkID);
+            ht.Add("OfflineID", OfflineID);
+            if (!string.IsNullOrEmpty(CarNO))
+            {
+                hql += " and r.car_number=:CarNO";
+                ht.Add("CarNO", CarNO);
+            }
+            return this.tempDal.GetEntities(hql + " order by r.id desc", ht).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// 根据ID获取进场记录
+        /// </summary>
+        public ElsaFen.Common.Entities.park_recordin GetTCCarInByID(int ID)
+        {
+            return this.tempDal.GetEntity(ID);
+        }
+
+        /// <summary>
+        /// 按条件（SQL条件语句，如 parkingserial='...'）获取在场的进场记录
+        /// </summary>
+        public System.Collections.Generic.List<ElsaFen.Common.Entities.park_recordin> GetTCCarInByseric(int ParkID, string Filter)
+        {
+            return this.tempDal.GetALL(ParkID, Filter);
+        }
+
+        /// <summary>
+        /// 脱机出场时，按车牌取出场时间之前最近的一条进场记录
+        /// </summary>
+        public ElsaFen.Common.Entities.park_recordin OfflineGetTCCarIn(int ParkID, string CarNO, System.DateTime OutTime)
+        {
+            string hql = " from park_recordin r where r.ParkID=:ParkID and r.car_number=:CarNO and r.check_in_time<=:OutTime order by r.check_in_time desc, r.id desc";
+            System.Collections.Hashtable ht = new System.Collections.Hashtable();
+            ht.Add("ParkID", ParkID);
+            ht.Add("CarNO", CarNO);
+            ht.Add("OutTime", OutTime);
+            return this.tempDal.GetEntities(hql, ht).FirstOrDefault();
+        }
+
+        /// <summary>
+        /// 一位多车：查找该人员在本车场内的最近一条在场记录
+        /// </summary>
+        public ElsaFen.Common.Entities.park_recordin OneLotMultiyCarFindRecordin(int ParkID, int PersonID)
+        {
+            return this.GetRecordinListBypersonId(PersonID).FirstOrDefault(r => r.ParkID == ParkID);
+        }
+
+        /// <summary>
+        /// 查询该人员名下车辆的在场记录，最近进场的在前
+        /// </summary>
+        public System.Collections.Generic.List<ElsaFen.Common.Entities.park_recordin> GetRecordinListBypersonId(int PersonID)
+        {
+            string hql = "select r from park_recordin r, park_car_number c where c.car_number=r.car_number and c.employee.id=:PersonID and r.status=1 order by r.id desc";
+            System.Collections.Hashtable ht = new System.Collections.Hashtable();
+            ht.Add("PersonID", PersonID);
+            return this.tempDal.GetEntities(hql, ht).ToList();
+        }
     }
 }

@@ -12,6 +12,8 @@ using ElsaFen.MC.BLL.SystemSetting;
 using System.Linq;
 namespace ElsaFen.MC.BLL.DeviceRecord
 {
+    using ServerType = Framework.ModelBase.ServerType;
+
     /// <summary>
     /// 出场记录
     /// </summary>
@@ -83,7 +85,7 @@ namespace ElsaFen.MC.BLL.DeviceRecord
         public DataTable GetReportChargeTJ(string Operator, DateTime BeginDate, DateTime EndDate, ServerType serverType)
         {
             string sql = string.Empty;
-            if (serverType == ServerType.SQLServer)
+            if (serverType == ServerType.MSSQL)
             {
                 sql = @"SELECT r.parkid, CONVERT(varchar(20), check_out_time, 23) as tjdate,   
                                r.user_id,p.name as parkname,u.username ,
@@ -179,7 +181,7 @@ namespace ElsaFen.MC.BLL.DeviceRecord
         public DataSet GetReportInOut(DateTime BeginDate, DateTime EndDate, ServerType servertype)
         {
             string sql = string.Empty;
-            if (servertype == ServerType.SQLServer)
+            if (servertype == ServerType.MSSQL)
             {
                 // The meter side drives the join. A day with entries but no charges is absent, and
                 // inflow is null on a day with charges but no entries.
@@ -346,7 +348,7 @@ WHERE
             {
                 ht.Add("@operator", Operator);
             }
-            if (serverType == ServerType.SQLServer)
+            if (serverType == ServerType.MSSQL)
                 sql = sql.Replace("PUBLIC .", "");
 
             return tempDal.ExecuteDataSet(sql, ht).Tables[0];
@@ -737,6 +739,46 @@ WHERE
                 Framework.Utility.WriteException.Write(ex);
                 return new park_parking_meter();
             }
+        }
+
+        /// <summary>
+        /// 根据订单号（停车流水号）获取计费记录
+        /// </summary>
+        /// <param name="Parkingserial">停车流水号</param>
+        public List<park_parking_meter> GetParkRecordChargeByOutTradeSerial(string Parkingserial)
+        {
+            Hashtable ht = new Hashtable();
+            ht.Add("OutTradNo", Parkingserial ?? "");
+            return tempMeter.GetEntities(" from park_parking_meter m where m.OutTradNo=:OutTradNo order by m.id", ht).ToList();
+        }
+
+        /// <summary>
+        /// 删除同一入场记录下同一订单状态的计费记录
+        /// </summary>
+        public int DeleteParkRecordChargeByInidAndorderstate(park_parking_meter info)
+        {
+            string sql = "delete from park_parking_meter where check_in_id=:inid and orderstate=:orderstate";
+            Hashtable ht = new Hashtable();
+            ht.Add("inid", info.check_in_id);
+            ht.Add("orderstate", info.OrderState);
+            return tempMeter.CreateSQLQuery(sql, ht);
+        }
+
+        /// <summary>
+        /// 根据脱机记录号获取出场记录，车牌为空时不按车牌过滤
+        /// </summary>
+        public park_recordout GetTCCarOutByOfflineID(int ParkID, string CarNO, int OfflineID)
+        {
+            string hql = " from park_recordout r where r.ParkID=:ParkID and r.offlineid=:OfflineID";
+            Hashtable ht = new Hashtable();
+            ht.Add("ParkID", ParkID);
+            ht.Add("OfflineID", OfflineID);
+            if (!string.IsNullOrEmpty(CarNO))
+            {
+                hql += " and r.car_number=:CarNO";
+                ht.Add("CarNO", CarNO);
+            }
+            return tempDal.GetEntities(hql + " order by r.id desc", ht).FirstOrDefault();
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using Framework.IDALBase;
-using Framework.Model.Query;
 using ElsaFen.Common.Entities;
 using ElsaFen.MC.IDAL;
 using Framework.Global.Enviroment;

@@ -3,17 +3,13 @@ using System.Collections.Generic;
 using System.Xml;
 using ElsaFen.MC.IDAL;
 using ElsaFen.Common.Entities;
-using ElsaFen.Common.Global;
 using System.Collections;
 using Framework.Utility;
 using System.IO;
-using Framework.Global.Permission;
 
 //功能：处理菜单相关的内容
 using Framework.Global.Enviroment;
-using Framework.Utility.Tree;
 using ElsaFen.MC.BLL.HR;
-using ElsaFen.MC.IDAL.HR;
 using ElsaFen.MC.BLL.Report;
 
 namespace ElsaFen.MC.BLL.SystemSetting

@@ -4,7 +4,6 @@ using ElsaFen.MC.IDAL;
 using ElsaFen.Common.Entities;
 using System.Collections;
 using System.Linq;
-using ElsaFen.Common.Global;
 
 namespace ElsaFen.MC.BLL.SystemSetting
 {

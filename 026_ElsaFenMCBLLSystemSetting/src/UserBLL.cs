@@ -7,7 +7,7 @@ using System.Collections;
 using Framework.Global;
 using ElsaFen.Common.Entities;
 using Framework.Global.Enviroment;
-using Framework.Country;
+using Enviroment = Framework.Global.Enviroment;
 
 namespace ElsaFen.MC.BLL.SystemSetting
 {

@@ -11,13 +11,22 @@ using Xunit;
 namespace Centre.Tests
 {
     /// <summary>
-    /// Creates the tables of the entity mappings in the test database (hbm2ddl update).
+    /// Makes the test database as the program does: the tables of the entity mappings through DBManager
+    /// (hbm2ddl update), the menus from Menu.xml, and in an empty database the default data through
+    /// SystemInitialization (settings row, admin user and role, menus and rights, car types, park).
     /// </summary>
     public class SchemaFixture
     {
         public SchemaFixture()
         {
-            new SchemaUpdate(new Configuration().Configure()).Execute(false, true);
+            string connection = new Configuration().Configure().Properties["connection.connection_string"];
+            ElsaFen.MC.BLL.SystemSetting.DBManager.BackupDatabase(connection, false, Framework.Global.Enviroment.DatabaseKind.PostgreSQL);
+            ElsaFen.MC.BLL.SystemSetting.MenuBLL.LoadMenuFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Menu.xml"));
+            ElsaFen.MC.BLL.SystemSetting.MenuBLL.GetFirstMenu();
+            if (new ElsaFen.MC.BLL.SystemSetting.SystemSettingBLL().Get().Count == 0)
+            {
+                ElsaFen.MC.BLL.SystemSetting.SystemInitialization.InitializeSystem();
+            }
         }
     }
 

@@ -20,7 +20,7 @@ namespace ElsaFen.Common.Entities
         public virtual string person_pwd { get; set; }
         public virtual int person_type { get; set; }
         public virtual string photo_path { get; set; }
-        public virtual int is_from { get; set; }
+        public virtual string is_from { get; set; }
         public virtual string F_ID { get; set; }
         public virtual long middleware_id { get; set; }
         public virtual Department department { get; set; }

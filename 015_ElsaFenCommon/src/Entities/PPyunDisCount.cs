@@ -19,5 +19,8 @@ namespace ElsaFen.Common.Entities
         public virtual string ppchargerule { get; set; }
         public virtual int ppstate { get; set; }
         public virtual DateTime usetime { get; set; }
+        public virtual string ppparkingserial { get; set; }
+        public virtual string ppcarno { get; set; }
+        public virtual string ppcartype { get; set; }
     }
 }

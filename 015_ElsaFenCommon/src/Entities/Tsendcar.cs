@@ -11,6 +11,7 @@ namespace ElsaFen.Common.Entities
     [Serializable]
     public class Tsendcar : BasicInfo
     {
+        public virtual string s_car_number { get; set; }
         public virtual string s_channel_name { get; set; }
         public virtual DateTime s_start_time { get; set; }
         public virtual DateTime s_end_time { get; set; }
