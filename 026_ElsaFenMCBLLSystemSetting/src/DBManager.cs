@@ -126,7 +126,7 @@ namespace ElsaFen.MC.BLL.SystemSetting
         private static Configuration GetPostgreSQLConfiguration(string connectString, bool CreateTable)
         {
             string DriverClass = "NHibernate.Driver.NpgsqlDriver";
-            string dialect = "NHibernate.Dialect.PostgreSQL83Dialect";
+            string dialect = "NHibernate.Dialect.PostgreSQLDialect";
             return GetConfiguration(DriverClass, dialect, connectString, CreateTable);
         }
         private static Configuration GetSQLiteConfiguration(string connectString, bool CreateTable)
