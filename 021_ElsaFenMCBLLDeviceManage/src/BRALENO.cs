@@ -11,7 +11,7 @@ using ElsaFen.MC.IBIZ;
 
 namespace ElsaFen.MC.BLL.DeviceManage
 {
-    class BRALENO : RecogniseBase
+    class BRALENO : RecogniseBase, IRecognise
     {
         #region
         int m_dwLoginID = 0;

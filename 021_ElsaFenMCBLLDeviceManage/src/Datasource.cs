@@ -1,8 +1,5 @@
-using Framework.BLL;
-using Framework.DAL;
 using Framework.Utility;
 using Framework.DBAccess;
-using Framework.Exception;
 using Framework.ModelBase;
 using ElsaFen.Common.Entities;
 using ElsaFen.Common.Model;

@@ -62,5 +62,9 @@ namespace ElsaFen.MC.BLL.DeviceManage
         /// </summary>
         public static List<ParkBlackSheet> ListBlackInfo = new List<ParkBlackSheet>();//车牌黑名单
         public static ChannelBLL channelBLL = new ChannelBLL();
+        /// <summary>
+        /// 本机工作站信息
+        /// </summary>
+        public static park_workStation LocalInfo { get { return EnvironmentInfo.LocalInfo; } }
     }
 }

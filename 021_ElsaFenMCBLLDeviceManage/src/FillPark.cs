@@ -1,9 +1,6 @@
 using System;
-using Framework.BLL;
-using Framework.DAL;
 using Framework.Utility;
 using Framework.DBAccess;
-using Framework.Exception;
 using Framework.ModelBase;
 using ElsaFen.MC.BLL.HR;
 using ElsaFen.MC.IBIZ;

@@ -1016,11 +1016,11 @@ namespace ElsaFen.MC.BLL.DeviceManage
                                                 // though its number is 2 or above.
                                                 if (deviceInfo.DisplayScreenType >= 2 && deviceInfo.DisplayScreenType != 5)
                                                 {
-                                                    ToolFillDriver.ScreenShowFour(deviceInfo, EnvironmentInfo.CurrentSystemInfo.CompanyName, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), CompanyName, dateTime);
+                                                    ToolFillDriver.ScreenShowFour(deviceInfo, EnvironmentInfo.CurrentSystemInfo.CompanyName, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), CompanyName, dateTime, true);
                                                 }
                                                 else
                                                 {
-                                                    ToolFillDriver.ScreenShow(deviceInfo, CompanyName, dateTime);
+                                                    ToolFillDriver.ScreenShow(deviceInfo, CompanyName, dateTime, true);
                                                 }
                                                 foundlot = true;
                                                 // An area with a remaining-spaces screen is shown
@@ -1050,11 +1050,11 @@ namespace ElsaFen.MC.BLL.DeviceManage
                              dateTime = System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                             if (deviceInfo.DisplayScreenType >= 2)
                             {
-                                ToolFillDriver.ScreenShowFour(deviceInfo, EnvironmentInfo.CurrentSystemInfo.CompanyName, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), str_20, str_21);
+                                ToolFillDriver.ScreenShowFour(deviceInfo, EnvironmentInfo.CurrentSystemInfo.CompanyName, System.DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), str_20, str_21, true);
                             }
                             else
                             {
-                                ToolFillDriver.ScreenShow(deviceInfo, CompanyName, dateTime);
+                                ToolFillDriver.ScreenShow(deviceInfo, CompanyName, dateTime, true);
                             }
                         }
                         nextShowScreen = DateTime.Now;
@@ -1304,7 +1304,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                                         {
                                             EnvironmentInfo.CanDisconnect = "0";
                                         }
-                                        bool flag = ((IRecognise)FactoryTC.m_recogniseBiz[deviceInfo.ip_address]).ReConnect(1);
+                                        flag = ((IRecognise)FactoryTC.m_recogniseBiz[deviceInfo.ip_address]).ReConnect(1);
                                         lock (EnvironmentInfo.CanDisconnect)
                                         {
                                             EnvironmentInfo.CanDisconnect = "1";
@@ -2574,7 +2574,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
             {
                 CarNO = CarNO,
                 ImagePathBMP = bmpPath,
-                InOutType = (CurrentChannelLocalInfo.EntryName == enumDeviceEntryType.Entry || CurrentChannelLocalInfo.EntryName==enumDeviceEntryType.Lift) ? enumDeviceInOutType.Input : enumDeviceInOutType.Output,
+                InOutType = ((CurrentChannelLocalInfo.EntryName == enumDeviceEntryType.Entry || CurrentChannelLocalInfo.EntryName==enumDeviceEntryType.Lift) ? enumDeviceInOutType.Input : enumDeviceInOutType.Output).ToString(),
                 UserName = LoginManagement.CurrentLoginUserName,
                 DeviceName = CurrentChannelLocalInfo.name
             };

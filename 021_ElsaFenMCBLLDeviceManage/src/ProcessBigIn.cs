@@ -2608,12 +2608,12 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 if ( string.IsNullOrEmpty( areaid ) )
                     curr_ParkCarNOInfo = bp_ParkCardInfo.FindAll().FirstOrDefault( v => v.CarNo == CarNO );
                 else
-                    curr_ParkCarNOInfo = bp_ParkCardInfo.FindAll().FirstOrDefault( v => v.CarNo == CarNO && v.areaid == areaid );
+                    curr_ParkCarNOInfo = bp_ParkCardInfo.FindAll().FirstOrDefault( v => v.CarNo == CarNO && v.areaid.ToString() == areaid );
                 if (curr_ParkCarNOInfo != null && curr_ParkCarNOInfo.CarNo != "")
                 {
                     curr_ParkCarNOInfo.PeriodTime = ToolGetCharge.BenchmarkTime;
                     curr_ParkCarNOInfo.ChargeFee = ToolGetCharge.ToDayMoney;
-                    curr_ParkCarNOInfo.areaid = areaid;
+                    curr_ParkCarNOInfo.areaid = string.IsNullOrEmpty(areaid) ? 0 : Convert.ToInt32(areaid);
                     bp_ParkCardInfo.Update( curr_ParkCarNOInfo );
                 }
                 return true;

@@ -13,7 +13,9 @@ using ElsaFen.MC.BLL.ChargingStandard;
 
 namespace ElsaFen.MC.BLL.DeviceManage
 {
-   public class ProcessBigOut : ProcessBase
+    using IssueManage = ElsaFen.Common.Entities.IssueManage;
+
+   public partial class ProcessBigOut : ProcessBase
     {
 
         public void processTempCar(park_parking_meter rec, IssueManage cardInfo, park_channel deviceInfo)

@@ -17,7 +17,9 @@ using ElsaFen.MC.IBIZ;
 
 namespace ElsaFen.MC.BLL.DeviceManage
 {
-    public class ProcessBigOut : ProcessBase
+    using IssueManage = ElsaFen.Common.Entities.IssueManage;
+
+    public partial class ProcessBigOut : ProcessBase
     {
 
         /// <summary>
@@ -140,16 +142,16 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 if (!ToolCardInfo.CheckPermissionOK(cardInfo, deviceInfo))
                 {
                     var openGateDevice = CurrentChannelLocalInfo.OpenGateDevice;
-                    ToolFillDriver.soundCardPropertyInvalid(OpenGateDevice: openGateDevice, num: recCarNumber, enumValid: enumCardPropertyValid.InvalidPermission, imageTimeStamp: recordCharge.Park_recordout.imageTimeStamp);
+                    ToolFillDriver.soundCardPropertyInvalid(deviceInfo: openGateDevice, CarNO: recCarNumber, cardPropertyValid: enumCardPropertyValid.InvalidPermission, imageTimeStamp: recordCharge.Park_recordout.imageTimeStamp);
                     // Screen types 2 and up use the four-line layout, except type 5, which uses
                     // the single-line call like types 0 and 1.
                     if (CurrentChannelLocalInfo.OpenGateDevice.DisplayScreenType >= 2 && CurrentChannelLocalInfo.OpenGateDevice.DisplayScreenType != 5)                    //四行显示
                     {
-                        ToolFillDriver.ScreenShowFour(ChannelSetInfo: openGateDevice, CompanyName: EnvironmentInfo.CurrentSystemInfo.CompanyName, DateNow: DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), CarNumber: recCarNumber, str: "车辆未授权", IsEnableCharge: false, cost: "");
+                        ToolFillDriver.ScreenShowFour(deviceInfo: openGateDevice, lin1txt: EnvironmentInfo.CurrentSystemInfo.CompanyName, lin2txt: DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), lin3txt: recCarNumber, lin4txt: "车辆未授权", DefaultFLag: false, imageTimeSatap: "");
                     }
                     else
                     {
-                        ToolFillDriver.ScreenShow(openGateDevice, recCarNumber, "车辆未授权", false, imageTimeStamp: recordCharge.Park_recordout.imageTimeStamp);
+                        ToolFillDriver.ScreenShow(openGateDevice, recCarNumber, "车辆未授权", false, imageTimeSatap: recordCharge.Park_recordout.imageTimeStamp);
                     }
                     // The second camera only repeats the voice prompt and display when FinipcPaly
                     // is on and the device exists.
@@ -158,14 +160,14 @@ namespace ElsaFen.MC.BLL.DeviceManage
                         if (CurrentChannelLocalInfo.FinIPC != null)
                         {
                             openGateDevice = CurrentChannelLocalInfo.FinIPC;
-                            ToolFillDriver.soundCardPropertyInvalid(OpenGateDevice: openGateDevice, num: recCarNumber, enumValid: enumCardPropertyValid.InvalidPermission, imageTimeStamp: recordCharge.Park_recordout.imageTimeStamp);
+                            ToolFillDriver.soundCardPropertyInvalid(deviceInfo: openGateDevice, CarNO: recCarNumber, cardPropertyValid: enumCardPropertyValid.InvalidPermission, imageTimeStamp: recordCharge.Park_recordout.imageTimeStamp);
                             if (CurrentChannelLocalInfo.FinIPC.DisplayScreenType >= 2 && CurrentChannelLocalInfo.FinIPC.DisplayScreenType != 5)                    //四行显示
                             {
-                                ToolFillDriver.ScreenShowFour(ChannelSetInfo: openGateDevice, CompanyName: EnvironmentInfo.CurrentSystemInfo.CompanyName, DateNow: DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), CarNumber: recCarNumber, str: "车辆未授权", IsEnableCharge: false, cost: "");
+                                ToolFillDriver.ScreenShowFour(deviceInfo: openGateDevice, lin1txt: EnvironmentInfo.CurrentSystemInfo.CompanyName, lin2txt: DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), lin3txt: recCarNumber, lin4txt: "车辆未授权", DefaultFLag: false, imageTimeSatap: "");
                             }
                             else
                             {
-                                ToolFillDriver.ScreenShow(openGateDevice, recCarNumber, "车辆未授权", false, imageTimeStamp: recordCharge.Park_recordout.imageTimeStamp);
+                                ToolFillDriver.ScreenShow(openGateDevice, recCarNumber, "车辆未授权", false, imageTimeSatap: recordCharge.Park_recordout.imageTimeStamp);
                             }
                         }
                     }
@@ -181,11 +183,11 @@ namespace ElsaFen.MC.BLL.DeviceManage
                     ToolFillDriver.soundCardPropertyInvalid(CurrentChannelLocalInfo.OpenGateDevice, recCarNumber, enumCardPropertyValid.InvalidPermission, imageTimeStamp: recordCharge.Park_recordout.imageTimeStamp);
                     if (CurrentChannelLocalInfo.OpenGateDevice.DisplayScreenType >= 2 && CurrentChannelLocalInfo.OpenGateDevice.DisplayScreenType != 5)                    //四行显示
                     {
-                        ToolFillDriver.ScreenShowFour(ChannelSetInfo: CurrentChannelLocalInfo.OpenGateDevice, CompanyName: EnvironmentInfo.CurrentSystemInfo.CompanyName, DateNow: DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), CarNumber: recCarNumber, str: "车辆限行，未到通行时段", IsEnableCharge: false, cost: "");
+                        ToolFillDriver.ScreenShowFour(deviceInfo: CurrentChannelLocalInfo.OpenGateDevice, lin1txt: EnvironmentInfo.CurrentSystemInfo.CompanyName, lin2txt: DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), lin3txt: recCarNumber, lin4txt: "车辆限行，未到通行时段", DefaultFLag: false, imageTimeSatap: "");
                     }
                     else
                     {
-                        ToolFillDriver.ScreenShow(CurrentChannelLocalInfo.OpenGateDevice, recCarNumber, "车辆限行，未到通行时段", false, imageTimeStamp: recordCharge.Park_recordout.imageTimeStamp);
+                        ToolFillDriver.ScreenShow(CurrentChannelLocalInfo.OpenGateDevice, recCarNumber, "车辆限行，未到通行时段", false, imageTimeSatap: recordCharge.Park_recordout.imageTimeStamp);
                     }
                     if (CurrentChannelLocalInfo.FinipcPaly)
                     {
@@ -194,11 +196,11 @@ namespace ElsaFen.MC.BLL.DeviceManage
                             ToolFillDriver.soundCardPropertyInvalid(CurrentChannelLocalInfo.FinIPC, recCarNumber, enumCardPropertyValid.InvalidPermission, imageTimeStamp: recordCharge.Park_recordout.imageTimeStamp);
                             if (CurrentChannelLocalInfo.FinIPC.DisplayScreenType >= 2 && CurrentChannelLocalInfo.FinIPC.DisplayScreenType != 5)                    //四行显示
                             {
-                                ToolFillDriver.ScreenShowFour(ChannelSetInfo: CurrentChannelLocalInfo.FinIPC, CompanyName: EnvironmentInfo.CurrentSystemInfo.CompanyName, DateNow: DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), CarNumber: recCarNumber, str: "车辆限行，未到通行时段", IsEnableCharge: false, cost: "");
+                                ToolFillDriver.ScreenShowFour(deviceInfo: CurrentChannelLocalInfo.FinIPC, lin1txt: EnvironmentInfo.CurrentSystemInfo.CompanyName, lin2txt: DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss"), lin3txt: recCarNumber, lin4txt: "车辆限行，未到通行时段", DefaultFLag: false, imageTimeSatap: "");
                             }
                             else
                             {
-                                ToolFillDriver.ScreenShow(CurrentChannelLocalInfo.FinIPC, recCarNumber, "车辆限行，未到通行时段", false, imageTimeStamp: recordCharge.Park_recordout.imageTimeStamp);
+                                ToolFillDriver.ScreenShow(CurrentChannelLocalInfo.FinIPC, recCarNumber, "车辆限行，未到通行时段", false, imageTimeSatap: recordCharge.Park_recordout.imageTimeStamp);
                             }
                         }
                     }

@@ -1,41 +1,26 @@
 using PYun.API;
 using PYun.API.Reply;
-using PYun.API.Request;
 using PYun.Utils;
 using System;
 using Framework.Utility;
-using Framework.BasicInfo.Hardware;
-using Framework.CallMessage;
 using System.Collections.Generic;
 using System.Drawing.Imaging;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using ElsaFen.Common.DBUtility;
 using ElsaFen.Common.Entities;
 using ElsaFen.Common.Image;
 using ElsaFen.Common.Model;
-using ElsaFen.Common.Model.Const;
 using ElsaFen.Common.Model.Enum;
-using ElsaFen.Common.Npm;
-using ElsaFen.Common.UShow;
-using ElsaFen.MC.BIZ2;
-using ElsaFen.MC.BizRacRecord.Model;
-using ElsaFen.MC.BizRacRecord.Model.OutModel;
-using ElsaFen.MC.BizRacRecord.Model.OutModel.v2;
-using ElsaFen.MC.BizRacRecord.Model.OutModel.v2.Charge;
 using ElsaFen.MC.BLL.ChargingStandard;
-using ElsaFen.MC.BLL.DeviceManage.CardExchange;
 using ElsaFen.MC.BLL.SystemSetting;
 using ElsaFen.MC.IBIZ;
-using ElsaFen.MC.RecHand.BLL;
-using ElsaFen.MC.RecHand.Class;
-using ElsaFen.MC.RecHand.Class.Model;
-using ElsaFen.MC.RecHand.Class.Model.Enum;
 using System.Windows.Forms;
 
 namespace ElsaFen.MC.BLL.DeviceManage
 {
+    using IssueManage = ElsaFen.Common.Entities.IssueManage;
+
     /// <summary>
     /// 大车场出口处理类
     /// </summary>

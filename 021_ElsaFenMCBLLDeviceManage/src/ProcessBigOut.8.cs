@@ -17,6 +17,8 @@ using System.Windows.Forms;
 using ElsaFen.MC.BLL.SystemSetting;
 namespace ElsaFen.MC.BLL.DeviceManage
 {
+    using IssueManage = ElsaFen.Common.Entities.IssueManage;
+
     public partial class ProcessBigOut : ProcessBase
     {
         /// <summary>
@@ -470,13 +472,13 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 if (string.IsNullOrEmpty(areaid))
                     carinfo = idalCarno.FindAll().FirstOrDefault(v => v.CarNo == CarNO);
                 else
-                    carinfo = idalCarno.FindAll().FirstOrDefault(v => v.CarNo == CarNO && v.areaid == areaid);
+                    carinfo = idalCarno.FindAll().FirstOrDefault(v => v.CarNo == CarNO && v.areaid.ToString() == areaid);
                 if (carinfo != null && carinfo.CarNo != "")
                 {
                     carinfo.PeriodTime = ToolGetCharge.BenchmarkTime;
                     carinfo.ChargeFee = ToolGetCharge.ToDayMoney;
                     // The area id is written back, so a call without one stores an empty area.
-                    carinfo.areaid = areaid;
+                    carinfo.areaid = string.IsNullOrEmpty(areaid) ? 0 : Convert.ToInt32(areaid);
                     idalCarno.Update(carinfo);
                 }
                 return true;

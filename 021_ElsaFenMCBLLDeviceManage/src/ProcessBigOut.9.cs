@@ -9,7 +9,6 @@ using ElsaFen.Common.Model.Enum;
 using ElsaFen.MC.BLL.IssueManage;
 using ElsaFen.Common.Entities;
 using ElsaFen.Common.Image;
-using Framework.Common.Utility;
 using Framework.DBAccess;
 using ElsaFen.MC.BLL.ChargingStandard;
 using Newtonsoft.Json;
@@ -20,6 +19,8 @@ using System.Data.SqlClient;
 
 namespace ElsaFen.MC.BLL.DeviceManage
 {
+    using IssueManage = ElsaFen.Common.Entities.IssueManage;
+
     public partial class ProcessBigOut : ProcessBase
     { 
         #region 判断该车辆类型是否能够管制区域

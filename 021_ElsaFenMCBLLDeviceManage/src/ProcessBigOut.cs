@@ -5,7 +5,6 @@ using System.Text;
 using Framework.ModelBase;
 using System.Drawing;
 using System.Windows.Forms;
-using ElsaFen.Common.Model.DomainModel;
 using Framework.Utility;
 using ElsaFen.Common.Entities;
 using ElsaFen.MC.BLL.DeviceRecord;
@@ -13,14 +12,14 @@ using ElsaFen.MC.BLL.ChargingStandard;
 using ElsaFen.MC.BLL.HR;
 using ElsaFen.Common.Model;
 using ElsaFen.MC.BLL.SystemSetting;
-using ElsaFen.MC.IBIZ.HQInterface;
 using Image = System.Drawing.Image;
 using System.Data;
 using ElsaFen.Common.Model.Enum;
-using PYun.Entity;
 
 namespace ElsaFen.MC.BLL.DeviceManage
 {
+    using IssueManage = ElsaFen.Common.Entities.IssueManage;
+
     /// <summary>
     /// 大车场的车道任务处理模块
     /// </summary>

@@ -14,6 +14,8 @@ using Framework.Utility;
 
 namespace ElsaFen.MC.BLL.DeviceManage
 {
+    using IssueManage = ElsaFen.Common.Entities.IssueManage;
+
     /// <summary>
     /// 中心计费
     /// </summary>

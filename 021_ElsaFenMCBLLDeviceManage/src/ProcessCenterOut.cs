@@ -4,7 +4,6 @@ using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using Framework.Utility;
-using ElsaFen.Common.CtrlProxy;
 using ElsaFen.Common.Entities;
 using ElsaFen.Common.Image;
 using ElsaFen.Common.Model;

@@ -14,6 +14,8 @@ using System.Windows.Forms;
 
 namespace ElsaFen.MC.BLL.DeviceManage
 {
+    using IssueManage = ElsaFen.Common.Entities.IssueManage;
+
     /// <summary>
     /// Exit handling for the small lot: resolves the vehicle's card, checks permission and card
     /// status, saves the exit and charge records, then opens the gate or hands the charge to the

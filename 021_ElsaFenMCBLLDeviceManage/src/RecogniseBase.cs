@@ -10,7 +10,7 @@ using Framework.Utility;
 using ElsaFen.Common.Entities;
 using System.Drawing;
 
-using AlprSDK;
+using static ElsaFen.MC.BLL.DeviceManage.AlprSDK;
 using Framework.Global.Utilities;
 using ElsaFen.MC.BLL.DeviceRecord;
 using System.Drawing.Imaging;

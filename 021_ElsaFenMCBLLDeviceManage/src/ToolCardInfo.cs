@@ -9,6 +9,8 @@ using Framework.Utility;
 
 namespace ElsaFen.MC.BLL.DeviceManage
 {
+    using IssueManage = ElsaFen.Common.Entities.IssueManage;
+
     /// <summary>
     /// Static helpers that resolve a plate to its card, build temporary cards, and check card
     /// status, area permission and monthly expiry.

@@ -132,7 +132,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 m = bizIV.Execute(new ElsaFen.Common.Model.CRequest(ElsaFen.Common.Model.Enum.enumCommandType.cmdGetDevicePara, new object[] { deviceInfo }), "");
                 // -2 is the only result treated as retryable. Any other value, or null, ends the
                 // loop at once.
-                if (m != null && m.Result == -2)
+                if (m != null && m.Result == ElsaFen.Common.Model.Enum.enumResultType.RequestUnRespose)
                 {
                     Framework.Utility.WriteException.PrintLog("GetDeviceStatus:" + i.ToString());
                 }
@@ -160,7 +160,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
             while (i < n)
             {
                 m = bizIV.Execute(new ElsaFen.Common.Model.CRequest(ElsaFen.Common.Model.Enum.enumCommandType.cmdPolling, new object[] { deviceInfo }), "");
-                if (m != null && m.Result == -2)
+                if (m != null && m.Result == ElsaFen.Common.Model.Enum.enumResultType.RequestUnRespose)
                 {
                     Framework.Utility.WriteException.PrintLog("Polling result:" + i.ToString());
                 }
@@ -188,7 +188,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
             while (i < n)
             {
                 m = bizIV.Execute(new ElsaFen.Common.Model.CRequest(ElsaFen.Common.Model.Enum.enumCommandType.ckbGetControlVer, new object[] { deviceInfo }), "");
-                if (m != null && m.Result == -2)
+                if (m != null && m.Result == ElsaFen.Common.Model.Enum.enumResultType.RequestUnRespose)
                 {
                     Framework.Utility.WriteException.PrintLog("GetControlVer result:" + i.ToString());
                 }
@@ -371,7 +371,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 }
                 // With n = 1, a -2 result is only logged and the loop ends. No second attempt is
                 // made.
-                if (m != null && m.Result == -2)
+                if (m != null && m.Result == ElsaFen.Common.Model.Enum.enumResultType.RequestUnRespose)
                 {
                     Framework.Utility.WriteException.PrintLog("SoundIn:" + i.ToString());
                 }
@@ -583,7 +583,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                         #endregion
                 }
                 // With n = 1, a -2 result is only logged and the loop ends.
-                if (m != null && m.Result == -2)
+                if (m != null && m.Result == ElsaFen.Common.Model.Enum.enumResultType.RequestUnRespose)
                 {
                     Framework.Utility.WriteException.PrintLog("SoundOut:" + i.ToString());
                 }
@@ -617,7 +617,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                     }
                     // With n = 1, the continue after a -2 result ends the loop, and the farewell
                     // response is returned.
-                    if (m != null && m.Result == -2) { Framework.Utility.WriteException.PrintLog("soundCharge4:" + i.ToString()); i++; continue; } else { break; }
+                    if (m != null && m.Result == ElsaFen.Common.Model.Enum.enumResultType.RequestUnRespose) { Framework.Utility.WriteException.PrintLog("soundCharge4:" + i.ToString()); i++; continue; } else { break; }
                 }
                 // Rounds the fee to one decimal and then pads it to two decimal places. For
                 // example, 12.34 gives "12.3" and then "12.30", and 7 gives "7.00". decimal.Parse
@@ -626,7 +626,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 string tmptem = decimal.Parse(charge4.ToString("#0.0")).ToString("#0.00");
                 m = bizIV.Execute(new ElsaFen.Common.Model.CRequest(ElsaFen.Common.Model.Enum.enumCommandType.cmdSetPlaySoundTxtwithDay,
                       new object[] { deviceInfo, 1, tmptem, car_number, StayTime }), imageTimeStamp);
-                if (m != null && m.Result == -2) { Framework.Utility.WriteException.PrintLog("soundCharge4:" + i.ToString()); } else { break; }
+                if (m != null && m.Result == ElsaFen.Common.Model.Enum.enumResultType.RequestUnRespose) { Framework.Utility.WriteException.PrintLog("soundCharge4:" + i.ToString()); } else { break; }
                 i++;
             } return m;
         }
@@ -700,7 +700,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                             new object[] { deviceInfo, ElsaFen.Common.Model.Enum.enumLEDSound.enumLostCardReTriality, CarNO }), imageTimeSatp);
                         break;
                 }
-                if (m != null && m.Result == -2)
+                if (m != null && m.Result == ElsaFen.Common.Model.Enum.enumResultType.RequestUnRespose)
                 {
                     Framework.Utility.WriteException.PrintLog("soundCardInOutInvalid:" + i.ToString());
                 }
@@ -739,7 +739,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                             new object[] { deviceInfo, ElsaFen.Common.Model.Enum.enumLEDSound.enumExitMon, CarNO }), imageTimeStamp);
                         break;
                 }
-                if (m != null && m.Result == -2)
+                if (m != null && m.Result == ElsaFen.Common.Model.Enum.enumResultType.RequestUnRespose)
                 {
                     Framework.Utility.WriteException.PrintLog("soundCardPropertyInvalid:" + i.ToString());
                 }
@@ -776,7 +776,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                             new object[] { deviceInfo, ElsaFen.Common.Model.Enum.enumLEDSound.enumOnlyMonth, CarNO }), "");
                         break;
                 }
-                if (m != null && m.Result == -2)
+                if (m != null && m.Result == ElsaFen.Common.Model.Enum.enumResultType.RequestUnRespose)
                 {
                     Framework.Utility.WriteException.PrintLog("soundCardStatusInvalid:" + i.ToString());
                 }
@@ -802,7 +802,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 Framework.Utility.WriteException.PrintLog("openGate:" + deviceInfo.ip_address);
                 m = bizIV.Execute(new ElsaFen.Common.Model.CRequest(ElsaFen.Common.Model.Enum.enumCommandType.cmdSetWorkMode,
                           new object[] { deviceInfo, ElsaFen.Common.Model.Enum.enumSetWorkMode.OpenGate }), imageTimeStap);
-                if (m != null && m.Result == -2)
+                if (m != null && m.Result == ElsaFen.Common.Model.Enum.enumResultType.RequestUnRespose)
                 {
                     Framework.Utility.WriteException.PrintLog("soundCardStatusInvalid:" + i.ToString());
                 }
@@ -827,7 +827,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 m = bizIV.Execute(new ElsaFen.Common.Model.CRequest(ElsaFen.Common.Model.Enum.enumCommandType.cmdSetPlaySoundTxt,
                 new object[] { deviceInfo, ElsaFen.Common.Model.Enum.enumLEDSound.enumReadCardAgain, "" }), "");
                 // A -2 result is neither logged nor retried here, because n = 1.
-                if (m != null && m.Result == -2)
+                if (m != null && m.Result == ElsaFen.Common.Model.Enum.enumResultType.RequestUnRespose)
                 {
                 }
                 else

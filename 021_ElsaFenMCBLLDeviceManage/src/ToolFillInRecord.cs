@@ -6,6 +6,8 @@ using Framework.Utility;
 using ElsaFen.MC.BLL.SystemSetting;
 namespace ElsaFen.MC.BLL.DeviceManage
 {
+    using IssueManage = ElsaFen.Common.Entities.IssueManage;
+
     /// <summary>
     /// Matches entry and exit records for a plate and stamps them with the channel, park and
     /// logged-in operator.

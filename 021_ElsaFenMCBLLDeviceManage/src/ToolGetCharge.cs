@@ -425,7 +425,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
             if (String.IsNullOrEmpty(areaid))
                 return idalCarno.FindAll().FirstOrDefault(v => v.CarNo == Carno);
             else
-                return idalCarno.FindAll().FirstOrDefault(v => v.CarNo == Carno && v.areaid == areaid);
+                return idalCarno.FindAll().FirstOrDefault(v => v.CarNo == Carno && v.areaid.ToString() == areaid);
         }
 
         /// <summary>
@@ -2419,7 +2419,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                         carinfo.PeriodTimeBak = areaTempChargingStandard.NaturalDays == 1 ? Convert.ToDateTime(OutTime.AddDays(1).ToShortDateString() + " 00:00:00") : OutTime.AddDays(1);
                         carinfo.ChargeFeeBak = 0;
                         carinfo.OutTime = OutTime;
-                        carinfo.areaid = areaid;
+                        carinfo.areaid = string.IsNullOrEmpty(areaid) ? 0 : Convert.ToInt32(areaid);
                         InsertCarNO(carinfo);
                         ToDayMoney = Money;
                         BenchmarkTime = carinfo.PeriodTime;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Threading;
-using AlprSDK;
+using static ElsaFen.MC.BLL.DeviceManage.AlprSDK;
 using Framework.Global.Utilities;
 using Framework.Utility;
 using ElsaFen.Common.Entities;

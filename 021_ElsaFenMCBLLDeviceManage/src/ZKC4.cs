@@ -12,14 +12,11 @@ using ElsaFen.Common.Entities;
 using ElsaFen.MC.BLL.HR;
 using ElsaFen.MC.BLL.DeviceRecord;
 using System.Text.RegularExpressions;
-using Common.Image;
-using Common.Image.ImageProcess;
 using System.Runtime.InteropServices;
 using Image=System.Drawing.Image;
 using Framework.Delegate;
 using ElsaFen.Common.Model.Enum;
 using System.Net.NetworkInformation;
-using ElsaFen.Set;
 using ElsaFen.MC.BLL.SystemSetting;
 using ElsaFen.MC.IBIZ;
 namespace ElsaFen.MC.BLL.DeviceManage
@@ -76,7 +73,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
     /// Access controller driven through PullSDK. A positive m_dwLoginID means a live connection,
     /// and 0 means none. A background worker polls the device while Runing is true.
     /// </summary>
-    internal class ZKC4 : RecogniseBase, IRecognise, Framework.IBIZBase.IBizBase, IDevice
+    internal class ZKC4 : RecogniseBase, IRecognise, Framework.IBIZBase.IBizBase
     {
         private int m_dwLoginID = 0;
         private bool Runing = false;

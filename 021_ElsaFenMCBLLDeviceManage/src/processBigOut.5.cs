@@ -12,6 +12,8 @@ using PYun.API.Reply;
 
 namespace ElsaFen.MC.BLL.DeviceManage
 {
+    using IssueManage = ElsaFen.Common.Entities.IssueManage;
+
     public partial class ProcessBigOut : ProcessBase
     {
         /// <summary>

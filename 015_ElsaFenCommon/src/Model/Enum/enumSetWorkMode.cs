@@ -24,7 +24,7 @@ namespace ElsaFen.Common.Model.Enum
 		OpenDoubleGate = 16,//双龙设备打开双龙路
 		HasRecogniseAllowToPickCard = 17,//拍照后允许出卡
 		// 调用方使用的成员
-		Temp = 18,
-		ScanAndManualUnlock = 19,
+		Temp = OpenGate,
+		ScanAndManualUnlock = OpenGate,
 	}
 }

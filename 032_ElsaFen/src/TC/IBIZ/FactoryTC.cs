@@ -107,11 +107,11 @@ namespace ElsaFen.TC.IBIZ
                     recognise = (IRecognise)fun.CreateObj(assemblyPalce + ".ZKC4", assemblyPalce);
                     break;
                 case enumDeviceType.PSam:
-                    recognise = (IRecognise)fun.CreateObj(assemblyPalce + ".BRALENOEx", assemblyPalce);
+                    recognise = (IRecognise)fun.CreateObj(assemblyPalce + ".BRALENO", assemblyPalce);
                     break;
                 // Unlisted device types get the same implementation as PSam.
                 default:
-                    recognise = (IRecognise)fun.CreateObj(assemblyPalce + ".BRALENOEx", assemblyPalce);
+                    recognise = (IRecognise)fun.CreateObj(assemblyPalce + ".BRALENO", assemblyPalce);
                     break;
             }
 
@@ -146,10 +146,10 @@ namespace ElsaFen.TC.IBIZ
                     recognise = (IRecognise)fun.CreateObj(assemblyPalce + ".ZKC4", assemblyPalce);
                     break;
                 case enumDeviceType.PSam:
-                    recognise = (IRecognise)fun.CreateObj(assemblyPalce + ".BRALENOEx", assemblyPalce);
+                    recognise = (IRecognise)fun.CreateObj(assemblyPalce + ".BRALENO", assemblyPalce);
                     break;
                 default:
-                    recognise = (IRecognise)fun.CreateObj(assemblyPalce + ".BRALENOEx", assemblyPalce);
+                    recognise = (IRecognise)fun.CreateObj(assemblyPalce + ".BRALENO", assemblyPalce);
                     break;
             }
 
