@@ -241,7 +241,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
 
         public int SaveIn(enumDeviceEntryType DeviceEntryType, park_recordin Info)
         {
-            return Env.bizRecord.Add(Info);
+            return Env.bizRecord.Update(Info) ? 1 : -1;
         }
 
         public int SaveOut(enumDeviceEntryType DeviceEntryType, park_recordout Info)

@@ -6,10 +6,10 @@ using System.Text;
 using ElsaFen.Common.Model;
 using ElsaFen.Common.Model.Enum;
 using ElsaFen.MC.BLL.SystemSetting;
-using ElsaFen.MC.Framework.Delegate;
-using ElsaFen.MC.Framework.IBIZBase;
-using ElsaFen.MC.Framework.Language;
-using ElsaFen.MC.Framework.Utility;
+using Framework.Delegate;
+using Framework.IBIZBase;
+using Framework.Language;
+using Framework.Utility;
 
 namespace ElsaFen.MC.Controlor.ControllerBase
 {
@@ -17,7 +17,7 @@ namespace ElsaFen.MC.Controlor.ControllerBase
     /// Screen-independent controller for one record type. All UI work is done through the events
     /// below; the screen subscribes to the ones it needs.
     /// </summary>
-    public abstract class ControlBase<T> where T : ElsaFen.MC.Framework.ModelBase.BasicInfo
+    public abstract class ControlBase<T> where T : Framework.ModelBase.BasicInfo
     {
         /// <summary>
         /// 关闭窗体

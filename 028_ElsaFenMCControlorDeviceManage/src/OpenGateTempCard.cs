@@ -5,12 +5,11 @@ using ElsaFen.MC.BLL.ChargingStandard;
 using ElsaFen.MC.BLL.SystemSetting;
 using ElsaFen.MC.BLL.DeviceManage;
 using ElsaFen.Common.Entities;
-using ElsaFen.Framework.Delegate;
-using ElsaFen.Framework.Utility;
+using Framework.Delegate;
+using Framework.Utility;
 using ElsaFen.Common.Utility;
-using ElsaFen.Framework.Language;
+using Framework.Language;
 using ElsaFen.Common.Model.Enum;
-using ElsaFen.Common.Model.DeviceMessage;
 
 namespace ElsaFen.MC.Controlor.DeviceManage
 {
@@ -184,7 +183,7 @@ namespace ElsaFen.MC.Controlor.DeviceManage
         /// <param name="CarType"></param>
         public bool getReChargeInfo(park_car_type CarType)
         {
-            if (!ToolGetCharge.ChargingStandardSetFlag(EnvironmentInfo.ParkID, CarType.id, recordInfo.HasCharge))
+            if (!ToolGetCharge.ChargingStandardSetFlag(EnvironmentInfo.ParkID, CarType.id, recordInfo.HasCharge, outChannel()))
             {
                 if (OnSetErrorMessage != null) OnSetErrorMessage(crm.GetString("ChargeStanderNotSet", ""));
                 return false;
@@ -213,9 +212,17 @@ namespace ElsaFen.MC.Controlor.DeviceManage
         }
 
 
+        /// <summary>
+        /// 出场车道（按其所属区域计费）
+        /// </summary>
+        private park_channel outChannel()
+        {
+            return EnvironmentInfo.LocalInfo.list_park_channel.FirstOrDefault(v => v.id == recordInfo.Park_recordout.channel_out_id);
+        }
+
         private park_parking_meter GetChargeInfo(park_parking_meter recordinfo, int cardTypeID)
         {
-            if (!ToolGetCharge.ChargingStandardSetFlag(EnvironmentInfo.ParkID, cardTypeID, recordinfo.HasCharge))
+            if (!ToolGetCharge.ChargingStandardSetFlag(EnvironmentInfo.ParkID, cardTypeID, recordinfo.HasCharge, outChannel()))
             {
                 if (OnSetErrorMessage != null) OnSetErrorMessage("收费标准未设置");
                 return recordinfo;
@@ -258,7 +265,7 @@ namespace ElsaFen.MC.Controlor.DeviceManage
                     recordinfo.Park_recordout.CarType.id = recordinfo.Park_recordout.CarType.id + 4;
                 }
             }
-            recordinfo = ToolGetCharge.GetChargeInfo(recordinfo.HasCharge, EnvironmentInfo.ParkID, recordinfo, cardInfo);
+            recordinfo = ToolGetCharge.GetChargeInfo(recordinfo.HasCharge, EnvironmentInfo.ParkID, recordinfo, cardInfo, outChannel());
             if (recordinfo.Park_recordout.enumEventType == enumEventTypeTC.enumEventTypeStandardSoftRegister)
             {
                 if (recordinfo.Park_recordout.CarType.id > 5)

@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using ElsaFen.Common.Entities;
+using ElsaFen.MC.BLL.DeviceManage;
 
 namespace ElsaFen.MC.Controlor.DeviceManage
 {

@@ -21,7 +21,7 @@ namespace Centre.Tests
 
         static park_car_type NewCarType()
         {
-            park_car_type t = new park_car_type { type = 2, name = "CS" + Tag, code = "02", enable_flag = true };
+            park_car_type t = new park_car_type { id = int.Parse(Tag), type = 2, name = "CS" + Tag, code = "02", enable_flag = true };
             new BaseDAL<park_car_type>().Create(t);
             return t;
         }

@@ -27,7 +27,7 @@ namespace Centre.Tests
         static park_recordin In(string plate, DateTime time, int offline = 0, string serial = null)
         {
             if (carType == null)
-                new BaseDAL<park_car_type>().Create(carType = new park_car_type { type = 2, name = "Temp" + Park, code = "02", enable_flag = true });
+                new BaseDAL<park_car_type>().Create(carType = new park_car_type { id = Park, type = 2, name = "Temp" + Park, code = "02", enable_flag = true });
             return new park_recordin { ParkID = Park, car_number = plate, check_in_time = time, status = 1, channel_state = 3, offlineid = offline, Parkingserial = serial, CarType = carType };
         }
 

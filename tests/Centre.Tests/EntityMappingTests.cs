@@ -41,7 +41,7 @@ namespace Centre.Tests
         [Fact]
         public void RecordInAndItsMeterAreSavedAndReloaded()
         {
-            park_car_type carType = new park_car_type { type = 2, name = "TempA", code = "01", enable_flag = true };
+            park_car_type carType = new park_car_type { id = new Random().Next(1000000, 9999999), type = 2, name = "TempA", code = "01", enable_flag = true };
             Assert.NotNull(new BaseDAL<park_car_type>().Create(carType));
             DateTime inTime = new DateTime(2026, 3, 1, 8, 30, 0);
             park_recordin recordIn = new park_recordin

@@ -24,7 +24,7 @@ namespace Centre.Tests
             string tag = new Random().Next(100000, 999999).ToString();
             Employee owner = new Employee("F" + tag, "L") { pin = tag };
             new BaseDAL<Employee>().Create(owner);
-            park_car_type carType = new park_car_type { type = 1, name = "Month" + tag, code = "11", enable_flag = true };
+            park_car_type carType = new park_car_type { id = int.Parse(tag), type = 1, name = "Month" + tag, code = "11", enable_flag = true };
             new BaseDAL<park_car_type>().Create(carType);
             List<park_car_number> cars = new List<park_car_number>();
             foreach (string n in new[] { "1", "2", "3", "4" })

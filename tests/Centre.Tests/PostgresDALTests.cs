@@ -84,7 +84,7 @@ namespace Centre.Tests
 
         private static park_recordin NewIn(int park, string car, DateTime time, enumDeviceEntryType state, User user)
         {
-            return new park_recordin { ParkID = park, car_number = car, check_in_time = time, status = 1, channel_in_id = 31, channel_state = (int)state, UserAuth = user };
+            return new park_recordin { ParkID = park, car_number = car, check_in_time = time, status = 1, channel_in_id = 31, channel_state = (int)state, UserAuth = user, CarType = new park_car_type { id = 1 } };
         }
 
         [Fact]

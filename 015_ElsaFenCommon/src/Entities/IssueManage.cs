@@ -21,6 +21,6 @@ namespace ElsaFen.Common.Entities
         public virtual enumCardInOutValid InOutValid { get; set; }
         public virtual enumCardPropertyValid PropertyValid { get; set; }
         public virtual decimal Money { get; set; }
-        public virtual enumCardStatus enumStatus { get; set; }
+        public virtual enumCardStatus enumStatus { get; set; } = enumCardStatus.Normal;
     }
 }

@@ -14,7 +14,7 @@ namespace ElsaFen.Common.Entities
         public virtual int ParkID { get; set; }
         public virtual int check_in_id { get; set; }
         public virtual int check_out_id { get; set; }
-        public virtual park_recordin Park_recordin { get; set; }
+        public virtual park_recordin Park_recordin { get; set; } = new park_recordin();
         public virtual park_recordout Park_recordout { get; set; }
         public virtual DateTime charge_time { get; set; }
         public virtual int charging_type { get; set; }
@@ -34,7 +34,7 @@ namespace ElsaFen.Common.Entities
         public virtual int isoffline { get; set; }
         public virtual List<park_ticket_record> Park_ticket_record { get; set; } = new List<park_ticket_record>();
         public virtual park_recordin newpark_recordin { get; set; }
-        public virtual bool NeedNowCharge { get; set; }
+        public virtual bool NeedNowCharge { get; set; } = true;
         public virtual bool HasCharge { get; set; }
         public virtual bool QueryByPersonCancel { get; set; }
         public virtual bool HasResiseCarNO { get; set; }

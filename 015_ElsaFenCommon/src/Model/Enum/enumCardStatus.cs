@@ -15,6 +15,6 @@ namespace ElsaFen.Common.Model.Enum
         enumCardStatusUnRegister = NoUsed,
         enumCardStatusReturnOrDelay = Quit,
         enumCardStatusLoss = Lost,
-        hadIn = 5,
+        hadIn = Normal,
     }
 }
