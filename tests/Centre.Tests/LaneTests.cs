@@ -150,6 +150,7 @@ namespace Centre.Tests
             Feed(ipIn, plate);
             Assert.Equal(chIn.id, In(plate).channel_in_id);
             Assert.Contains(ActionsSince(mark, ipIn), l => l.Contains(" OpenGate "));
+            Assert.NotNull(Wait(() => ActionsSince(mark, ipIn).FirstOrDefault(l => l.Contains(" AA420100B1")))); // the welcome is spoken
 
             Feed(ipOut, plate);
             Assert.Equal(0, Charge(plate).receive_amount);
