@@ -125,8 +125,8 @@ namespace ElsaFen.MC.BLL.DeviceRecord
 
             }
             Hashtable ht = new Hashtable();
-            ht.Add("@start", BeginDate);
-            ht.Add("@end", EndDate);
+            ht.Add("@start", BeginDate.ToString("yyyy-MM-dd"));
+            ht.Add("@end", EndDate.ToString("yyyy-MM-dd"));
             // The parameter is added only when the SQL above referenced it, so the two conditions
             // must stay identical.
             if (!String.IsNullOrEmpty(Operator.Trim()))
@@ -160,8 +160,8 @@ namespace ElsaFen.MC.BLL.DeviceRecord
 
             sql += " group by to_char(r.check_out_time,'yyyy-MM-dd'),r.parkid,r.user_id,p.name,u.username order by TJDate ";
             Hashtable ht = new Hashtable();
-            ht.Add("@start", BeginDate);
-            ht.Add("@end", EndDate);
+            ht.Add("@start", BeginDate.ToString("yyyy-MM-dd"));
+            ht.Add("@end", EndDate.ToString("yyyy-MM-dd"));
             if (!String.IsNullOrEmpty(Operator.Trim()))
             {
                 ht.Add("@operator", Operator);
@@ -211,8 +211,8 @@ namespace ElsaFen.MC.BLL.DeviceRecord
 
 
             Hashtable ht = new Hashtable();
-            ht.Add("@start", BeginDate);
-            ht.Add("@end", EndDate);
+            ht.Add("@start", BeginDate.ToString("yyyy-MM-dd"));
+            ht.Add("@end", EndDate.ToString("yyyy-MM-dd"));
 
             return tempDal.ExecuteDataSet(sql, ht);
         }

@@ -289,7 +289,7 @@ namespace ElsaFen.MC.BLL.IssueManage
         {
             string sql = @"select m.end_time as endtime ,p.car_number as number,per.name as name,per.id as perid from park_authorize m left join park_car_number p on p.id=m.car_number_id left join pers_person per on p.person_id=per.id  where m.end_time=@endtime";
             Hashtable ht = new Hashtable();
-            ht.Add("@endtime", endtime);
+            ht.Add("@endtime", Convert.ToDateTime(endtime));
             return dalIssueManage.ExecuteDataSet(sql, ht);
         }
         

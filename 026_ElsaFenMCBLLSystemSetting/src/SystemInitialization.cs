@@ -115,6 +115,7 @@ namespace ElsaFen.MC.BLL.SystemSetting
             tableList.Add("sys_user_role", null);
             tableList.Add("sys_user", null);
             tableList.Add("sys_role_rights", null);
+            tableList.Add("sys_role_datafilter", null);
             tableList.Add("sys_role", null);
             tableList.Add("sys_privilege", null);
             tableList.Add("sys_menu", null);

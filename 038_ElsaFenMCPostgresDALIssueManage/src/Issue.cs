@@ -42,7 +42,7 @@ namespace ElsaFen.MC.PostgresDAL.IssueManage {
                     brand = dr[4] == null ? null : dr[4].ToString(),
                     employee=new ElsaFen.Common.Entities.Employee
                     { 
-                        id=(int)dr[6],
+                        id=dr[6] == DBNull.Value ? 0 : (int)dr[6],
                         name=new Common.Entities.EmployeeName
                         {
                             name=dr[7] != null && dr[7].ToString() != "" ? dr[7].ToString() : "",

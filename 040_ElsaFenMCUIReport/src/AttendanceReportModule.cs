@@ -51,6 +51,13 @@ namespace ElsaFen.MC.UI.Report
             SetDTControlDateFormat();
             deFromDate.DateTime = ReportDateTimeFormat.convertToWDSDateTime(DateTime.Now);
             deToDate.DateTime = ReportDateTimeFormat.convertToWDSDateTime(DateTime.Now);
+            // The report types are the first level of the tree, each with its saved templates below.
+            ReportTemplateBLL reportBLL = new ReportTemplateBLL();
+            foreach (ReportTypes reportType in ReportTypes.GetAttendanceeReportType(crm))
+            {
+                TreeNode typeNode = AddTreeNode(null, reportType.ActualValue, reportType.DispalyName, false, reportType, 0);
+                reportBLL.GetMainFields(reportType.ActualValue).ForEach(t => AddTreeNode(typeNode, t.ReportID, t.Title, false, t, 1));
+            }
         }
 
         protected override void InitLanguage()
@@ -330,6 +337,11 @@ namespace ElsaFen.MC.UI.Report
                 // whole day. A picker value at midnight becomes 23:59:59 of the same day. This
                 // overwrites the date-only value that GetTemplateValue stored.
                 templateValue.ToDate = deToDate.DateTime.AddDays(1).AddSeconds(-1).ToString();
+                // This module has no plate filter and no progress bar, which the reports' queries and
+                // GetReportData need: the plate is empty and the progress handlers do nothing.
+                templateValue.CarNO = string.Empty;
+                currentType.DispalyReport.setMaxValue = new Framework.Delegate.OneParamHandler<int>(max => { });
+                currentType.DispalyReport.increment = new Framework.Delegate.NoParamsHandler(() => { });
                 dynamic dataSource = currentType.DispalyReport.GetReportData(templateValue);
                 if (dataSource == null)
                 {
@@ -365,7 +377,7 @@ namespace ElsaFen.MC.UI.Report
                         currentType.DispalyReport.InitReport(new { formDate = templateValue.FormDate, toDate = templateValue.ToDate });
                         break;
                     default:
-                        currentType.DispalyReport.InitReport(dataSource, new { formDate = templateValue.FormDate, toDate = templateValue.ToDate });
+                        currentType.DispalyReport.InitReport(dataSource, new { fromDate = templateValue.FormDate, toDate = templateValue.ToDate });
                         break;
                 }
 

@@ -61,6 +61,7 @@ namespace ElsaFen.MC.UI.Report
         //导出
         private void ExportBtn_Click(object sender, EventArgs e)
         {
+            dd.HintDate(ManyCarChargeGridView);
         }
         //打印
         private void PrintBtn_Click(object sender, EventArgs e)

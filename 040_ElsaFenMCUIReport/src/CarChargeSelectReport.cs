@@ -90,6 +90,7 @@ namespace ElsaFen.MC.UI.Report
                     //加载不同 车型的停车场报表
                     DataTable tableData = bizIssue.NewGetReportData("", NumberTextEdit.Text, CarTypecomboBox.Text, OperatorComboBoxEdit.Text,
                         Framework.Utility.ReportDateTimeFormat.convertToDateTime(StarttimeDateEdit.Text), Framework.Utility.ReportDateTimeFormat.convertToDateTime(EndTimeDateEdit.Text));
+                    tableData = ExportPrintData.TextColumns(tableData, "event_type", "charging_type", "payment_method");
                     // Rows are rewritten in place before binding, so the grid receives display
                     // strings rather than raw times and codes.
                     if (tableData.Rows.Count > 0)
@@ -157,6 +158,7 @@ namespace ElsaFen.MC.UI.Report
 
         private void ExportBtn_Click(object sender, EventArgs e)
         {
+            dd.HintDate(CarChargeGridView);
         }
 
         /// <summary>
@@ -891,7 +893,7 @@ namespace ElsaFen.MC.UI.Report
             this.ExportBtn.Name = "ExportBtn";
             this.ExportBtn.Size = new System.Drawing.Size(90, 19);
             this.ExportBtn.TabIndex = 36;
-            this.ExportBtn.Click += new System.EventHandler(this.PrintBtn_Click);
+            this.ExportBtn.Click += new System.EventHandler(this.ExportBtn_Click);
             // 
             // ResetBtn
             // 

@@ -174,7 +174,7 @@ namespace ElsaFen.MC.UI.Report
             this.ExportBtn.Name = "ExportBtn";
             this.ExportBtn.Size = new System.Drawing.Size(90, 19);
             this.ExportBtn.TabIndex = 36;
-            this.ExportBtn.Click += new System.EventHandler(this.PrintBtn_Click);
+            this.ExportBtn.Click += new System.EventHandler(this.ExportBtn_Click);
             // 
             // ResetBtn
             // 

@@ -112,7 +112,7 @@ namespace ElsaFen.MC.UI.Report
                     }
                     else
                     {
-                        dt = bizIssue.GetReportChargeTJ(OperatorComboBoxEdit.Text, ReportDateTimeFormat.convertToDateTime(StarttimeDateEdit.Text), ReportDateTimeFormat.convertToDateTime(EndTimeDateEdit.Text), DbServerType.PostgreSQL);
+                        dt = bizIssue.GetReportChargeTJ(OperatorComboBoxEdit.Text, ReportDateTimeFormat.convertToDateTime(StarttimeDateEdit.Text), ReportDateTimeFormat.convertToDateTime(EndTimeDateEdit.Text), DbServerType.Postgres);
                     }
                     if(dt != null && dt.Rows != null && dt.Rows.Count > 0)
                     {
@@ -155,8 +155,8 @@ namespace ElsaFen.MC.UI.Report
         #region 导出
 
         private void ExportBtn_Click(object sender, EventArgs e)
-        {   
-        
+        {
+            dd.HintDate(CarChargeTJGridView);
         }
         #endregion
 

@@ -31,10 +31,10 @@ namespace ElsaFen.MC.UI.Report
         private DevExpress.XtraEditors.ComboBoxEdit DepartmentComboBox;
         private DevExpress.XtraEditors.LabelControl DepartmentLabel;
         private DevExpress.XtraEditors.PanelControl panelControl3;
-        private ControlBase.SimpleButton PrintBtn;
-        private ControlBase.SimpleButton ExportBtn;
-        private ControlBase.SimpleButton ResetBtn;
-        private ControlBase.SimpleButton SelectBtn;
+        private ElsaFen.UI.ControlBase.SimpleButton PrintBtn;
+        private ElsaFen.UI.ControlBase.SimpleButton ExportBtn;
+        private ElsaFen.UI.ControlBase.SimpleButton ResetBtn;
+        private ElsaFen.UI.ControlBase.SimpleButton SelectBtn;
         private DevExpress.XtraEditors.DateEdit StarttimeDateEdit;
         private DevExpress.XtraEditors.DateEdit EndTimeDateEdit;
         private DevExpress.XtraEditors.LabelControl EndTimelabel;
@@ -216,7 +216,7 @@ namespace ElsaFen.MC.UI.Report
             this.ExportBtn.Name = "ExportBtn";
             this.ExportBtn.Size = new System.Drawing.Size(91, 19);
             this.ExportBtn.TabIndex = 36;
-            this.ExportBtn.Click += new System.EventHandler(this.PrintBtn_Click);
+            this.ExportBtn.Click += new System.EventHandler(this.ExportBtn_Click);
             // 
             // ResetBtn
             // 

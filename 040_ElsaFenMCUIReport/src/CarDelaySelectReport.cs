@@ -122,7 +122,7 @@ namespace ElsaFen.MC.UI.Report
 
         private void ExportBtn_Click(object sender, EventArgs e)
         {
-
+            dd.HintDate(CarDelayGridView);
         }
 
         private void PrintBtn_Click(object sender, EventArgs e)

@@ -91,14 +91,13 @@ namespace ElsaFen.MC.UI.Report
                 {
                     DataSet ds = new DataSet();
                     // Only the exact value "MSSQLDAL" from the ini file selects the MSSQL query.
-                    // Any other value, including the "POSTGRES" default, uses the overload without
-                    // ReportType.
+                    // Any other value, including the "POSTGRES" default, queries PostgreSQL.
                     if (ServerType == "MSSQLDAL")
                     {
-                        ds = bizIssue.GetReportInOut(ReportDateTimeFormat.convertToDateTime(StarttimeDateEdit.Text), ReportDateTimeFormat.convertToDateTime(EndTimeDateEdit.Text), ReportType: ModelBase.ServerType.MSSQL);
+                        ds = bizIssue.GetReportInOut(ReportDateTimeFormat.convertToDateTime(StarttimeDateEdit.Text), ReportDateTimeFormat.convertToDateTime(EndTimeDateEdit.Text), Framework.ModelBase.ServerType.MSSQL);
                     }
                     else
-                        ds = bizIssue.GetReportInOut(ReportDateTimeFormat.convertToDateTime(StarttimeDateEdit.Text), ReportDateTimeFormat.convertToDateTime(EndTimeDateEdit.Text));
+                        ds = bizIssue.GetReportInOut(ReportDateTimeFormat.convertToDateTime(StarttimeDateEdit.Text), ReportDateTimeFormat.convertToDateTime(EndTimeDateEdit.Text), Framework.ModelBase.ServerType.Postgres);
 
                     if (ds.Tables[0].Rows.Count > 0)
                     {
@@ -151,6 +150,7 @@ namespace ElsaFen.MC.UI.Report
         /// <param name="e"></param>
         private void ExportBtn_Click(object sender, EventArgs e)
         {
+            dd.HintDate(CarInOutTJGridView);
         }
         /// <summary>
         /// 打印事件
@@ -160,8 +160,7 @@ namespace ElsaFen.MC.UI.Report
         private void PrintBtn_Click(object sender, EventArgs e)
         {
 
-            // Printing requires at least one selected row in the view. The Export button's Click
-            // is also wired to this handler.
+            // Printing requires at least one selected row in the view.
             if (this.CarInOutTJGridView.SelectedRowsCount > 0)
             {
                 try

@@ -77,6 +77,7 @@ namespace ElsaFen.MC.UI.Report
                     // Only the plate number is trimmed. The type and operator texts go through as
                     // shown, including the blank item the designer puts in each list.
                     DataTable dt = bizIssue.NewGetReportData("",this.NumberTextEdit.Text.Trim(), this.CarTypecomboBox.Text, this.OperatorComboBoxEdit.Text, ReportDateTimeFormat.convertToDateTime(StarttimeDateEdit.Text), ReportDateTimeFormat.convertToDateTime(EndTimeDateEdit.Text));
+                    dt = ExportPrintData.TextColumns(dt, "event_type", "channel_state");
                     if (dt.Rows.Count > 0)
                     {
 
@@ -125,7 +126,7 @@ namespace ElsaFen.MC.UI.Report
 
         private void ExportBtn_Click(object sender, EventArgs e)
         {
-
+            dd.HintDate(CarInGridView);
         }
 
         private void PrintBtn_Click(object sender, EventArgs e)

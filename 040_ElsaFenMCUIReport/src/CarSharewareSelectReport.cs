@@ -121,6 +121,7 @@ namespace ElsaFen.MC.UI.Report
 
         private void ExportBtn_Click(object sender, EventArgs e)
         {
+            dd.HintDate(SharewareGridView);
         }
 
         //打印

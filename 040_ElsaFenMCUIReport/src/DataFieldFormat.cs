@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using Framework.Global.Enviroment;
 using ElsaFen.UI.ControlBase;
-using crm = Framework.Global.Resources.ResCRM;
+using crm = Framework.Language.ResourcesManagement;
 
 namespace ElsaFen.MC.UI.Report
 {

@@ -54,7 +54,13 @@ namespace ElsaFen.MC.UI.Report
             this.labelControl1.Text = crm.GetString("EmployeeReport", "");
             errorSaveHingMsg = crm.GetString("ReportSaveFailed", "Report save failed");
             errorNotExistHingMsg = crm.GetString("DataNotExist", "Data not existed");
-
+            // The report types are the first level of the tree, each with its saved templates below.
+            ReportTemplateBLL reportBLL = new ReportTemplateBLL();
+            foreach (ReportTypes reportType in ReportTypes.GetEmployeeReportType(crm))
+            {
+                TreeNode typeNode = AddTreeNode(null, reportType.ActualValue, reportType.DispalyName, false, reportType, 0);
+                reportBLL.GetMainFields(reportType.ActualValue).ForEach(t => AddTreeNode(typeNode, t.ReportID, t.Title, false, t, 1));
+            }
         }
 
         protected override void FocusedRootNodeExtension(TreeNode node)

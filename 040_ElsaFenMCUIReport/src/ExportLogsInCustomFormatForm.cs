@@ -7,12 +7,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using ElsaFen.Common.Entities;
-using ElsaFen.Common.Enum;
-using ElsaFen.Common.Relational;
-using ElsaFen.Framework.Global.Enviroment;
-using ElsaFen.Framework.Global.Utilities;
-using ElsaFen.Framework.Utility;
+using Framework.Global.Enviroment;
+using Framework.Global.Utilities;
+using Framework.Utility;
 using ElsaFen.MC.BLL.Report;
+using ElsaFen.MC.BLL.DeviceRecord;
+using System.Linq;
 using ElsaFen.UI.ControlsHelp;
 using BelviFen.UI.Base;
 using System.IO;
@@ -138,8 +138,48 @@ namespace ElsaFen.MC.UI.Report
             }
         }
 
+        /// <summary>
+        /// Fills one row per device in/out record of the chosen days (and the screen's plate, if
+        /// any), oldest first. Column i holds field i of exportFieldList in its format: character
+        /// fields padded with zeros or cut to their number of characters (0 keeps them as they are),
+        /// punch_time in its date pattern, workstate as the In or Out symbol, and the reserved field
+        /// as that many zeros.
+        /// </summary>
         private void GetExportLogs(ref DataTable data, List<ExportField> exportFieldList)
         {
+            DateTime startTime = GlobaVaribles._CalendType != CalendarType.Normal ? dateMaskEditFrom.DT.Date : dtFrom.DateTime.Date;
+            DateTime endTime = (GlobaVaribles._CalendType != CalendarType.Normal ? dateMaskEditTo.DT.Date : dtTo.DateTime.Date).AddDays(1).AddSeconds(-1);
+            string carNO = templateEntity.CarNO ?? string.Empty;
+            List<DeviceRecordInOut> records = new DeviceRecordInOutBLL().GetAllInOutInDB()
+                .Where(r => r.TimeSecond >= startTime && r.TimeSecond <= endTime && (carNO == string.Empty || (r.CarNumber ?? string.Empty).Contains(carNO)))
+                .OrderBy(r => r.TimeSecond).ToList();
+            foreach (DeviceRecordInOut record in records)
+            {
+                DataRow row = data.NewRow();
+                for (int i = 0; i < exportFieldList.Count; i++)
+                {
+                    ExportField ef = exportFieldList[i];
+                    int length;
+                    int.TryParse(ef.format, out length);
+                    string value = string.Empty;
+                    switch (ef.fieldname)
+                    {
+                        case "terminal_no": value = record.DeviceID.ToString(); break;
+                        case "terminal_name": value = record.EventAddr ?? string.Empty; break;
+                        case "emp_pin": value = record.CarNumber ?? string.Empty; break;
+                        case "wc_code": value = record.EventType.ToString(); break;
+                        case "punch_time": value = record.TimeSecond.ToString(ef.format); break;
+                        case "workstate": value = record.InOutState == 0 ? ef.inSymbol : ef.outSymbol; break;
+                        case "reserved_field": value = new string('0', Math.Max(length, 0)); break;
+                    }
+                    if (ef.fieldIndex >= 1 && ef.fieldIndex <= 4 && length > 0)
+                    {
+                        value = value.Length > length ? value.Substring(0, length) : value.PadLeft(length, '0');
+                    }
+                    row[i] = value;
+                }
+                data.Rows.Add(row);
+            }
         }
 
         private void btnClose_Click(object sender, EventArgs e)
@@ -160,7 +200,7 @@ namespace ElsaFen.MC.UI.Report
 
             // Non-Gregorian calendars take their dates from the mask edits, because
             // SetDTControlDateFormat hides the DateEdits in that case.
-            if (GlobaVaribles._CalendType != CalendarType.Gregorian)
+            if (GlobaVaribles._CalendType != CalendarType.Normal)
             {
                 startTime = dateMaskEditFrom.DT.Date;
                 endTime = dateMaskEditTo.DT.Date.AddDays(1).AddSeconds(-1);
@@ -234,19 +274,19 @@ namespace ElsaFen.MC.UI.Report
 
         private void SetDTControlDateFormat()
         {
-            dtFrom.Visible = GlobaVaribles.CalendType == CalendarType.Gregorian;
+            dtFrom.Visible = GlobaVaribles.CalendType == CalendarType.Normal;
             dtFrom.Properties.DisplayFormat.FormatString = GlobaVaribles.DateFormatStr;
             dtFrom.Properties.EditFormat.FormatString = GlobaVaribles.DateFormatStr;
             dtFrom.Properties.EditMask = GlobaVaribles.DateFormatStr;
-            dtTo.Visible = GlobaVaribles.CalendType == CalendarType.Gregorian;
+            dtTo.Visible = GlobaVaribles.CalendType == CalendarType.Normal;
             dtTo.Properties.DisplayFormat.FormatString = GlobaVaribles.DateFormatStr;
             dtTo.Properties.EditFormat.FormatString = GlobaVaribles.DateFormatStr;
             dtTo.Properties.EditMask = GlobaVaribles.DateFormatStr;
 
-            this.dateMaskEditFrom.Visible = GlobaVaribles.CalendType != CalendarType.Gregorian;
+            this.dateMaskEditFrom.Visible = GlobaVaribles.CalendType != CalendarType.Normal;
             this.dateMaskEditFrom.DateFormatStr = GlobaVaribles.DateFormatStr;
             this.dateMaskEditFrom.DT = DateTime.Now;
-            dateMaskEditTo.Visible = GlobaVaribles.CalendType != CalendarType.Gregorian;
+            dateMaskEditTo.Visible = GlobaVaribles.CalendType != CalendarType.Normal;
             this.dateMaskEditTo.DateFormatStr = GlobaVaribles.DateFormatStr;
             this.dateMaskEditTo.DT = DateTime.Now;
         }

@@ -72,7 +72,7 @@ namespace ElsaFen.MC.UI.Report
 
         private void ExportBtn_Click(object sender, EventArgs e)
         {
-           
+            dd.HintDate(FinancialGridView);
         }
         private void PrintBtn_Click(object sender, EventArgs e)
         {

@@ -170,7 +170,7 @@ namespace ElsaFen.MC.UI.Report
             this.ExportBtn.Name = "ExportBtn";
             this.ExportBtn.Size = new System.Drawing.Size(90, 19);
             this.ExportBtn.TabIndex = 36;
-            this.ExportBtn.Click += new System.EventHandler(this.PrintBtn_Click);
+            this.ExportBtn.Click += new System.EventHandler(this.ExportBtn_Click);
             // 
             // ResetBtn
             // 
@@ -441,10 +441,10 @@ namespace ElsaFen.MC.UI.Report
         private DevExpress.XtraGrid.Columns.GridColumn confirm_money;
         private DevExpress.XtraGrid.Columns.GridColumn opttime;
         private DevExpress.XtraGrid.Columns.GridColumn remark;
-        private UI.ControlBase.SimpleButton PrintBtn;
-        private UI.ControlBase.SimpleButton ExportBtn;
-        private UI.ControlBase.SimpleButton ResetBtn;
-        private UI.ControlBase.SimpleButton SelectBtn;
+        private ElsaFen.UI.ControlBase.SimpleButton PrintBtn;
+        private ElsaFen.UI.ControlBase.SimpleButton ExportBtn;
+        private ElsaFen.UI.ControlBase.SimpleButton ResetBtn;
+        private ElsaFen.UI.ControlBase.SimpleButton SelectBtn;
         private DevExpress.XtraEditors.DateEdit StarttimeDateEdit;
         private DevExpress.XtraEditors.DateEdit EndTimeDateEdit;
         private DevExpress.XtraEditors.LabelControl EndTimelabel;

@@ -35,7 +35,7 @@ namespace ElsaFen.MC.UI.Report
             {
                 // Codes 1 (Excel unavailable), 2 (file could not be written) and 3 (success) each
                 // show one message; any other return value shows nothing.
-                switch (ElsaFen.MC.BLL.Report.ExportPrintData.ExportExcel("", GridView))
+                switch (ElsaFen.MC.UI.Report.ExportPrintData.ExportExcel("", GridView))
                 {
                     case 1: ElsaFen.UI.ControlsHelp.XtraMessageBoxHelper.Information(crm.GetString("excelErr", "")); break;
                     case 2: ElsaFen.UI.ControlsHelp.XtraMessageBoxHelper.Information(crm.GetString("ExcelErrFile", "")); break;

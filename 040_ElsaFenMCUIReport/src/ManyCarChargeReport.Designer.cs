@@ -146,8 +146,9 @@ namespace ElsaFen.MC.UI.Report
                     else
                     {
                         dt = bizIssue.ManyCarGetReportData(NameTextEdit.Text, NumberTextEdit.Text, CarTypecomboBox.Text,
-                        OperatorComboBoxEdit.Text, Framework.Utility.ReportDateTimeFormat.convertToDateTime(StarttimeDateEdit.Text), Framework.Utility.ReportDateTimeFormat.convertToDateTime(EndTimeDateEdit.Text), Framework.ModelBase.ServerType.POSTGRES);
+                        OperatorComboBoxEdit.Text, Framework.Utility.ReportDateTimeFormat.convertToDateTime(StarttimeDateEdit.Text), Framework.Utility.ReportDateTimeFormat.convertToDateTime(EndTimeDateEdit.Text), Framework.ModelBase.ServerType.Postgres);
                     }
+                    dt = ExportPrintData.TextColumns(dt, "event_type", "charging_type", "payment_method");
                     if (dt.Rows.Count > 0)
                     {
                         foreach (DataRow drd in dt.Rows)
@@ -194,7 +195,7 @@ namespace ElsaFen.MC.UI.Report
 
         private void ExportBtn_Click(object sender, EventArgs e)
         {
-            
+            dd.HintDate(ManyCarChargeGridView);
         }
 
         private void PrintBtn_Click(object sender, EventArgs e)
@@ -701,7 +702,7 @@ namespace ElsaFen.MC.UI.Report
             this.ExportBtn.Name = "ExportBtn";
             this.ExportBtn.Size = new System.Drawing.Size(90, 19);
             this.ExportBtn.TabIndex = 36;
-            this.ExportBtn.Click += new System.EventHandler(this.PrintBtn_Click);
+            this.ExportBtn.Click += new System.EventHandler(this.ExportBtn_Click);
             // 
             // ResetBtn
             // 

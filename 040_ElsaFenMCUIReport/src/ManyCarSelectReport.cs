@@ -69,14 +69,14 @@ namespace ElsaFen.MC.UI.Report
         //导出
         private void ExportBtn_Click(object sender, EventArgs e)
         {
-
+            dd.HintDate(ManyCarGridView);
         }
 
         //打印
         private void PrintBtn_Click(object sender, EventArgs e)
         {
-            // Also runs for ExportBtn, which the designer wires to this handler. Printing needs at
-            // least one selected grid row; otherwise only the no-data prompt appears.
+            // Printing needs at least one selected grid row; otherwise only the no-data prompt
+            // appears.
             if (ManyCarGridView.SelectedRowsCount > 0)
             {
                 try

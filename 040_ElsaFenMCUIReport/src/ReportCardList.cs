@@ -1,7 +1,6 @@
 using DevExpress.Skins;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraTab;
 using DevExpress.XtraTab.ViewInfo;
 using System;
@@ -12,7 +11,7 @@ using ElsaFen.MC.BLL.Report;
 using ElsaFen.UI.ControlsHelp;
 using ElsaFen.MC.BLL.DeviceRecord;
 using System.Linq;
-using ElsaFen.Framework.Global.Utilities;
+using Framework.Global.Utilities;
 
 namespace ElsaFen.MC.UI.Report
 {
@@ -50,7 +49,7 @@ namespace ElsaFen.MC.UI.Report
                 // The symbol is cleared first so a failed INI read leaves it empty rather than
                 // holding a value from an earlier instance.
                 symbol = string.Empty;
-                ElsaFen.Framework.Global.Utilities.INIHelper inihelper = new INIHelper(Application.StartupPath + "/Common.ini");
+                Framework.Global.Utilities.INIHelper inihelper = new INIHelper(Application.StartupPath + "/Common.ini");
                 string path = inihelper.ReadValue("Net", "DAL");
                 // Only the exact value "MSSQLDAL" selects "+". Any other value, including a
                 // missing key, selects "||". The static symbol is shared by every instance and is

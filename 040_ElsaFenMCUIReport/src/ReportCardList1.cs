@@ -9,7 +9,6 @@ using System.Text;
 using ElsaFen.Common.Entities;
 using ElsaFen.BLL;
 using ElsaFen.BLL.Report;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Columns;
 using Framework.Language;
 using ElsaFen.MC.BLL.HR;
@@ -19,7 +18,6 @@ using ElsaFen.MC.BLL.Report;
 using System.Collections.Concurrent;
 using ElsaFen.MC.BLL.SystemSetting;
 using ElsaFen.MC.BLL.ChargingStandard;
-using Framework.Global.BLL;
 using Framework.Utility;
 using ElsaFen.UI.ControlsHelp;
 using Framework.Global.Enviroment;
@@ -402,7 +400,7 @@ namespace ElsaFen.MC.UI.Report
                         break;
                     default:    //其他的都是DataTable（DataSet）
                         //表格形式
-                        reportType.DispalyReport.InitReport(report, new { emRTE.FormDate, emRTE.ToDate });
+                        reportType.DispalyReport.InitReport(report, new { fromDate = emRTE.FormDate, toDate = emRTE.ToDate });
                         break;
                 }
                 reportType.DispalyReport.PageTitle.Text = this.crm.GetString(reportTemplate.ReportID);

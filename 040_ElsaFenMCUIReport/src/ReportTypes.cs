@@ -39,12 +39,12 @@ namespace ElsaFen.MC.UI.Report
         /// <summary>
         /// 显示报表
         /// </summary>
-        private object dispalyReport;
+        private dynamic dispalyReport;
         /// <summary>
-        /// Holds a report instance as object, so callers must cast it to the concrete report type
-        /// before use.
+        /// Holds a report instance as dynamic, so callers reach its members (PageTitle,
+        /// InitReport, GetReportData...) at run time.
         /// </summary>
-        public object DispalyReport
+        public dynamic DispalyReport
         {
             get { return dispalyReport; }
             set { dispalyReport = value; }

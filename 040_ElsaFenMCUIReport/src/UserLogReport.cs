@@ -46,6 +46,7 @@ namespace ElsaFen.MC.UI.Report
         }
         private void ExportBtn_Click(object sender, EventArgs e)
         {
+            dd.HintDate(UserLogGridView);
         }
         private void PrintBtn_Click(object sender, EventArgs e)
         {

@@ -10,10 +10,8 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Microsoft.Win32;
 using BelviFen.UI.Base;
-using ElsaFen.Framework.Resource;
 using ElsaFen.MC.BLL.Report;
 using ElsaFen.UI.ControlsHelp;
 using ElsaFen.MC.BLL.HR;
@@ -113,6 +111,7 @@ namespace ElsaFen.MC.UI.Report
 
         private void ExportBtn_Click(object sender, EventArgs e)
         {
+            dd.HintDate(UserGridView);
         }
 
         private void PrintBtn_Click(object sender, EventArgs e)

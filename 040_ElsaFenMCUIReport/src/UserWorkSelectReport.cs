@@ -44,6 +44,7 @@ namespace ElsaFen.MC.UI.Report
                 if (DateTime.Parse(EndTimeDateEdit.Text) >= DateTime.Parse(StarttimeDateEdit.Text))
                 {
                     DataTable dt = this.bizIssue.NewGetReportData(this.BCmboBox.Text, this.OperatorComboBoxEdit.Text, ReportDateTimeFormat.convertToDateTime(this.StarttimeDateEdit.Text), ReportDateTimeFormat.convertToDateTime(this.EndTimeDateEdit.Text));
+                    dt = ExportPrintData.TextColumns(dt, "end_time");
                     if (dt.Rows.Count > 0)
                     {
                         foreach (DataRow row in dt.Rows)
@@ -100,6 +101,7 @@ namespace ElsaFen.MC.UI.Report
         /// </summary>
         private void ExportBtn_Click(object sender, EventArgs e)
         {
+            dd.HintDate(UserWorkGridView);
         }
         /// <summary>
         /// 打印按钮

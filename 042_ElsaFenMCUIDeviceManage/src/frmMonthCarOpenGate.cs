@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using System.Data;
 using ElsaFen.Common.Image;
 using ElsaFen.MC.Controlor.DeviceManage;
+using ElsaFen.MC.BLL.DeviceManage;
 using ElsaFen.Common.Entities;
 using ElsaFen.Common.Model.Enum;
 using Framework.Delegate;

@@ -7,6 +7,7 @@ using ElsaFen.Common.Model;
 using ElsaFen.Common.Entities;
 using Framework.Utility;
 using ElsaFen.MC.Controlor.DeviceManage;
+using ElsaFen.MC.BLL.DeviceManage;
 namespace ElsaFen.MC.UI.DeviceManage
 {
     public class frmOpenGateVisitTC : BelviFen.UI.Base.FrmBase

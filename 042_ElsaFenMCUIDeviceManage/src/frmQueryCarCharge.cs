@@ -87,7 +87,7 @@ namespace ElsaFen.MC.UI.DeviceManage
                         
                     // The stored path is relative. It is appended directly to the compare-picture
                     // root, so any separator must already be part of one side or the other.
-                    dr["BytePhoto"] = fun.ByteFromFile(ImageProcessFun.GetPictureComparePath() + picFile);
+                    dr["BytePhoto"] = Framework.Utility.fun.ByteFromFile(ImageProcessFun.GetPictureComparePath() + picFile);
                     
                 }
                 catch (Exception e)

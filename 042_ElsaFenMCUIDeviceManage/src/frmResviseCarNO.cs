@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using BelviFen.UI.Base;
 using DevExpress.XtraEditors;
 using ElsaFen.MC.Controlor.DeviceManage;
+using ElsaFen.MC.BLL.DeviceManage;
 using Framework.Utility;
 using ElsaFen.UI.ControlsHelp;
 

@@ -322,12 +322,12 @@ namespace CyriNex
                     break;
                 case "GetWatchhouse":
                     ReceiveSettingMessageJSon setting = Data<ReceiveSettingMessageJSon>(res);
-                    bool first = StaticHelper.isFirstWatchhouseInfo;
-                    StaticHelper.isFirstWatchhouseInfo = false;
+                    //第一次收到时建立设备列表（WatchhouseMessage 按 isFirstWatchhouseInfo 判断），之后为编辑
                     StaticHelper.OnUI(StaticHelper.m_FrmLogin, () =>
                     {
-                        if (first) StaticHelper.m_FrmLogin.WatchhouseMessage(setting);
+                        if (StaticHelper.isFirstWatchhouseInfo) StaticHelper.m_FrmLogin.WatchhouseMessage(setting);
                         else StaticHelper.m_FrmLogin.WatchhouseMessageEdit(setting);
+                        StaticHelper.isFirstWatchhouseInfo = false;
                     });
                     break;
                 case "settingInfo":
@@ -489,6 +489,13 @@ namespace CyriNex
                         mainView.PrintMessage(Text(res), isIn);
                     }
                     break;
+            }
+            //出场收费时播报车牌与应收金额，语音数据留在出场记录中供重播
+            if (msgType.EndsWith("Charge") && StaticHelper.m_CurOutPart != null)
+            {
+                OutPartVO outPart = StaticHelper.m_CurOutPart;
+                outPart.m_SongData = DeviceOperation.SongData(outPart.m_Car.m_CarNo, msgType == "fixCarCharge" ? 0 : ((double?)data["amountReceiveble"] ?? 0));
+                DeviceOperation.SoundMessage(outPart.m_OutDevice, outPart.m_SongData);
             }
         }
 

@@ -19,6 +19,9 @@ namespace CyriNex
         private const int maxViewHandleBase = 1000;
         //搜索设备的超时（毫秒）
         private const uint searchTimeout = 3000;
+        //语音码：数字 1-9 为 0x01-0x09、0 为 0x0A，字母 A-Z 为 0x0B-0x24；省份简称从 SoundJing51 起，顺序按 SoundKey 中的名称（读不出的记为 ?）
+        private const string soundChars = "1234567890ABCDEFGHIJKLMNOPQRSTUVWXYZ";
+        private const string soundProvinces = "京?沪渝?宁新藏蒙?吉辽冀黑苏浙皖闽赣鲁豫鄂湘粤琼川贵云陕甘青学桂领使港澳警空军北沈兰济南广成";
         //回调委托须一直被引用，避免被回收
         private static AlprSDK.ServerFindCallback serverFindCallback = new AlprSDK.ServerFindCallback(ServerFind);
         private static AlprSDK.RecogAllInfoCallback recogAllInfoCallback = new AlprSDK.RecogAllInfoCallback(RecogAllInfo);
@@ -217,6 +220,34 @@ namespace CyriNex
                 Note(ex);
                 return false;
             }
+        }
+
+        /// <summary>
+        /// 出场收费的语音数据：车牌（按岗亭设置报省份与号码）、请缴费、金额、元，每个语音码两字节（低字节在前）
+        /// </summary>
+        public static byte[] SongData(string carNo, double money)
+        {
+            WatchhouseVO watchhouse = StaticHelper.m_Watchhouse;
+            List<byte> song = new List<byte>();
+            foreach (char c in carNo)
+            {
+                int code = soundChars.IndexOf(c) + 1;
+                if (code == 0 && watchhouse.m_VioceProvince && soundProvinces.IndexOf(c) >= 0)
+                {
+                    code = SoundKey.SoundJing51 + soundProvinces.IndexOf(c);
+                }
+                if (code > 0 && watchhouse.m_VioceCarNumber)
+                {
+                    song.AddRange(ToolfunOperation.intToBytes2Ex(code));
+                }
+            }
+            song.AddRange(ToolfunOperation.intToBytes2Ex(SoundKey.SoundPleaseCharge));
+            foreach (char c in money.ToString("0.##"))
+            {
+                song.AddRange(ToolfunOperation.intToBytes2Ex(c == '.' ? SoundKey.SoundDian : soundChars.IndexOf(c) + 1));
+            }
+            song.AddRange(ToolfunOperation.intToBytes2Ex(SoundKey.SoundYuan));
+            return song.ToArray();
         }
 
         /// <summary>

@@ -163,6 +163,8 @@ namespace CyriNex
                     default:
                         break;
                 }
+                //该语言的车牌首字符
+                LanguageSetting.Get_CarTops();
 
                 Globalization();
                 StaticHelper.m_FrmAbout.Globalization();

@@ -436,6 +436,8 @@ namespace CyriNex
                         pnlMain.Enabled = true;
                         //获取时间
                         AllWebSocketFunctions.GetSystemTime_JSon(0, MethodBase.GetCurrentMethod().DeclaringType.Name);
+                        //获取岗亭信息
+                        GetWatchhouse();
 
                         //搜索工控机
                         DeviceOperation.SearchDevices();

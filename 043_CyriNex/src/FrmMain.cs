@@ -42,25 +42,26 @@ namespace CyriNex
             pnlTop.Height = 40;
             pnlTop.BackColor = Color.FromArgb(53, 53, 53);
             pnlTop.ForeColor = Color.White;
+            //菜单从窗口左边缘滑出：鼠标碰到左边缘时打开（菜单在鼠标离开其范围时自行收起）
             picMenu = new PictureBox();
             picMenu.BackgroundImage = Properties.Resources.CloseMenu;
             picMenu.BackgroundImageLayout = ImageLayout.Stretch;
-            picMenu.Cursor = Cursors.Hand;
-            picMenu.Location = new Point(8, 8);
-            picMenu.Size = new Size(24, 24);
-            picMenu.Click += (s, e) => ucMenu.TheViewOpen();
+            picMenu.Dock = DockStyle.Left;
+            picMenu.Width = 1;
+            picMenu.MouseEnter += (s, e) => ucMenu.TheViewOpen();
             lblWatchhouseInfo = TopLabel(40, 260);
             lblInOutCarPartMessageIn = TopLabel(310, 180);
             lblInOutCarPartMessageOut = TopLabel(500, 180);
             lblCurManager = TopLabel(690, 260);
             lblCurTime = TopLabel(960, 200);
-            pnlTop.Controls.Add(picMenu);
             pnlMain = new Panel();
             pnlMain.Dock = DockStyle.Fill;
             ucMainView = new UCMainView();
             ucInOutNoteManage = new UCInOutNoteManage();
             ucChangeManager = new UCChangeManager();
             ucSettings = new UCSettings();
+            //设置界面的文字为白色，放在深色底上
+            ucSettings.BackColor = Color.FromArgb(53, 53, 53);
             ucMenu = new UCMenu();
             ucClose = new UCClose();
             ucClose.Visible = false;
@@ -70,8 +71,14 @@ namespace CyriNex
             ucMessage.Visible = false;
             tmCurTime = new Timer();
             tmCurTime.Interval = 1000;
-            tmCurTime.Tick += (s, e) => lblCurTime.Text = StaticHelper.getCurTime().ToString("yyyy-MM-dd HH:mm:ss");
+            tmCurTime.Tick += (s, e) =>
+            {
+                lblCurTime.Text = StaticHelper.getCurTime().ToString("yyyy-MM-dd HH:mm:ss");
+                //交班后显示新的操作员
+                lblCurManager.Text = LangeHelper.GetText("lblCurManager") + StaticHelper.m_Manager.m_Name;
+            };
             Controls.Add(pnlMain);
+            Controls.Add(picMenu);
             Controls.Add(pnlTop);
             Controls.Add(ucClose);
             Controls.Add(ucMaxView);
@@ -110,6 +117,8 @@ namespace CyriNex
                 ucMenu.BringToFront();
                 Globalization();
                 tmCurTime.Start();
+                //定时补发服务器未能接收的数据
+                WebServiceSend.RemovedUpDataRefresh();
                 InView();
                 ParkingLog();
             }
@@ -163,15 +172,17 @@ namespace CyriNex
             ShowScreen(ucMainView);
         }
 
-        //交接班
+        //交接班：先取当班的营业信息
         public void InChangeManager()
         {
+            ucChangeManager.GetChangeShift();
             ShowScreen(ucChangeManager);
         }
 
-        //出入场记录
+        //出入场记录：查询条件重置为本班上班时间到现在
         public void InInOutNote()
         {
+            ucInOutNoteManage.ResetSearchData();
             ShowScreen(ucInOutNoteManage);
         }
 
@@ -231,12 +242,20 @@ namespace CyriNex
             ucMessage.SetMessageInfo(message, isKeep);
         }
 
-        //Esc 关闭放大预览
+        //Esc 关闭放大预览；监控界面上 F5 免费放行、F6 确认放行、F7 取消放行（按钮可用时）
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape && ucMaxView.Visible)
             {
                 ucMaxView.UCMax_Close();
+                return true;
+            }
+            if (pnlMain.Enabled && pnlMain.Controls.Contains(ucMainView))
+            {
+                if (keyData == Keys.F5 && ucMainView.btnFree.Enabled) ucMainView.btnFree_Click(null, null);
+                else if (keyData == Keys.F6 && ucMainView.btnSure.Enabled) ucMainView.btnSure_Click(null, null);
+                else if (keyData == Keys.F7 && ucMainView.btnChannel.Enabled) ucMainView.btnChannel_Click(null, null);
+                else return base.ProcessCmdKey(ref msg, keyData);
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);

@@ -121,6 +121,31 @@ namespace CyriNex
         }
 
         /// <summary>
+        /// 按当前语言取车牌首字符：程序目录下有该语言的 XX_CarTop.txt（逗号或换行分隔）时用文件，否则用默认列表
+        /// </summary>
+        public static void Get_CarTops()
+        {
+            try
+            {
+                string file = CN_File;
+                string[] carTops = CN_CarTop;
+                switch (LangeHelper.m_Nation)
+                {
+                    case E_Nation.e_EN: file = EN_File; carTops = EN_CarTop; break;
+                    case E_Nation.e_MX: file = MX_File; carTops = MX_CarTop; break;
+                    case E_Nation.e_TH: file = TH_File; carTops = TH_CarTop; break;
+                    case E_Nation.e_TR: file = TR_File; carTops = TR_CarTop; break;
+                }
+                CarTops = File.Exists(StaticHelper.SoftPath + file) ? File.ReadAllText(StaticHelper.SoftPath + file).Split(new char[] { ',', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries) : carTops;
+            }
+            catch (Exception ex)
+            {
+                NoteOperation.WriteNote("异常", "问题说明：" + ex.Message, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, ex.StackTrace);
+                AllWebSocketFunctions.ExceNoteUpLoad_JSon(new ExceptionNoteVO("问题说明:" + MethodBase.GetCurrentMethod().DeclaringType.Name + ex.Message), MethodBase.GetCurrentMethod().DeclaringType.Name);
+            }
+        }
+
+        /// <summary>
         /// 删除Bin目录INI文件/用于恢复默认值
         /// </summary>
         /// <returns>bool</returns>

@@ -95,9 +95,9 @@ namespace CyriNex
                 }
                 else
                 {
-                    IniFileHelper.IniWriteValue(StaticHelper.SoftPath + IniFile, loginUser.m_Session, "Name", loginUser.m_Name);
-                    IniFileHelper.IniWriteValue(StaticHelper.SoftPath + IniFile, loginUser.m_Session, "Password", isWritePass ? loginUser.m_Password : "");
-                    IniFileHelper.IniWriteValue(StaticHelper.SoftPath + IniFile, loginUser.m_Session, "LoginTime", loginUser.m_WorkMessage.m_LoginTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                    IniFileHelper.IniWriteValue(StaticHelper.SoftPath + IniFile, manager.m_Session, "Name", loginUser.m_Name);
+                    IniFileHelper.IniWriteValue(StaticHelper.SoftPath + IniFile, manager.m_Session, "Password", isWritePass ? loginUser.m_Password : "");
+                    IniFileHelper.IniWriteValue(StaticHelper.SoftPath + IniFile, manager.m_Session, "LoginTime", loginUser.m_WorkMessage.m_LoginTime.ToString("yyyy-MM-dd HH:mm:ss"));
                    
                 }
             }

@@ -155,8 +155,9 @@ namespace CyriNex
             ucException.Tag = con;
             Point pt = parent.PointToClient(con.Parent.PointToScreen(con.Location));
             ucException.Location = new Point(pt.X, pt.Y + con.Height);
-            parent.Controls.Add(ucException);
+            //先排好文字再加入窗体，加载时按文字定高
             ucException.ShowMessage(message);
+            parent.Controls.Add(ucException);
             ucException.BringToFront();
         }
 

@@ -49,6 +49,7 @@ namespace CyriNex
                 this.btnFree.Text = LangeHelper.GetText("btnFree") + "|F5";
                 this.btnSure.Text = LangeHelper.GetText("btnSureRun") + "|F6";
                 this.btnChannel.Text = LangeHelper.GetText("btnChannelOpen") + "|F7";
+                this.btnExceptionOpen.Text = LangeHelper.GetText("btnExceptionOpen");
                 this.clhCarNum.Text = LangeHelper.GetText("clhCarNum");
                 this.clhCarType.Text = LangeHelper.GetText("cartypeorDesc");
                 this.clhInTime.Text = LangeHelper.GetText("clhInTime");

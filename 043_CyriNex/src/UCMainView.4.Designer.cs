@@ -107,6 +107,7 @@ namespace CyriNex
             this.btnFree = new Controls_ZHW.CustomeButton();
             this.btnSure = new Controls_ZHW.CustomeButton();
             this.btnChannel = new Controls_ZHW.CustomeButton();
+            this.btnExceptionOpen = new Controls_ZHW.CustomeButton();
             this.tlpRight2.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.picCarNum)).BeginInit();
             this.tlpRight9.SuspendLayout();
@@ -742,6 +743,7 @@ namespace CyriNex
             this.tableLayoutPanel13.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 110F));
             this.tableLayoutPanel13.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 13F));
             this.tableLayoutPanel13.Controls.Add(this.btnChannel, 1, 0);
+            this.tableLayoutPanel13.Controls.Add(this.btnExceptionOpen, 0, 0);
             this.tableLayoutPanel13.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.tableLayoutPanel13.Location = new System.Drawing.Point(0, 328);
             this.tableLayoutPanel13.Margin = new System.Windows.Forms.Padding(0);
@@ -942,7 +944,7 @@ namespace CyriNex
             this.tlpRightMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 24F));
             this.tlpRightMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 170F));
             this.tlpRightMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 24F));
-            this.tlpRightMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 360F));
+            this.tlpRightMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 440F));
             this.tlpRightMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 24F));
             this.tlpRightMain.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tlpRightMain.Size = new System.Drawing.Size(520, 668);
@@ -1404,6 +1406,22 @@ namespace CyriNex
             this.btnChannel.UseVisualStyleBackColor = false;
             this.btnChannel.Click += new System.EventHandler(this.btnChannel_Click);
             // 
+            // btnExceptionOpen
+            // 
+            this.btnExceptionOpen.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.btnExceptionOpen.BackColor = System.Drawing.Color.FromArgb(((int)(((byte)(122)))), ((int)(((byte)(193)))), ((int)(((byte)(67)))));
+            this.btnExceptionOpen.FlatAppearance.BorderSize = 0;
+            this.btnExceptionOpen.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnExceptionOpen.Font = new System.Drawing.Font("宋体", 11F);
+            this.btnExceptionOpen.ForeColor = System.Drawing.Color.White;
+            this.btnExceptionOpen.Margin = new System.Windows.Forms.Padding(5, 3, 5, 3);
+            this.btnExceptionOpen.Name = "btnExceptionOpen";
+            this.btnExceptionOpen.r = 5;
+            this.btnExceptionOpen.Size = new System.Drawing.Size(100, 22);
+            this.btnExceptionOpen.Text = "异常开闸";
+            this.btnExceptionOpen.UseVisualStyleBackColor = false;
+            this.btnExceptionOpen.Click += new System.EventHandler(this.btnExceptionOpen_Click);
+            // 
             // UCMainView
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -1489,6 +1507,7 @@ namespace CyriNex
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel11;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel12;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel13;
+        private Controls_ZHW.CustomeButton btnExceptionOpen;
         private System.Windows.Forms.Panel pnlMainView;
         private System.Windows.Forms.ColumnHeader columnHeader1;
         private System.Windows.Forms.TableLayoutPanel tlpBack;

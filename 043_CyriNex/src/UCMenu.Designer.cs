@@ -172,7 +172,7 @@ namespace CyriNex
             this.btnWatchhouseSetting.Text = "     岗亭设置";
             this.btnWatchhouseSetting.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             this.btnWatchhouseSetting.UseVisualStyleBackColor = false;
-            this.btnWatchhouseSetting.Visible = false;
+            this.btnWatchhouseSetting.Visible = true;
             this.btnWatchhouseSetting.Click += new System.EventHandler(this.btnWatchhouseSetting_Click);
             // 
             // btnCloseMenu

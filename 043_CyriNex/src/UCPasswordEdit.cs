@@ -24,6 +24,7 @@ namespace CyriNex
         private Label lblNewPassword;
         private Label lblSurePasswordVerity;
         private TextBox txtSurePassword;
+        private Controls_ZHW.CustomeButton btnSure;
         private Label lblSurePassword;
         private Timer timer1;
         private PictureBox picPasswordView;
@@ -64,6 +65,7 @@ namespace CyriNex
                 lblOldPassword.Text = LangeHelper.GetText("lblOldPassword");
                 lblNewPassword.Text = LangeHelper.GetText("lblNewPassword");
                 lblSurePassword.Text = LangeHelper.GetText("lblSurePassword");
+                btnSure.Text = LangeHelper.GetText("btnSure");
             }
             catch (Exception ex)
             {
@@ -417,6 +419,7 @@ namespace CyriNex
             this.lblSurePassword = new Label();
             this.timer1 = new Timer(this.components);
             this.picPasswordView = new PictureBox();
+            this.btnSure = new Controls_ZHW.CustomeButton();
             ((System.ComponentModel.ISupportInitialize)(this.picPasswordView)).BeginInit();
             this.SuspendLayout();
             // 
@@ -571,12 +574,27 @@ namespace CyriNex
             this.picPasswordView.MouseDown += new MouseEventHandler(this.picPasswordView_MouseDown);
             this.picPasswordView.MouseUp += new MouseEventHandler(this.picPasswordView_MouseUp);
             // 
+            // btnSure
+            // 
+            this.btnSure.BackColor = Color.FromArgb(122, 193, 67);
+            this.btnSure.FlatAppearance.BorderSize = 0;
+            this.btnSure.FlatStyle = FlatStyle.Flat;
+            this.btnSure.ForeColor = Color.White;
+            this.btnSure.Location = new Point(214, 113);
+            this.btnSure.Name = "btnSure";
+            this.btnSure.r = 5;
+            this.btnSure.Size = new Size(100, 24);
+            this.btnSure.Text = "确定";
+            this.btnSure.UseVisualStyleBackColor = false;
+            this.btnSure.Click += new EventHandler(this.btnSure_Click);
+            // 
             // UCPasswordEdit
             // 
             this.AutoScaleDimensions = new SizeF(6F, 12F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = Color.Transparent;
             this.Controls.Add(this.picPasswordView);
+            this.Controls.Add(this.btnSure);
             this.Controls.Add(this.lblSurePasswordVerity);
             this.Controls.Add(this.lblCurMamagerInfo);
             this.Controls.Add(this.lblOldPasswordVerity);

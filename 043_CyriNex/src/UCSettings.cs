@@ -283,7 +283,7 @@ namespace CyriNex
             btnSearchDevicesSetting.TabIndex = 2;
             btnSearchDevicesSetting.Text = "检索设备";
             btnSearchDevicesSetting.UseVisualStyleBackColor = true;
-            btnSearchDevicesSetting.Visible = false;
+            btnSearchDevicesSetting.Visible = true;
             btnSearchDevicesSetting.Click += ChangeSetting_Click;
             // 
             // btnEditPassword

@@ -45,6 +45,7 @@ namespace CyriNex
             this.ckblimitInMode.Name = "ckblimitInMode";
             this.ckblimitInMode.Size = new System.Drawing.Size(192, 98);
             this.ckblimitInMode.TabIndex = 0;
+            this.ckblimitInMode.ItemCheck += new System.Windows.Forms.ItemCheckEventHandler(this.ckblimitInMode_ItemCheck);
             // 
             // tmVerify
             // 

@@ -246,6 +246,16 @@ namespace CyriNex
         }
 
         /// <summary>
+        /// 勾选通道后上传限行模式（等勾选状态生效后再读）
+        /// </summary>
+        private void ckblimitInMode_ItemCheck(object sender, ItemCheckEventArgs e)
+        {
+            if (IsHandleCreated)
+            {
+                BeginInvoke(new Action(UploadLimitInMode));
+            }
+        }
+        /// <summary>
         /// 上传限行模式
         /// </summary>
         public void UploadLimitInMode()
@@ -307,7 +317,7 @@ namespace CyriNex
                 for (int i = 0; i < ckblimitInMode.Items.Count; i++)
                 {
                     //判断该通道是否限行 
-                    if (!ckblimitInMode.GetItemChecked(i))
+                    if (ckblimitInMode.GetItemChecked(i))
                     {
                         //打开限行模式
                         turnOnLimitlnChannel.Add(lstChannel[i]);

@@ -42,7 +42,7 @@ namespace CyriNex
             try
             {
                 SendDataDelegate send = new SendDataDelegate(SendDataMethod);
-                IAsyncResult async = send.BeginInvoke(conditon, null, null, null);
+                IAsyncResult async = send.BeginInvoke(conditon, functionName, null, null);
             }
             catch (Exception exp)
             {                
@@ -55,7 +55,13 @@ namespace CyriNex
         {
             try
             {
-
+                //发送不成功时存入未发送数据文件，由定时器补发
+                if (WebSocketSend.InfiniteSendTmp(new BaseSendJSon { funcId = functionName }, sendData.ToString()))
+                {
+                    return 1;
+                }
+                IniNotSendManage.Update_SendStructData(new NoUpDataVO { id = IniNotSendManage.Get_ID(), upNumCur = 1, isSend = true, function = functionName, sendData = sendData.ToString() });
+                return 0;
             }
             catch (Exception exp)
             {                
@@ -87,7 +93,17 @@ namespace CyriNex
         {
             try
             {
-                
+                //补发成功的不再发送并记入已发送文件，失败的记下发送次数
+                if (WebSocketSend.InfiniteSendTmp(new BaseSendJSon { funcId = noUpData.function }, noUpData.sendData))
+                {
+                    noUpData.isSend = false;
+                    IniNotSendManage.Update_SendStructData(noUpData);
+                    IniNotSendManage.Add_SendedStructData(noUpData);
+                    return 1;
+                }
+                noUpData.upNumCur++;
+                IniNotSendManage.Update_SendStructData(noUpData);
+                return 0;
             }
             catch (Exception exp)
             {                
@@ -104,7 +120,14 @@ namespace CyriNex
         {
             try
             {
-                
+                //每分钟补发一次未发送的数据
+                if (tmRemoved == null)
+                {
+                    tmRemoved = new Timer();
+                    tmRemoved.Interval = 60 * 1000;
+                    tmRemoved.Tick += new EventHandler(tmRemoved_Tick);
+                }
+                tmRemoved.Start();
             }
             catch (Exception exp)
             {                
@@ -117,7 +140,12 @@ namespace CyriNex
         {
             try
             {
-                
+                lstNoUpData.Clear();
+                GetAllNoUpData();
+                foreach (NoUpDataVO noUpData in lstNoUpData)
+                {
+                    RefreshSendData(noUpData);
+                }
             }
             catch (Exception exp)
             {                

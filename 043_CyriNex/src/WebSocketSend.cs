@@ -160,6 +160,11 @@ namespace CyriNex
                         websocket.EmitOnPing = true;
                         websocket.Compression = CompressionMethod.Deflate;
                     }
+                    //断线后重新连接
+                    if (!websocket.IsAlive)
+                    {
+                        websocket.Connect();
+                    }
                 }
                 // Every path returns true, including the catch below. So callers always go on to
                 // check websocket.IsAlive.
@@ -378,6 +383,8 @@ namespace CyriNex
                         // Records the attempt count, which is SendNum + 1 (11) when this is
                         // reached.
                         createSendDataErrFile(sendData.funcId, SendString, url, forID);
+                        //交给未发送数据管理，服务器恢复后补发
+                        WebServiceSend.SendData(SendString, sendData.funcId);
                         return;
                     }
                     InfiniteSend(sendData, SendString, forID);

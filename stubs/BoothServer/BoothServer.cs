@@ -27,6 +27,8 @@ namespace BoothServer
         internal static readonly List<JObject> OutRecords = new List<JObject>();
         internal static readonly Dictionary<string, string> Photos = new Dictionary<string, string>();
         internal static int NextId = 1;
+        // The operator on duty (the last one logged in): the figures of the booth's shift add up under that name.
+        internal static string OnDuty = "";
 
         public BoothServer(IEnumerable<KeyValuePair<string, string>> users)
         {
@@ -113,14 +115,20 @@ namespace BoothServer
             return BoothServer.Channels.FirstOrDefault(c => c[0] == channelId) ?? BoothServer.Channels[0];
         }
 
-        // Temporary car: the first 15 minutes are free, then 5 for each started hour, at most 50 a day.
+        // Temporary car: 5 for each started hour, at most 50 a day; a stay that free minutes cover costs nothing.
         private static double Fee(long inTime, long outTime)
         {
             double minutes = (outTime - inTime) / 60000.0;
-            if (minutes <= 15) return 0;
+            if (minutes <= 0) return 0;
             double days = Math.Floor(minutes / 1440);
             double rest = Math.Min(50, Math.Ceiling((minutes - days * 1440) / 60) * 5);
             return days * 50 + rest;
+        }
+
+        // The server opens the lane's gate itself once a car may pass.
+        private static JObject OpenDoor(JToken devIp)
+        {
+            return new JObject { ["funcId"] = "openDoor", ["ret"] = "1", ["data"] = new JObject { ["devIP"] = devIp, ["openContent"] = "" } };
         }
 
         private static string Duration(long inTime, long outTime)
@@ -131,15 +139,17 @@ namespace BoothServer
 
         private static JObject Charge(JObject car, string msgType, long outTime, double freeMinutes)
         {
+            // A monthly car (type 2) pays nothing; merchants' discounts apply to every charge.
             long inTime = (long)car["checkinTime"];
-            double fee = Fee(inTime, outTime);
-            double due = Fee(inTime, outTime - (long)(freeMinutes * 60000));
+            bool monthly = (string)car["carTypeId"] == "2";
+            double fee = monthly ? 0 : Fee(inTime, outTime);
+            double due = monthly ? 0 : Fee(inTime, outTime - (long)(freeMinutes * 60000));
             return new JObject
             {
                 ["msgType"] = msgType, ["license"] = car["carNumber"], ["carTypeId"] = car["carTypeId"], ["carTypeName"] = car["carTypeName"],
                 ["recordinTime"] = inTime, ["recordoutTime"] = outTime, ["amountReceivable"] = fee, ["amountReceiveble"] = due,
                 ["amountDiscount"] = fee - due, ["parkingMeterId"] = car["checkinId"], ["photoPath"] = car["photoPath"] + ",",
-                ["parkingTime"] = Duration(inTime, outTime), ["lastTime"] = inTime, ["state"] = "out", ["discount"] = false
+                ["parkingTime"] = Duration(inTime, outTime), ["lastTime"] = inTime, ["state"] = "out", ["discount"] = true
             };
         }
 
@@ -193,9 +203,25 @@ namespace BoothServer
                     yield return Reply(ret, ret == "1" ? new JObject { ["shiftsInfo"] = BoothServer.Shifts[name] } : (JToken)("login refused for " + name));
                     if (ret == "1" && funcId == "csLogin")
                     {
+                        BoothServer.OnDuty = name;
                         yield return new JObject { ["funcId"] = "carType", ["ret"] = "1", ["data"] = new JArray(
                             new JObject { ["carTypeId"] = "1", ["carTypeName"] = "Temporary car", ["carType"] = 1, ["flag"] = 1 },
                             new JObject { ["carTypeId"] = "2", ["carTypeName"] = "Monthly car", ["carType"] = 2, ["flag"] = 1 }) };
+                        // The booth's settings (receipts, discounts, online pay, voice) and the merchants' discounts.
+                        yield return new JObject { ["funcId"] = "settingInfo", ["ret"] = "1", ["data"] = new JObject
+                        {
+                            ["consDiscount"] = "1", ["pringReceipts"] = "1", ["shift"] = "1", ["chargeOpen"] = "5", ["showParkingLot"] = "1", ["ledTimeInterval"] = "0",
+                            ["province"] = "[京,沪]", ["defaultPlate"] = "京", ["customCurrency"] = "CNY", ["weChatPay"] = "1", ["vioceProvince"] = "1",
+                            ["vioceCarNumber"] = "1", ["language"] = "86", ["normalModelWaitTime"] = 30, ["serverTime"] = Now()
+                        } };
+                        yield return new JObject { ["funcId"] = "discountInfo", ["ret"] = "1", ["data"] = new JArray(new JObject
+                        {
+                            ["shopName"] = "Mall", ["shopId"] = "1", ["discount"] = new JArray(
+                                new JObject { ["discountName"] = "3 off", ["discountType"] = 2, ["discountId"] = "1", ["content"] = "3" },
+                                new JObject { ["discountName"] = "60 minutes free", ["discountType"] = 3, ["discountId"] = "2", ["content"] = "60" },
+                                new JObject { ["discountName"] = "Half price", ["discountType"] = 4, ["discountId"] = "3", ["content"] = "50" },
+                                new JObject { ["discountName"] = "Free", ["discountType"] = 1, ["discountId"] = "4", ["content"] = "" })
+                        }) };
                     }
                     break;
                 case "sendPasswordEdit":
@@ -226,6 +252,13 @@ namespace BoothServer
                     JObject leaving = Find("checkinId", d["parkingMeterId"]) ?? Find("carNumber", d["carNumber"]);
                     if (leaving != null) BoothServer.InPark.Remove(leaving);
                     double paid = funcId == "checkoutOk" ? (double)(d["receiveAmount"] ?? 0) : 0;
+                    JObject duty;
+                    if (BoothServer.Shifts.TryGetValue(BoothServer.OnDuty, out duty))
+                    {
+                        duty["turnover"] = (double)duty["turnover"] + paid;
+                        duty["discountAmount"] = (double)duty["discountAmount"] + (double)(d["discountAmount"] ?? 0);
+                        if (funcId != "checkoutOk" && funcId != "ManualCorrectCharge") duty["freeoutCarNum"] = (int)duty["freeoutCarNum"] + 1;
+                    }
                     JObject record = new JObject
                     {
                         ["carNumber"] = d["carNumber"], ["carTypeName"] = leaving == null ? "" : leaving["carTypeName"], ["checkinTime"] = leaving == null ? 0 : leaving["checkinTime"],
@@ -234,10 +267,15 @@ namespace BoothServer
                     };
                     BoothServer.OutRecords.Add(record);
                     yield return Reply("1", new JObject { ["msgType"] = "carInfo", ["state"] = "out", ["license"] = d["carNumber"], ["event"] = funcId, ["recordoutTime"] = Now() });
+                    yield return OpenDoor(d["devIp"]);
                     break;
                 case "ChangeCarType":
                     JObject changing = Find("checkinId", d["parkingMeterId"]);
-                    if (changing != null) changing["carTypeId"] = d["carTypeId"];
+                    if (changing != null)
+                    {
+                        changing["carTypeId"] = d["carTypeId"];
+                        changing["carTypeName"] = (string)d["carTypeId"] == "2" ? "Monthly car" : "Temporary car";
+                    }
                     JObject charge = changing == null ? null : Charge(changing, "tempCarCharge", Now(), 0);
                     yield return charge == null ? Reply("0", "no such record") : Reply("1", new JObject
                     {
@@ -304,6 +342,8 @@ namespace BoothServer
             string carNumber = (string)d["carNumber"];
             long now = Now();
             int status = (int)(d["channelStatus"] ?? 0);
+            JObject duty;
+            if ((bool)(d["isManual"] ?? false) && BoothServer.Shifts.TryGetValue(BoothServer.OnDuty, out duty)) duty["openByHandNum"] = (int)duty["openByHandNum"] + 1;
             if (status == 1 || status == 3)
             {
                 string photoPath = "photo/" + (BoothServer.NextId++);
@@ -323,6 +363,8 @@ namespace BoothServer
                     ["photoPath"] = photoPath, ["recordinId"] = car["checkinId"], ["ipAddress"] = d["deviceIp"], ["pavilioName"] = channel[1]
                 });
                 yield return Reply("1", new JObject { ["msgType"] = "carInfo", ["state"] = "in", ["license"] = carNumber, ["carTypeName"] = car["carTypeName"], ["event"] = "in", ["recordinTime"] = now });
+                // A car let in by hand has passed the gate the booth opened.
+                if (!(bool)(d["isManual"] ?? false)) yield return OpenDoor(d["deviceIp"]);
             }
             else
             {

@@ -263,3 +263,12 @@ namespace DevExpress.Data
         }
     }
 }
+
+namespace DevExpress.OutlookInspiredApp.Win
+{
+    public static class ColorHelper
+    {
+        /// <summary>Colour of captions that are shown but not editable.</summary>
+        public static Color DisabledTextColor { get { return SystemColors.GrayText; } }
+    }
+}

@@ -422,6 +422,24 @@ namespace DevExpress.XtraEditors
         public ComboBoxEdit() { Properties = new RepositoryItemComboBox(); Properties.Owner = this; }
         public RepositoryItemComboBox Properties { get; }
 
+        /// <summary>An index outside the items clears the selection instead of throwing.</summary>
+        public new int SelectedIndex
+        {
+            get { return base.SelectedIndex; }
+            set { base.SelectedIndex = value >= 0 && value < Items.Count ? value : -1; }
+        }
+
+        /// <summary>An item that isn't in the list leaves the selection as it is (as on .NET; Mono would clear it).</summary>
+        public new object SelectedItem
+        {
+            get { return base.SelectedItem; }
+            set
+            {
+                int index = value == null ? -1 : Items.IndexOf(value);
+                if (value == null || index >= 0) SelectedIndex = index;
+            }
+        }
+
         /// <summary>The selected item, or the text where no item matches.</summary>
         public object EditValue
         {
@@ -487,6 +505,8 @@ namespace DevExpress.XtraEditors
                     return;
                 }
                 System.DateTime date = value is System.DateTime ? (System.DateTime)value : System.DateTime.Parse(text ?? Convert.ToString(value));
+                // DateTime.MinValue is the editor's null date: it shows as empty.
+                if (date == System.DateTime.MinValue) { EditValue = null; return; }
                 if (empty) { empty = false; ApplyFormat(); }
                 Value = date;
             }
@@ -653,6 +673,12 @@ namespace DevExpress.XtraEditors
         /// <summary>The item at index, or null past the last one.</summary>
         public object GetItem(int index) { return index >= 0 && index < Items.Count ? Items[index] : null; }
         public object GetItemValue(int index) { var item = GetItem(index); return item == null ? null : FilterItemOnProperty(item, ValueMember); }
+
+        /// <summary>An index past the items is ignored, as DevExpress's list does.</summary>
+        public new void SetItemCheckState(int index, CheckState value)
+        {
+            if (index >= 0 && index < Items.Count) base.SetItemCheckState(index, value);
+        }
 
         public void UnCheckAll()
         {

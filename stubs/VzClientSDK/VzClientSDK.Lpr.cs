@@ -506,7 +506,8 @@ public partial class VzClientSDK
         if (pImgInfo == IntPtr.Zero) return -1;
         var jpg = new byte[Marshal.ReadInt32(pImgInfo)];
         Marshal.Copy(pImgInfo + 4, jpg, 0, jpg.Length);
-        File.WriteAllBytes(pFullPathName, jpg);
+        // Like a native SDK, a path that can't be written gives an error code, not an exception.
+        try { File.WriteAllBytes(pFullPathName, jpg); } catch (IOException) { return -1; } catch (UnauthorizedAccessException) { return -1; }
         return 0;
     }
 

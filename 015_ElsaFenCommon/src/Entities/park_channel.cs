@@ -30,5 +30,13 @@ namespace ElsaFen.Common.Entities
         public virtual bool unattended { get; set; }
         public virtual IList<park_device> listParkDevice { get; set; }
         public virtual enumDeviceEntryType EntryName { get { return (enumDeviceEntryType)state; } set { state = (int)value; } }
+
+        /// <summary>
+        /// Shows the name in lists and combo boxes.
+        /// </summary>
+        public override string ToString()
+        {
+            return name;
+        }
     }
 }

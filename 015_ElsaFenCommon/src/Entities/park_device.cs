@@ -26,5 +26,13 @@ namespace ElsaFen.Common.Entities
         public virtual park_channel park_channel { get; set; }
         public virtual bool InitOK { get; set; }
         public virtual enumDeviceType enumDevice_type { get { return (enumDeviceType)device_type; } set { device_type = (int)value; } }
+
+        /// <summary>
+        /// Shows the address in lists of found devices.
+        /// </summary>
+        public override string ToString()
+        {
+            return ip_address;
+        }
     }
 }

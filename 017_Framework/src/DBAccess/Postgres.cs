@@ -664,7 +664,7 @@ namespace Framework.DBAccess
             string rserverStr = serverStr.Substring(serverStr.IndexOf('=') + 1);
 
             StringBuilder sb = new StringBuilder();
-            sb.AppendFormat("pg_dump.exe -h {0} -p 5432 -U postgres {1} > {2}", QuoteArg(rserverStr), QuoteArg(dtabase), QuoteArg(path));
+            sb.AppendFormat("pg_dump -h {0} -p 5432 -U postgres {1} > {2}", QuoteArg(rserverStr), QuoteArg(dtabase), QuoteArg(path));
 
             string cmd = sb.ToString();
 
@@ -693,17 +693,22 @@ namespace Framework.DBAccess
             try
             {
                 System.Diagnostics.Process p = new System.Diagnostics.Process();
-                p.StartInfo.FileName = "cmd.exe";//需要执行的文件名
-                p.StartInfo.WorkingDirectory = workingDirectory;
+                // Off Windows the command goes to sh and psql/pg_dump are taken from PATH.
+                bool unix = System.IO.Path.DirectorySeparatorChar == '/';
+                p.StartInfo.FileName = unix ? "sh" : "cmd.exe";//需要执行的文件名
+                p.StartInfo.WorkingDirectory = unix ? "" : workingDirectory;
                 p.StartInfo.UseShellExecute = false;
                 p.StartInfo.RedirectStandardInput = true;//重定向输入流
                 p.StartInfo.RedirectStandardOutput = true;//重定向输出流
                 p.StartInfo.CreateNoWindow = true;
 
                 p.Start();//启动程序
-                p.StandardInput.WriteLine(command);//P的标准输入
+                // The screens check Windows paths (with '\\'); sh takes them with '/'.
+                p.StandardInput.WriteLine(unix ? command.Replace('\\', '/') : command);//P的标准输入
                 p.StandardInput.WriteLine("exit");
-
+                // The tool's output is read to its end, so the tool has finished when this returns.
+                p.StandardOutput.ReadToEnd();
+                p.WaitForExit();
                 p.Close();//关闭应用
             }
             catch (Exception ex)

@@ -86,7 +86,7 @@ namespace ElsaFen.MC.Controls.ChargingStandar
             }
             catch (Exception ex)
             {
-                ElsaFen.Framework.Utility.WriteException.Write(ex);
+                Framework.Utility.WriteException.Write(ex);
 
             }
             return CurrentInfo;

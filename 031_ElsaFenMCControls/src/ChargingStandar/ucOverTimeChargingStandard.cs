@@ -5,7 +5,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using ElsaFen.Common.Entities;
-using ElsaFen.MC.UI.Terminal;
 using ElsaFen.UI.ControlBase;
 using ElsaFen.UI.ControlsHelp;
 using ElsaFen.UI.Interfaces;

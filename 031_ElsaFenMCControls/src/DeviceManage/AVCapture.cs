@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using ElsaFen.Common.Model.Enum;
 using System.Data.OleDb;
-using ElsaFen.Framework.Utility;
+using Framework.Utility;
 
 
 namespace ElsaFen.MC.Controls.DeviceManage
@@ -39,6 +39,25 @@ namespace ElsaFen.MC.Controls.DeviceManage
 
         void pic_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            // 双击抓拍图放大查看：PictureContrastFullScreenFlag 时全屏，点击关闭。
+            if (pic.Image == null)
+                return;
+            Form frm = new Form();
+            frm.Text = Imagepath;
+            frm.Size = new Size(960, 640);
+            frm.StartPosition = FormStartPosition.CenterScreen;
+            if (PictureContrastFullScreenFlag)
+            {
+                frm.FormBorderStyle = FormBorderStyle.None;
+                frm.WindowState = FormWindowState.Maximized;
+            }
+            PictureBox big = new PictureBox();
+            big.Dock = DockStyle.Fill;
+            big.SizeMode = PictureBoxSizeMode.Zoom;
+            big.Image = pic.Image;
+            big.Click += (s, k) => frm.Close();
+            frm.Controls.Add(big);
+            frm.Show();
         }
 
         string Imagepath = "";
@@ -185,7 +204,7 @@ namespace ElsaFen.MC.Controls.DeviceManage
                 catch (Exception e)
                 {
                     pic.Image = null;
-                    ElsaFen.Framework.Utility.WriteException.Write(e);
+                    Framework.Utility.WriteException.Write(e);
                 }
 
                 // Keeps the first remembered mode when snapshots follow each other, so the timer

@@ -7,6 +7,7 @@ using ElsaFen.Common.Entities;
 using ElsaFen.Common.Model;
 using ElsaFen.MC.BLL.ChargingStandard;
 using ElsaFen.MC.BLL.SystemSetting;
+using ElsaFen.MC.BLL.DeviceMonitor;
 using ElsaFen.MC.IBIZ;
 using ElsaFen.TC.IBIZ;
 using ElsaFen.UI.ControlsHelp;

@@ -14,7 +14,6 @@ using ElsaFen.MC.IBIZ;
 using Framework.Utility;
 using ElsaFen.UI.ControlsHelp;
 using Framework.ModelBase;
-using Framework.BLL.Utility;
 using ElsaFen.UI.ControlsBase;
 using BelviFen.UI.Base;
 
@@ -93,7 +92,7 @@ namespace ElsaFen.MC.Controls.DeviceManage
                 cmbDeviceType.Properties.Items.AddRange(new object[] { crm.GetString("ZKIdentityEX", "")});
                 // Subscribed here and removed in Close. Both use the same handler method, so the
                 // two calls match.
-                this.bizDeviceIPCEx.OnCallBackDeviceList += new Framework.Delegate.TwoParamsHandler<string, int>(bizDeviceIPCEx_OnCallBackDeviceList);
+                this.bizDeviceIPCEx.NewOnCallBackDeviceList += new Framework.Delegate.FourParamsHandler<string, int, ushort, ushort>(bizDeviceIPCEx_OnCallBackDeviceList);
                 // DisplayScreenType stores the combo index. Index 0 is the first item and index 1
                 // the second, which is the default.
                 cmbOption.SelectedIndex = 1;
@@ -121,6 +120,7 @@ namespace ElsaFen.MC.Controls.DeviceManage
         }
         private void UcButtonList1_OnClickBtnUpload(object t, EventArgs k)
         {
+            UcButtonList1_OnClickBtnDataSync(t, k);
         }
 
         private void UcButtonList1_OnClickBtnDataSync(object t, EventArgs k)
@@ -277,7 +277,7 @@ namespace ElsaFen.MC.Controls.DeviceManage
         /// t is used as the device IP. k is not read. Each result is given type 4 and the
         /// admin/admin login.
         /// </summary>
-        private void bizDeviceIPCEx_OnCallBackDeviceList(string t, int k)
+        private void bizDeviceIPCEx_OnCallBackDeviceList(string t, int k, ushort port, ushort webPort)
         {
             park_device deviceinfo = new park_device();
             deviceinfo.ip_address = t;
@@ -476,7 +476,7 @@ namespace ElsaFen.MC.Controls.DeviceManage
 
         public override void Close()
         {
-            this.bizDeviceIPCEx.OnCallBackDeviceList -= new Framework.Delegate.TwoParamsHandler<string, int>(bizDeviceIPCEx_OnCallBackDeviceList);
+            this.bizDeviceIPCEx.NewOnCallBackDeviceList -= new Framework.Delegate.FourParamsHandler<string, int, ushort, ushort>(bizDeviceIPCEx_OnCallBackDeviceList);
         }
     }
 }

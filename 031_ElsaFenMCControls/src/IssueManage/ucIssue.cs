@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Framework.Delegate;
 using ElsaFen.UI.ControlBase;
-using ElsaFen.MC.IBIZ.IDevice;
 using ElsaFen.UI.ControlsHelp;
-using ElsaFen.Framework.DevFactory;
 using ElsaFen.UI.Interfaces;
 using ElsaFen.MC.Controlor.ControllerBase;
 using Framework.Utility;
-using Framework.IDAL;
 using ElsaFen.Common.Entities;
 using ElsaFen.UI.ControlsBase;
 using ElsaFen.MC.UI.Issue;
@@ -556,7 +553,7 @@ namespace ElsaFen.MC.Controls.IssueManage
         private void ucButtonList1_OnClickBtnAdd(object sender, EventArgs e)
         {
             this.gridControl2.DataSource = null;
-            CtrlMonthCarIssue_OnSetModel(new IssueManage());
+            CtrlMonthCarIssue_OnSetModel(new IssueManage { ParkCarNO = new park_car_number(), park_car_type = new park_car_type() });
             this.dtBeginDate.Text = System.DateTime.Now.ToShortDateString();
             this.dtEndDate.Text = System.DateTime.Now.AddMonths(1).ToShortDateString();
             SetFromStatus(true);

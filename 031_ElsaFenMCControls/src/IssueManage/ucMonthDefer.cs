@@ -13,8 +13,6 @@ using ElsaFen.MC.BLL.ChargingStandard;
 using ElsaFen.MC.BLL.BaseBIZ;
 using ElsaFen.UI.ControlBase;
 using Framework.ModelBase;
-using DevExpress.XtraCharts;
-using Base.Constant;
 using System.Data;
 using System.Threading.Tasks;
 using ElsaFen.MC.IBIZ;

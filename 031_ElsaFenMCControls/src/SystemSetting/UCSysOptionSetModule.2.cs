@@ -9,6 +9,7 @@ using ElsaFen.MC.BLL.SystemSetting;
 
 using DevExpress.XtraEditors;
 using Framework.DBAccess;
+using ServerType = Framework.ModelBase.ServerType;
 
 using DevExpress.XtraEditors.Controls;
 using ElsaFen.Common.Model;

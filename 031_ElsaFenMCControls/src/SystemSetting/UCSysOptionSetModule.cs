@@ -9,7 +9,6 @@ using ElsaFen.UI.ControlBase;
 using ElsaFen.Common.Image;
 using System.IO;
 using Framework.Global.Enviroment;
-using ElsaFen.UI.ControlBase.Controls;
 using ElsaFen.MC.UI.SystemSetting;
 using ElsaFen.MC.BLL.HR;
 using ElsaFen.Common.Model;
@@ -241,7 +240,8 @@ namespace ElsaFen.MC.Controls.SystemSetting
             string iniDir = path + "\\Common.Ini";
             INI ini = new INI(iniDir);
             string strCon = crypt.Decrypt(ini.Read("Setting", "SQLConnString", ""));
-            connectionInfo = getConnectionInfo(strCon);
+            // Without a connection in Common.Ini the default (PostgreSQL) connection info stays.
+            connectionInfo = getConnectionInfo(strCon) ?? connectionInfo;
         }
 
         #endregion

@@ -10,13 +10,11 @@ using Framework.Utility;
 using System.Data;
 using System.Text;
 using Framework.Delegate;
-using ElsaFen.UI.ControlsHelp.Utility;
 using DevExpress.XtraEditors;
 using DevExpress.XtraPrinting;
 using ElsaFen.MC.BLL.ChargingStandard;
 using ElsaFen.MC.BLL.DeviceRecord;
 using ElsaFen.MC.BLL.Report;
-using DevExpress.Images;
 
 namespace ElsaFen.MC.UI.Report.AttendanceReport
 {
@@ -340,6 +338,14 @@ namespace ElsaFen.MC.UI.Report.AttendanceReport
                     e.Value = Convert.ToDecimal(e.Value).ToString("#0.00");
                 }
             }
+        }
+
+        /// <summary>
+        /// 生成报表文档，供预览显示。
+        /// </summary>
+        public void PriviewReport()
+        {
+            CreateDocument();
         }
 
         protected override void Dispose(bool disposing)

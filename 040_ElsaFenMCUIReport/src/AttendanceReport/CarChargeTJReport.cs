@@ -96,7 +96,13 @@ namespace ElsaFen.MC.UI.Report.AttendanceReport
 
 		public object GetReportData(ElsaFen.Common.Entities.AttendanceReportTemplateEntity templateEntity)
 		{
-			return null;
+			// Like the query screen, only "MSSQLDAL" under [Net] DAL in Common.ini selects the SQL Server query.
+			Framework.Global.Utilities.INIHelper helper = new Framework.Global.Utilities.INIHelper(System.Windows.Forms.Application.StartupPath + "/Common.ini");
+			Framework.ModelBase.ServerType serverType = helper.ReadValue("Net", "DAL") == "MSSQLDAL" ? Framework.ModelBase.ServerType.MSSQL : Framework.ModelBase.ServerType.Postgres;
+			DataTable dt = new ElsaFen.MC.BLL.DeviceRecord.RecordOut().GetReportChargeTJ("", ReportDateTimeFormat.convertToDateTime(templateEntity.FormDate), ReportDateTimeFormat.convertToDateTime(templateEntity.ToDate), serverType);
+			// setMaxValue must be set before this is called; it receives the row count.
+			setMaxValue(dt.Rows.Count);
+			return dt;
 		}
 
 		public void InitReport(DataTable data, dynamic paramters)
@@ -173,6 +179,14 @@ namespace ElsaFen.MC.UI.Report.AttendanceReport
                     e.Value = Convert.ToDecimal(e.Value).ToString("#0.00");
                 }
             }
+        }
+
+        /// <summary>
+        /// 生成报表文档，供预览显示。
+        /// </summary>
+        public void PriviewReport()
+        {
+            CreateDocument();
         }
 
         protected override void Dispose(bool disposing)

@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraReports.UI;
-using ElsaFen.MC.BLL.Report.AttendanceReport;
 using ElsaFen.MC.BLL.IssueManage;
 using Framework.Utility;
 using ElsaFen.Common.Entities;
@@ -144,6 +143,14 @@ namespace ElsaFen.MC.UI.Report.AttendanceReport
                     e.Value = ReportDateTimeFormat.GetReportDateString(ReportDateTimeFormat.convertToDateTime(e.Value));
                 }
             }
+        }
+
+        /// <summary>
+        /// Lays the report out for its preview.
+        /// </summary>
+        public void PriviewReport()
+        {
+            CreateDocument();
         }
 
         private void Dept_EvaluateBinding(object sender, BindingEventArgs e)

@@ -64,8 +64,11 @@ namespace ElsaFen.MC.UI.Report.AttendanceReport
         /// <returns></returns>
         public object GetReportData(AttendanceReportTemplateEntity templateEntity)
         {
-           
-            return null;
+            ElsaFen.MC.BLL.DeviceRecord.RecordIn bll = new ElsaFen.MC.BLL.DeviceRecord.RecordIn();
+            DataTable dt = bll.NewGetReportData("", templateEntity.CarNO, "", "", ReportDateTimeFormat.convertToDateTime(templateEntity.FormDate), ReportDateTimeFormat.convertToDateTime(templateEntity.ToDate));
+            // setMaxValue must be set before this is called; it receives the row count.
+            setMaxValue(dt.Rows.Count);
+            return dt;
         }
 
         /// <summary>
@@ -257,6 +260,14 @@ namespace ElsaFen.MC.UI.Report.AttendanceReport
         /// 释放资源
         /// </summary>
         /// <param name="disposing"></param>
+        /// <summary>
+        /// 生成报表文档，供预览显示。
+        /// </summary>
+        public void PriviewReport()
+        {
+            CreateDocument();
+        }
+
         protected override void Dispose(bool disposing)
         {
             // The components container is null unless the designer added components. This guard

@@ -237,6 +237,14 @@ namespace ElsaFen.MC.UI.Report.AttendanceReport
             }
         }
 
+        /// <summary>
+        /// 生成报表文档，供预览显示。
+        /// </summary>
+        public void PriviewReport()
+        {
+            CreateDocument();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))

@@ -27,7 +27,7 @@ namespace ElsaFen.MC.UI.Report.AttendanceReport
             {
                 if (!string.IsNullOrEmpty(e.Value.ToString()))
                 {
-                    e.Value = ElsaFen.Framework.Utility.ReportDateTimeFormat.GetReportDateTimeString(Framework.Utility.ReportDateTimeFormat.convertToDateTime(e.Value));
+                    e.Value = Framework.Utility.ReportDateTimeFormat.GetReportDateTimeString(Framework.Utility.ReportDateTimeFormat.convertToDateTime(e.Value));
                 }
             }
         }
@@ -84,7 +84,7 @@ namespace ElsaFen.MC.UI.Report.AttendanceReport
             TipConfirmMoney.Text = crm.GetString("TipConfirmMoney", "");
             TipRemark.Text = crm.GetString("TipRemark", "");
            
-            PageDateTime.Text = crm.GetString("TipPageDateTime", "") + ElsaFen.Framework.Utility.ReportDateTimeFormat.GetReportDateTimeString(DateTime.Now)
+            PageDateTime.Text = crm.GetString("TipPageDateTime", "") + Framework.Utility.ReportDateTimeFormat.GetReportDateTimeString(DateTime.Now)
                 + crm.GetString("TotalRecord", "") + data.Rows.Count;
 
             PageInfo.Format = crm.GetString("TipPageInfo", "");
@@ -140,6 +140,14 @@ namespace ElsaFen.MC.UI.Report.AttendanceReport
 
         #endregion
 
+
+        /// <summary>
+        /// 生成报表文档，供预览显示。
+        /// </summary>
+        public void PriviewReport()
+        {
+            CreateDocument();
+        }
 
         protected override void Dispose(bool disposing)
         {

@@ -11,7 +11,7 @@ namespace ElsaFen.Common.Model.Enum
         ZK_IPCamera=3,
         ZK_IPCameraEx=4,
         // 调用方使用的成员
-        LPRecognise = 5,
+        LPRecognise = ZK_IPCameraEx,
         IpCameraVehicle = 6,
         ReadCard = 7,
         PSam = 8,

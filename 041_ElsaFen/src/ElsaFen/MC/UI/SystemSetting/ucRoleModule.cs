@@ -11,7 +11,7 @@ using Framework.Global;
 using ElsaFen.Common.Entities;
 using ElsaFen.MC.BLL.HR;
 using ElsaFen.MC.BLL.SystemSetting;
-using ElsaFen.MC.Controlor.DeviceManage;
+using Enviroment = Framework.Global.Enviroment;
 using ElsaFen.UI.ControlBase;
 using ElsaFen.UI.ControlsHelp;
 using ElsaFen.UI.Interfaces;
@@ -458,7 +458,7 @@ namespace ElsaFen.MC.UI.SystemSetting
 
             // Save overwrites currentRole in place, so this copy is taken first to keep the state
             // from before the edit.
-            cloneRole = Framework.Global.Utilities.SerializationHelper.DeepClone(this.currentRole as Role) as Role;
+            cloneRole = Framework.Utility.SerializationHelper.DeepClone(this.currentRole as Role) as Role;
             bool isSave = Save();
             if (isSave)
             {

@@ -13,7 +13,7 @@ using Framework.Global.Utilities;
 using Framework.ModelBase;
 using ElsaFen.MC.BLL.HR;
 using ElsaFen.MC.UI.SystemSetting.Properties;
-using ElsaFen.MC.Controlor.DeviceManage;
+using Framework.Utility;
 using System.Threading;
 using System.Reflection;
 using DevExpress.XtraEditors;
@@ -350,6 +350,18 @@ namespace ElsaFen.MC.UI.SystemSetting
             }
 
             var bll = new UserBLL();
+            // Without cancel the shown user is deleted, unless it was never stored or is the
+            // protected admin that LoadData refuses.
+            if (!cancel && currentUser != null && currentUser.id != 0 && CCurrentRecord.AllowDelete && currentUser.username.Trim() != "admin")
+            {
+                result = bll.DeleteUser(currentUser) == ErrorCode.Succeed;
+                if (result)
+                {
+                    EventLogBLL.CreateLog("User", "删除", string.Format(crm.GetString("logDeleteUser"), currentUser.username));
+                    CCurrentRecord.AllowDelete = false;
+                    historyUser = currentUser = cloneUser = null;
+                }
+            }
             return result;
         }
         #endregion

@@ -1,0 +1,122 @@
+// The project's own plain-WinForms controls (namespace ElsaFen.UI.ControlsBase): a flat button, the device tree
+// and the record grid.
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ElsaFen.UI.ControlsBase
+{
+    /// <summary>
+    /// 平面按钮，颜色由 BackColor/ForeColor 决定。
+    /// </summary>
+    public class SimpleButton : Button
+    {
+        public SimpleButton()
+        {
+            this.FlatStyle = FlatStyle.Flat;
+            this.FlatAppearance.BorderColor = Color.Silver;
+            this.Size = new Size(100, 28);
+        }
+    }
+
+    /// <summary>
+    /// 设备树：根为公司，下挂设备或区域，可勾选。勾选一个节点时其下级随之勾选。
+    /// </summary>
+    public class DeviceTreeList : TreeView
+    {
+        private bool checking = false;
+
+        public DeviceTreeList()
+        {
+            this.HideSelection = false;
+        }
+
+        public bool CheckBox
+        {
+            get { return this.CheckBoxes; }
+            set { this.CheckBoxes = value; }
+        }
+
+        /// <summary>
+        /// 在 parent 下（为 null 时在根上）加一个节点。
+        /// </summary>
+        public TreeNode AddTreeNode(TreeNode parent, string key, string text, bool check, object tag, int imageIndex)
+        {
+            TreeNode node = new TreeNode(text) { Name = key, Tag = tag, Checked = check, ImageIndex = imageIndex, SelectedImageIndex = imageIndex };
+            (parent == null ? this.Nodes : parent.Nodes).Add(node);
+            return node;
+        }
+
+        public void ExplanAll()
+        {
+            this.ExpandAll();
+        }
+
+        /// <summary>
+        /// 全部节点（调用方按 Checked 和 Tag 取所需的）。
+        /// </summary>
+        public List<TreeNode> GetSelectNodes()
+        {
+            List<TreeNode> list = new List<TreeNode>();
+            Collect(this.Nodes, list);
+            return list;
+        }
+
+        /// <summary>
+        /// 勾选或取消 Tag 等于 tag 的节点。
+        /// </summary>
+        public void SetNodesCheck(object tag, bool check)
+        {
+            foreach (TreeNode node in GetSelectNodes())
+            {
+                if (node.Tag != null && node.Tag.Equals(tag)) node.Checked = check;
+            }
+        }
+
+        public void setNodesUnCheck()
+        {
+            foreach (TreeNode node in GetSelectNodes()) node.Checked = false;
+        }
+
+        protected override void OnAfterCheck(TreeViewEventArgs e)
+        {
+            base.OnAfterCheck(e);
+            if (checking || e.Action == TreeViewAction.Unknown) return;
+            checking = true;
+            List<TreeNode> children = new List<TreeNode>();
+            Collect(e.Node.Nodes, children);
+            foreach (TreeNode node in children) node.Checked = e.Node.Checked;
+            checking = false;
+        }
+
+        private static void Collect(TreeNodeCollection nodes, List<TreeNode> list)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                list.Add(node);
+                Collect(node.Nodes, list);
+            }
+        }
+    }
+
+    /// <summary>
+    /// 记录表格，SetCurrentIndex 选中并显示某一行。
+    /// </summary>
+    public class ZKDataGridView : DataGridView
+    {
+        public void SetCurrentIndex(int index)
+        {
+            if (index < 0 || index >= this.Rows.Count) return;
+            foreach (DataGridViewCell cell in this.Rows[index].Cells)
+            {
+                if (cell.Visible)
+                {
+                    this.CurrentCell = cell;
+                    break;
+                }
+            }
+            this.Rows[index].Selected = true;
+        }
+    }
+}
