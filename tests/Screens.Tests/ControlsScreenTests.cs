@@ -375,7 +375,9 @@ namespace Screens.Tests
         [Fact]
         public void DevicesAreSavedThroughTheCameraAndDeleted()
         {
-            string[] ips = { "127.31." + int.Parse(tag) % 250 + ".1", "127.31." + int.Parse(tag) % 250 + ".2" };
+            // Addresses of this run alone: the device kept at the end must not clash with an earlier run's.
+            string octets = "." + int.Parse(tag) / 250 % 250 + "." + int.Parse(tag) % 250;
+            string[] ips = { "127.33" + octets, "127.34" + octets };
             var screen = new ucDeivceView();
             using (var modals = new ScreenModals())
             using (Show(screen))

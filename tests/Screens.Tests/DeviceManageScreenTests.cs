@@ -187,11 +187,6 @@ namespace Screens.Tests
             RealTimeWatch watch = new RealTimeWatch();
             BlockingCollection<RecogniseResultInfo> handed = new BlockingCollection<RecogniseResultInfo>();
             watch.OnRecordCallback += (ev, record, card, message) => { if (record is RecogniseResultInfo) handed.Add((RecogniseResultInfo)record); };
-            // The lanes' workers run on past the test; they are started outside xunit's context, which would wait for them.
-            System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
-            System.Threading.SynchronizationContext.SetSynchronizationContext(null);
-            watch.Start();
-            System.Threading.SynchronizationContext.SetSynchronizationContext(context);
             try
             {
                 using (GateMessages messages = new GateMessages())
@@ -201,6 +196,11 @@ namespace Screens.Tests
                     Click(form, "btnOK");
                     Assert.Single(messages.Texts);
                     Assert.True(form.Visible);
+                    // The lanes' workers run on past the test; they are started outside xunit's context, which would wait for them.
+                    System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+                    watch.Start();
+                    System.Threading.SynchronizationContext.SetSynchronizationContext(context);
                     F<Control>(form, "txtCarNO1").Text = "京V" + Tag;
                     F<Control>(form, "txtRemark").Text = "visitor";
                     Click(form, "btnOK");

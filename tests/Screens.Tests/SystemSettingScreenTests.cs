@@ -86,12 +86,13 @@ namespace Screens.Tests
         [Fact]
         public void UsersAreAddedWithARoleEditedAndDeleted()
         {
+            string run = (DateTime.Now.Ticks % 1000000).ToString();
             var screen = new ucUserModule();
             using (Show(screen))
             {
                 bool isNew;
                 screen.AppendNewData();
-                FillUser(screen, "clerk1", "pw1", "pw2");
+                FillUser(screen, "clerk1" + run, "pw1", "pw2");
                 Assert.Null(screen.SaveData(out isNew));
                 Assert.Equal("确认密码不一致", Field<DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider>(screen, "dxErrorProvider1").GetError(Field<Control>(screen, "txtConfirmPwd")));
 
@@ -99,10 +100,10 @@ namespace Screens.Tests
                 User first = (User)screen.SaveData(out isNew);
                 Assert.True(isNew);
                 screen.AppendNewData();
-                FillUser(screen, "clerk2", "pw2", "pw2");
+                FillUser(screen, "clerk2" + run, "pw2", "pw2");
                 Assert.NotNull(screen.SaveData(out isNew));
 
-                Assert.True(screen.LoadData(new UserBLL().GetUserByName("clerk1")));
+                Assert.True(screen.LoadData(new UserBLL().GetUserByName("clerk1" + run)));
                 Field<Control>(screen, "txt_Password").Text = Field<Control>(screen, "txtConfirmPwd").Text = "pw9";
                 Assert.NotNull(screen.SaveData(out isNew));
                 Assert.False(isNew);
@@ -110,9 +111,9 @@ namespace Screens.Tests
                 Assert.Equal("pw9", stored.user_pwd);
                 Assert.Equal("Administrator", stored.roleList.Single().role_name);
 
-                Assert.True(screen.LoadData(new UserBLL().GetUserByName("clerk2")));
+                Assert.True(screen.LoadData(new UserBLL().GetUserByName("clerk2" + run)));
                 Assert.True(screen.DeleteData());
-                Assert.Null(new UserBLL().GetUserByName("clerk2"));
+                Assert.Null(new UserBLL().GetUserByName("clerk2" + run));
                 Assert.False(screen.LoadData(new UserBLL().GetUserByName("admin")));
                 Assert.False(screen.DeleteData());
                 Assert.NotNull(new UserBLL().GetUserByName("admin"));

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using Framework.ModelBase;
+using Framework.Global.Enviroment;
 using ElsaFen.Common.Model.Enum;
 
 namespace ElsaFen.Common.Entities
@@ -11,11 +12,16 @@ namespace ElsaFen.Common.Entities
     [Serializable]
     public class Employee : BasicInfo
     {
+        [Reportable]
         public virtual string pin { get; set; }
         public virtual EmployeeName name { get; set; }
+        [Reportable]
         public virtual string ssn { get; set; }
+        [Reportable]
         public virtual DateTime birthday { get; set; }
+        [Reportable]
         public virtual string email { get; set; }
+        [Reportable]
         public virtual string mobile_phone { get; set; }
         public virtual string person_pwd { get; set; }
         public virtual int person_type { get; set; }
