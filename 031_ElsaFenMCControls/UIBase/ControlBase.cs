@@ -204,7 +204,7 @@ namespace ElsaFen.UI.ControlBase
         public IPAddress()
         {
             this.AutoSize = true;
-            FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false, Margin = Padding.Empty };
+            FlowLayoutPanel panel = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = Padding.Empty };
             for (int i = 0; i < 4; i++)
             {
                 TextBox part = new TextBox { Width = 34, MaxLength = 3, BorderStyle = System.Windows.Forms.BorderStyle.None, TextAlign = HorizontalAlignment.Center };

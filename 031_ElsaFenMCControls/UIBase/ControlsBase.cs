@@ -101,10 +101,33 @@ namespace ElsaFen.UI.ControlsBase
     }
 
     /// <summary>
-    /// 记录表格，SetCurrentIndex 选中并显示某一行。
+    /// 记录表格：只显示设计器里的列，列的 DataPropertyName 可以是属性路径（如 ParkCarNO.car_number）；
+    /// SetCurrentIndex 选中并显示某一行。
     /// </summary>
     public class ZKDataGridView : DataGridView
     {
+        public ZKDataGridView()
+        {
+            this.AutoGenerateColumns = false;
+        }
+
+        protected override void OnCellFormatting(DataGridViewCellFormattingEventArgs e)
+        {
+            string path = e.ColumnIndex < 0 || e.RowIndex < 0 ? null : this.Columns[e.ColumnIndex].DataPropertyName;
+            if (path != null && path.Contains(".") && e.RowIndex < this.Rows.Count)
+            {
+                object value = this.Rows[e.RowIndex].DataBoundItem;
+                foreach (string name in path.Split('.'))
+                {
+                    if (value == null) break;
+                    System.Reflection.PropertyInfo property = value.GetType().GetProperty(name);
+                    value = property == null ? null : property.GetValue(value, null);
+                }
+                e.Value = value;
+            }
+            base.OnCellFormatting(e);
+        }
+
         public void SetCurrentIndex(int index)
         {
             if (index < 0 || index >= this.Rows.Count) return;
