@@ -1,8 +1,5 @@
-using FilesHelper;
 using Model;
 using System;
-using System.Collections.Generic;
-using System.IO;
 using System.Reflection;
 
 namespace CyriNex
@@ -18,21 +15,7 @@ namespace CyriNex
         {
             try
             {
-                if (File.Exists(StaticHelper.SoftPath + IniFile) == false) return;
-                StaticHelper.lstInCars.Clear();
-                string[] sectionKey = IniFileHelper.INIGetAllSectionNames(StaticHelper.SoftPath + IniFile);
-                if (sectionKey != null)
-                {
-                    foreach (var item in sectionKey)
-                    {
-                        InOutCarMessageVO structInCarMessage = new InOutCarMessageVO();
-                        structInCarMessage.carNum = IniFileHelper.IniReadValue(StaticHelper.SoftPath + IniFile, item, "CarName");
-                        structInCarMessage.devIP = IniFileHelper.IniReadValue(StaticHelper.SoftPath + IniFile, item, "DevIP");
-                        structInCarMessage.recognitionTime = long.Parse(IniFileHelper.IniReadValue(StaticHelper.SoftPath + IniFile, item, "RecognitionTime"));
-                        StaticHelper.lstInCars.Add(structInCarMessage);
-                    }
-                }
-                File.Delete(StaticHelper.SoftPath + IniFile);
+                OutCarMessageSetting.Load(IniFile, StaticHelper.lstInCars);
             }
             catch (Exception ex)
             {
@@ -45,21 +28,7 @@ namespace CyriNex
         {
             try
             {
-                if (File.Exists(StaticHelper.SoftPath + IniFile))
-                {
-                    File.Delete(StaticHelper.SoftPath + IniFile);
-                }
-                DateTime curDt = StaticHelper.getCurTime();
-                List<InOutCarMessageVO> lstTemp
-                    = StaticHelper.lstInCars.FindAll(v => v.recognitionTime >=
-                    curDt.AddSeconds(-StaticHelper.m_Watchhouse.m_NormalModelWaitTime).Ticks);
-                foreach (var item in lstTemp)
-                {
-                    string sectionInfo = item.carNum + "_" + item.recognitionTime.ToString();
-                    IniFileHelper.IniWriteValue(StaticHelper.SoftPath + IniFile, sectionInfo, "CarName", item.carNum);
-                    IniFileHelper.IniWriteValue(StaticHelper.SoftPath + IniFile, sectionInfo, "DevIP", item.devIP);
-                    IniFileHelper.IniWriteValue(StaticHelper.SoftPath + IniFile, sectionInfo, "RecognitionTime", item.recognitionTime.ToString());
-                }
+                OutCarMessageSetting.Save(IniFile, StaticHelper.lstInCars);
             }
             catch (Exception ex)
             {
