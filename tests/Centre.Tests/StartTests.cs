@@ -32,6 +32,7 @@ namespace Centre.Tests
                 Assert.True(Enviroment.Set());
                 Assert.Equal(new BaseDAL<SystemInfo>().FindAll().Single().id, EnvironmentInfo.CurrentSystemInfo.id);
                 Assert.Contains(EnvironmentInfo.ListCardTypeInfo, t => t.code == "01");
+                Assert.All(new BaseDAL<park_car_type>().FindAll().Where(t => t.id <= 8), t => Assert.False(string.IsNullOrEmpty(t.name), t.code));
                 Assert.Equal(new BaseDAL<park_parking_area>().FindAll().Count, EnvironmentInfo.ListAllParkingArea.Count);
                 Assert.Equal(enumLoginType.SUCCESS, new LoginManagement("admin", "admin").LoginStatus);
                 Assert.All(MenuBLL.SystemMenuList, m => Assert.True(CheckAction.GetRightWithFirstMenu(LoginManagement.loginUser, m.MenuNo), m.MenuFlag));
