@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
+using Excel = Microsoft.Office.Interop.Excel;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid;
@@ -20,17 +21,24 @@ namespace ElsaFen.MC.UI.Report
         public static int ExportExcel(string fileName, DevExpress.XtraGrid.Views.Grid.GridView myDGV)
         {
 
-            // Returns 0 when the dialog is cancelled, 2 when the save fails and 3 on success.
+            // Returns 0 when the dialog is cancelled, 1 when Excel can't be started, 2 when the
+            // save fails and 3 on success.
             System.Windows.Forms.SaveFileDialog sfd = new System.Windows.Forms.SaveFileDialog();
             sfd.DefaultExt = "xlsx";
             sfd.Filter = "Excel文件|*.xlsx";
             sfd.FileName = fileName;
+            // Nothing is exported when the dialog is not closed with Save.
             if (sfd.ShowDialog() != DialogResult.OK) return 0; //被点了取消
             string strFileName = sfd.FileName;
-            // The sheet is written through MiniExcel without its own header: row 1 holds the
-            // captions, so worksheet[0] is the title row and each grid row follows it.
-            List<Dictionary<string, object>> worksheet = new List<Dictionary<string, object>>();
-            worksheet.Add(new Dictionary<string, object>());
+            Excel.Application xlApp = new Excel.Application();
+
+            if (xlApp == null)
+            {
+                return 1;
+            }
+            Excel.Workbooks workbooks = xlApp.Workbooks;
+            Excel.Workbook workbook = workbooks.Add(Excel.XlWBATemplate.xlWBATWorksheet);
+            Excel.Worksheet worksheet = (Excel.Worksheet)workbook.Worksheets[1];//取得sheet1
             // m counts only visible columns, so hidden grid columns leave no gap in the sheet.
             int m = 0;
             //写入标题 
@@ -38,7 +46,7 @@ namespace ElsaFen.MC.UI.Report
             {
                 if (myDGV.Columns[i].Visible == true)
                 {
-                    worksheet[0]["C" + m] = myDGV.Columns[i].Caption;
+                    worksheet.Cells[1, m + 1] = myDGV.Columns[i].Caption;
                     m++;
 
                 }
@@ -47,35 +55,42 @@ namespace ElsaFen.MC.UI.Report
             // columns in the same order as the header loop.
             for (int i = 0; i < myDGV.RowCount; i++)
             {
-                Dictionary<string, object> row = new Dictionary<string, object>();
                 int j = 0;
                 for (int k = 0; k < myDGV.Columns.Count; k++)
                 {
                     if (myDGV.Columns[k].Visible == true)
                     {
-                        object value = myDGV.GetRowCellValue(i, myDGV.Columns[k]);
-                        row["C" + j] = value == DBNull.Value ? null : value;
+                        worksheet.Cells[i + 2, j + 1] = myDGV.GetRowCellValue(i, myDGV.Columns[k]);
                         j++;
 
                     }
                 }
-                worksheet.Add(row);
 
-                // Lets the form repaint while a large grid is copied.
+                // Lets the form repaint while each row is written through COM, which is slow for
+                // large grids.
                 System.Windows.Forms.Application.DoEvents();
             }
+            worksheet.Columns.EntireColumn.AutoFit();//列宽自适应
 
             if (strFileName != "")
             {
                 try
                 {
-                    MiniExcelLibs.MiniExcel.SaveAs(strFileName, worksheet, printHeader: false, overwriteFile: true);
+                    // Marking the workbook saved keeps Quit from asking to save the unsaved new
+                    // book.
+                    workbook.Saved = true;
+                    // SaveCopyAs writes the file without renaming the open workbook.
+                    workbook.SaveCopyAs(strFileName);
                 }
                 catch (Exception)
                 {
+                    xlApp.Quit();
                     return 2;
                 }
             }
+            xlApp.Quit();
+            // Collecting drops the COM wrappers so the Excel process can exit after Quit.
+            GC.Collect();//强行销毁
             return 3;
 
         }
