@@ -56,17 +56,20 @@ namespace ElsaFen.UI.ControlBase
     }
 
     /// <summary>
-    /// 模块里的按钮。
+    /// 模块里的按钮：绿色按钮面（设计器设的不透明颜色优先）。
+    /// 文字排在图片之后：按默认的叠放（Overlay），Mono 把文字区四边各缩进 4 像素，放不下整行就不画，设计器里高 19 的按钮便没有文字。
     /// </summary>
     public class SimpleButton : DevExpress.XtraEditors.SimpleButton
     {
+        public SimpleButton() { BackColor = Color.FromArgb(112, 193, 67); TextImageRelation = TextImageRelation.ImageBeforeText; }
     }
 
     /// <summary>
-    /// 对话框里的按钮。
+    /// 对话框里的按钮：绿色按钮面（设计器设的不透明颜色优先）。
     /// </summary>
     public class SimpleButton2 : DevExpress.XtraEditors.SimpleButton
     {
+        public SimpleButton2() { BackColor = Color.FromArgb(112, 193, 67); TextImageRelation = TextImageRelation.ImageBeforeText; }
     }
 
     /// <summary>

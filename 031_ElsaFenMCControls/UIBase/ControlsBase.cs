@@ -8,7 +8,8 @@ using System.Windows.Forms;
 namespace ElsaFen.UI.ControlsBase
 {
     /// <summary>
-    /// 平面按钮，颜色由 BackColor/ForeColor 决定。
+    /// 平面按钮，颜色由 BackColor/ForeColor 决定；背景透明时为绿色按钮面。
+    /// 文字排在图片之后，矮按钮也画得出文字（见 ControlBase.SimpleButton）。
     /// </summary>
     public class SimpleButton : Button
     {
@@ -17,6 +18,14 @@ namespace ElsaFen.UI.ControlsBase
             this.FlatStyle = FlatStyle.Flat;
             this.FlatAppearance.BorderColor = Color.Silver;
             this.Size = new Size(100, 28);
+            this.BackColor = Color.FromArgb(112, 193, 67);
+            this.TextImageRelation = TextImageRelation.ImageBeforeText;
+        }
+
+        public override Color BackColor
+        {
+            get { return base.BackColor; }
+            set { base.BackColor = value.A == 255 ? value : Color.FromArgb(112, 193, 67); }
         }
     }
 

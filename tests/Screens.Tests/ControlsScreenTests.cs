@@ -373,6 +373,19 @@ namespace Screens.Tests
         }
 
         [Fact]
+        public void DesignerWhiteButtonsKeepTheGreenFaceOnATransparentBack()
+        {
+            var temp = new ucTempIssue();
+            var overTime = new ucOverTimeChargingStandard();
+            using (Show(temp))
+            using (Show(overTime))
+            {
+                Assert.Equal(System.Drawing.Color.FromArgb(112, 193, 67).ToArgb(), F<Button>(temp, "btnSave").BackColor.ToArgb());
+                Assert.Equal(System.Drawing.Color.FromArgb(112, 193, 67).ToArgb(), F<Button>(overTime, "btnSave").BackColor.ToArgb());
+            }
+        }
+
+        [Fact]
         public void DevicesAreSavedThroughTheCameraAndDeleted()
         {
             // Addresses of this run alone: the device kept at the end must not clash with an earlier run's.
