@@ -1,13 +1,17 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ElsaFen.Common.Entities;
 using ElsaFen.Common.Model;
 using ElsaFen.Common.Model.Enum;
+using ElsaFen.MC.BLL.ChargingStandard;
 using ElsaFen.MC.BLL.DeviceManage;
 using ElsaFen.MC.BLL.SystemSetting;
+using ElsaFen.MC.Controls.DeviceManage;
 using ElsaFen.MC.UI.DeviceManage;
 using ElsaFen.UI.ControlBase;
 using ElsaFen.UI.Controls.DeviceManage;
@@ -43,6 +47,12 @@ namespace ElsaFen.UI.Main
         private FlowLayoutPanel pnlFunction = new FlowLayoutPanel();
         private RealTimeWatch realTimeWatch;
         private Dictionary<int, DeviceStatusTC> deviceStatus = new Dictionary<int, DeviceStatusTC>();
+        private FlowLayoutPanel pnlAV = new FlowLayoutPanel();
+        private FlowLayoutPanel pnlLaneFunction = new FlowLayoutPanel();
+        /// <summary>
+        /// 设备的视图号(park_device.avoption) → 视图
+        /// </summary>
+        private Dictionary<int, AVCapture> avCaptures = new Dictionary<int, AVCapture>();
 
         public FrmMain()
         {
@@ -53,8 +63,12 @@ namespace ElsaFen.UI.Main
             pnlDeviceStatus.Dock = DockStyle.Top;
             pnlDeviceStatus.AutoSize = true;
             lstRecord.Dock = DockStyle.Fill;
+            pnlAV.Dock = pnlLaneFunction.Dock = DockStyle.Top;
+            pnlAV.AutoSize = pnlLaneFunction.AutoSize = true;
             pageMonitor.Controls.Add(lstRecord);
+            pageMonitor.Controls.Add(pnlAV);
             pageMonitor.Controls.Add(pnlDeviceStatus);
+            pageMonitor.Controls.Add(pnlLaneFunction);
             tabMain.Dock = DockStyle.Fill;
             tabMain.TabPages.Add(pageMonitor);
             Controls.Add(tabMain);
@@ -68,7 +82,7 @@ namespace ElsaFen.UI.Main
         /// </summary>
         private void LoadMenu()
         {
-            MenuBLL.LoadMenuFile(Path.Combine(Application.StartupPath, "Menu.xml"));
+            MenuBLL.LoadMenuFile(Path.Combine(INI.AppStartupPath, "Menu.xml"));
             MenuBLL.GetFirstMenu();
             foreach (Menu firstMenu in MenuBLL.SystemMenuList)
             {
@@ -178,7 +192,7 @@ namespace ElsaFen.UI.Main
 
         #region 实时监控
         /// <summary>
-        /// 为本工作站的车道启动实时监控，每个设备一个状态块
+        /// 为本工作站的车道启动实时监控，每个设备一个状态块和一个视图（视频、抓拍图和车牌）；登录用户在本工作站还没有上班记录时开始上班
         /// </summary>
         protected override void OnLoad(EventArgs e)
         {
@@ -191,15 +205,73 @@ namespace ElsaFen.UI.Main
                 status.DeviceInfo = device;
                 deviceStatus[device.id] = status;
                 pnlDeviceStatus.Controls.Add(status);
+                GroupBox box = new GroupBox { Text = device.name, Size = new Size(360, 300) };
+                AVCapture av = new AVCapture { Dock = DockStyle.Fill, ShowCarNO = true, Tag = device.avoption };
+                av.MouseDoubleClick += AV_MouseDoubleClick;
+                box.Controls.Add(av);
+                pnlAV.Controls.Add(box);
+                avCaptures[device.avoption] = av;
             }
+            //上班：未交班的记录结束时间为GetFirstDateTime()，交班时由frmUserWork结束
+            UserWorkRecord workRecord = new UserWorkRecord();
+            if (workRecord.GetLastUserID(EnvironmentInfo.CurrentWorkStationName) == null)
+                workRecord.Update(new ParkUserWorkRecord { UserID = LoginManagement.loginUser.First().id, UserName = LoginManagement.CurrentLoginUserName,
+                    WorkStationName = EnvironmentInfo.CurrentWorkStationName, pavilio_id = EnvironmentInfo.LocalInfo.id, StartDate = DateTime.Now, EndDate = ReportDateTimeFormat.GetFirstDateTime() });
             realTimeWatch = new RealTimeWatch();
             realTimeWatch.OnRecordCallback += (eventType, record, cardInfo, message) => BeginInvoke(new Action(() => ShowRecord(eventType, record, cardInfo, message)));
             realTimeWatch.OnSetStatusCallback += (device, status) => BeginInvoke(new Action(() => SetDeviceStatus(device, status)));
+            realTimeWatch.OnAVCallback += (avoption, control) => BeginInvoke(new Action(() => AddAV(avoption, (Control)control)));
+            realTimeWatch.OnSetCarNOCallback += (avoption, carNO) => BeginInvoke(new Action(() => { AVCapture av; if (avCaptures.TryGetValue(avoption, out av)) av.CarNO = carNO; }));
             realTimeWatch.Start();
+            AddLaneFunction("frmOpenGateVisitTC", () => new frmOpenGateVisitTC(realTimeWatch).Show(this));
+            AddLaneFunction("QueryCarOutMonitor", () => new frmQueryCarCharge().Show(this));
+            AddLaneFunction("frmUserWork", () => new frmUserWork(false).Show(this));
         }
 
+        /// <summary>
+        /// 车道操作按钮：人工放行、收费查询、交班
+        /// </summary>
+        private void AddLaneFunction(string text, Action click)
+        {
+            Button button = new Button { Text = crm.GetString(text, text), AutoSize = true };
+            button.Click += (sender, e) => click();
+            pnlLaneFunction.Controls.Add(button);
+        }
+
+        /// <summary>
+        /// 设备的视频控件放入它的视图；双击视频同双击视图
+        /// </summary>
+        private void AddAV(int avoption, Control control)
+        {
+            AVCapture av;
+            if (!avCaptures.TryGetValue(avoption, out av))
+                return;
+            control.MouseDoubleClick -= AV_MouseDoubleClick;
+            control.MouseDoubleClick += AV_MouseDoubleClick;
+            av.AddAV(control);
+        }
+
+        /// <summary>
+        /// 双击监控页上的视图：在大图窗口中显示，关闭大图时放回原处
+        /// </summary>
+        private void AV_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            AVCapture av = sender as AVCapture ?? (AVCapture)((Control)sender).Parent;
+            if (av.FindForm() != this)
+                return;
+            Control box = av.Parent;
+            frmBigPic bigPic = new frmBigPic((int)av.Tag, av) { FormCaption = box.Text };
+            bigPic.OnAVCallBack += (avoption, control) => box.Controls.Add((Control)control);
+            bigPic.Show(this);
+        }
+
+        /// <summary>
+        /// 车道运行时退出前先交班（交班后frmUserWork退出程序）
+        /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
+            if (realTimeWatch != null)
+                new frmUserWork(true).ShowDialog(this);
             base.OnFormClosing(e);
             if (!e.Cancel && realTimeWatch != null)
             {

@@ -5,7 +5,8 @@
 // (or $ALPRSDK_STUB_DIR, the same feed the AlprSDK stand-in reads); each new line raises the plate callback of
 // the cameras opened at that ip with a TH_PlateResult, as the real SDK does when a car passes ("-" as plate:
 // a car without a plate). The camera also keeps the read for its record queries. Without a jpeg file the
-// camera's picture is drawn. Device search reports the lines "<ip> <name>" of cameras.txt.
+// camera's picture is drawn. The window handed to StartRealPlay (the live video) shows the camera's latest picture.
+// Device search reports the lines "<ip> <name>" of cameras.txt.
 // Gate openings (IO output), serial (RS-485: LED and voice) data, clock setting and reboots are appended to
 // camera-actions.log as "<time> <what> <ip> <detail>".
 using System;
@@ -210,6 +211,7 @@ public partial class VzClientSDK
         public IntPtr PlateUserData;
         public VZLPRC_PLATE_INFO_CALLBACK QueryCallback;
         public IntPtr QueryUserData;
+        public IntPtr VideoWindow;
         public VZLPRC_WLIST_QUERY_CALLBACK WlistCallback;
         public IntPtr WlistUserData;
         public TimeSpan ClockOffset;
@@ -311,8 +313,9 @@ public partial class VzClientSDK
             TH_PlateResult result = PlateResult(plate, camera.Now, ++camera.NextPlateID);
             lock (sync)
                 camera.Records.Add(result);
-            if (camera.PlateCallback == null) continue;
             byte[] jpg = jpgFile != null && File.Exists(jpgFile) ? File.ReadAllBytes(jpgFile) : Snapshot(camera, plate);
+            Play(camera, jpg);
+            if (camera.PlateCallback == null) continue;
             IntPtr pResult = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TH_PlateResult)));
             IntPtr pImage = Marshal.AllocHGlobal(4 + jpg.Length);
             try
@@ -329,6 +332,18 @@ public partial class VzClientSDK
                 Marshal.FreeHGlobal(pImage);
             }
         }
+    }
+
+    /// <summary>Live video: the camera's video window (a control of this process) shows the picture.</summary>
+    private static void Play(Camera camera, byte[] jpg)
+    {
+        var window = camera.VideoWindow == IntPtr.Zero ? null : System.Windows.Forms.Control.FromHandle(camera.VideoWindow);
+        if (window != null && window.IsHandleCreated)
+            window.BeginInvoke(new Action(() =>
+            {
+                window.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+                window.BackgroundImage = Image.FromStream(new MemoryStream(jpg));
+            }));
     }
 
     private static TH_PlateResult PlateResult(string plate, DateTime time, uint id)
@@ -479,6 +494,7 @@ public partial class VzClientSDK
         lock (sync)
         {
             players[++nextHandle] = camera;
+            camera.VideoWindow = hWnd;
             return nextHandle;
         }
     }

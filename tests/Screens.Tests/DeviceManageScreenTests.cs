@@ -11,6 +11,7 @@ using ElsaFen.Common.Model;
 using ElsaFen.Common.Model.Enum;
 using ElsaFen.MC.BLL.DeviceManage;
 using ElsaFen.MC.BLL.SystemSetting;
+using ElsaFen.MC.Controls.DeviceManage;
 using ElsaFen.MC.UI.DeviceManage;
 using Framework.DBAccess;
 using Xunit;
@@ -262,6 +263,57 @@ namespace Screens.Tests
             Assert.NotEqual(new DateTime(1900, 1, 1), new BaseDAL<ParkUserWorkRecord>().GetEntity(shift.id).EndDate);
             ParkUserWork handover = new BaseDAL<ParkUserWork>().GetEntities("from ParkUserWork w where w.userWorkRecordID=" + shift.id, null).Single();
             Assert.Equal(new[] { 30.5, 20, 50.5, 50.5 }, new[] { handover.turnover, handover.advance_amount, handover.total_amount, handover.actual_amount });
+        }
+
+        /// <summary>
+        /// The lane monitor of the main window: a camera's view gets its video and the plate read there, opens large
+        /// on a double-click and comes back when the big picture closes; closing the window asks for the handover of
+        /// the shift that the monitor opened.
+        /// </summary>
+        [Fact]
+        public void LaneMonitorShowsThePlateInTheCamerasViewOpensItLargeAndAsksForTheHandoverOnClosing()
+        {
+            park_device camera = new park_device { name = "Cam" + Tag, ip_address = "127.0.7.1", enumDevice_type = enumDeviceType.LPRecognise, lpr_dev_type = 3, avoption = 1, DisplayScreenType = 1, MainPriorities = 1 };
+            new BaseDAL<park_device>().Create(camera);
+            park_workStation station = new park_workStation { name = "Monitor" + Tag, workStationIP = "monitor" + Tag, parkDeviceArea = booth.parkDeviceArea, list_park_channel = new List<park_channel> {
+                new park_channel { name = "Lane" + Tag, EntryName = enumDeviceEntryType.RU, MianIPC = camera, OpenGateDevice = camera, listParkDevice = new List<park_device> { camera }, PassBeginTime = DateTime.Today, PassEndTime = DateTime.Today.AddSeconds(86399) } } };
+            new BaseDAL<park_workStation>().Create(station);
+            EnvironmentInfo.LocalInfo = station;
+            EnvironmentInfo.CurrentWorkStationName = station.workStationIP;
+            EnvironmentInfo.LocalDeviceInfoList.Add(camera);
+            // Closing the window shows the handover dialog, which is cancelled here.
+            string handover = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) => { foreach (frmUserWork form in Application.OpenForms.OfType<frmUserWork>().ToList()) { handover = F<Control>(form, "txtUserName").Text; F<Button>(form, "btnCancel").PerformClick(); } };
+            timer.Start();
+            Form main = new ElsaFen.UI.Main.FrmMain();
+            try
+            {
+                // The lanes' workers run on past the test; they are started outside xunit's context, which would wait for them.
+                System.Threading.SynchronizationContext context = System.Threading.SynchronizationContext.Current;
+                System.Threading.SynchronizationContext.SetSynchronizationContext(null);
+                main.Show();
+                System.Threading.SynchronizationContext.SetSynchronizationContext(context);
+                AVCapture view = F<Dictionary<int, AVCapture>>(main, "avCaptures")[1];
+                File.AppendAllText(Path.Combine(Environment.GetEnvironmentVariable("ALPRSDK_STUB_DIR") ?? "", "camera-feed.txt"), "127.0.7.1 京L" + Tag + "\n");
+                for (int i = 0; i < 100 && view.CarNO != "京L" + Tag; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                Assert.Equal("京L" + Tag, view.CarNO);
+                Control video = view.Controls.Cast<Control>().Last();
+                typeof(Control).GetMethod("OnMouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(video, new object[] { new MouseEventArgs(MouseButtons.Left, 2, 5, 5, 0) });
+                Form big = view.FindForm();
+                Assert.IsType<frmBigPic>(big);
+                big.Close();
+                Assert.Same(main, view.FindForm());
+                main.Close();
+                Assert.Equal("admin", handover);
+                Assert.True(main.IsDisposed);
+            }
+            finally
+            {
+                if (!main.IsDisposed) main.Close();
+                timer.Dispose();
+                EnvironmentInfo.LocalDeviceInfoList.Clear();
+            }
         }
 
         [Fact]
