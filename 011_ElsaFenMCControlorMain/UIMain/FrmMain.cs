@@ -130,6 +130,9 @@ namespace ElsaFen.UI.Main
         private void ShowRecordFrame(Menu menu, IActionBase module)
         {
             Menupara para = menu.menuparaList[0];
+            //每个模块一个新的记录列表，旧列表的选择事件不再调用已关闭的模块
+            gridRecord.Dispose();
+            gridRecord = new DataGridView();
             gridRecord.Dock = DockStyle.Left;
             gridRecord.Width = para.field1_columnwidth * 3;
             gridRecord.ReadOnly = true;

@@ -83,6 +83,33 @@ namespace Screens.Tests
             Field<Control>(screen, "edtEmail").Text = name + "@company.example";
         }
 
+        /// <summary>
+        /// The main window's record frame: a record screen opened after another lists its own records and loads the
+        /// one chosen there, and the screen closed before is no longer fed.
+        /// </summary>
+        [Fact]
+        public void TheMainWindowsRecordListFeedsOnlyTheScreenOpenedLast()
+        {
+            park_workStation lanes = EnvironmentInfo.LocalInfo;
+            EnvironmentInfo.LocalInfo = null;
+            Form main = new ElsaFen.UI.Main.FrmMain();
+            try
+            {
+                main.Show();
+                foreach (string flag in new[] { "User", "Role" })
+                    Call(main, "OpenModule", MenuBLL.SystemMenuList.SelectMany(m => m.childMenuList).First(m => m.MenuFlag == flag));
+                Application.DoEvents();
+                DataGridView list = Field<DataGridView>(main, "gridRecord");
+                Assert.IsType<ucRoleModule>(Field<Control>(main, "currentModule"));
+                Assert.All(list.Rows.Cast<DataGridViewRow>(), r => Assert.IsType<Role>(r.DataBoundItem));
+            }
+            finally
+            {
+                main.Close();
+                EnvironmentInfo.LocalInfo = lanes;
+            }
+        }
+
         [Fact]
         public void UsersAreAddedWithARoleEditedAndDeleted()
         {
