@@ -149,10 +149,10 @@ namespace ElsaFen.UI.Main
             pnlFunction.Dock = DockStyle.Top;
             pnlFunction.AutoSize = true;
             bool isNew;
-            AddFunction(menu, "Add", "Add", () => module.AppendNewData());
-            AddFunction(menu, "Edit", "Save", () => { if (module.SaveData(out isNew) != null) gridRecord.DataSource = records(); });
-            AddFunction(menu, "Delete", "Delete", () => { if (module.DeleteData()) gridRecord.DataSource = records(); });
-            AddFunction(null, null, "Cancel", () => module.DeleteData(true));
+            AddFunction(pnlFunction, menu, "Add", "Add", () => module.AppendNewData());
+            AddFunction(pnlFunction, menu, "Edit", "Save", () => { if (module.SaveData(out isNew) != null) gridRecord.DataSource = records(); });
+            AddFunction(pnlFunction, menu, "Delete", "Delete", () => { if (module.DeleteData()) gridRecord.DataSource = records(); });
+            AddFunction(pnlFunction, null, null, "Cancel", () => module.DeleteData(true));
             pnlFunction.Visible = menu.FunctionBtnVisiable;
             gridRecord.Visible = menu.GridListVisiable;
             pageModule.Controls.Add(gridRecord);
@@ -160,14 +160,14 @@ namespace ElsaFen.UI.Main
         }
 
         /// <summary>
-        /// 功能按钮，只在登录用户有该操作权限时可用（取消总可用）
+        /// 功能按钮，只在登录用户有该操作权限时可用（取消和车道操作按钮没有菜单，总可用）
         /// </summary>
-        private void AddFunction(Menu menu, string action, string text, Action click)
+        private void AddFunction(FlowLayoutPanel panel, Menu menu, string action, string text, Action click)
         {
             Button button = new Button { Text = crm.GetString(text, text), AutoSize = true };
             button.Enabled = menu == null || CheckAction.GetRightWithActionButton(LoginManagement.loginUser, menu.MenuFlag, action);
             button.Click += (sender, e) => click();
-            pnlFunction.Controls.Add(button);
+            panel.Controls.Add(button);
         }
 
         /// <summary>
@@ -226,19 +226,9 @@ namespace ElsaFen.UI.Main
             realTimeWatch.OnAVCallback += (avoption, control) => BeginInvoke(new Action(() => AddAV(avoption, (Control)control)));
             realTimeWatch.OnSetCarNOCallback += (avoption, carNO) => BeginInvoke(new Action(() => { AVCapture av; if (avCaptures.TryGetValue(avoption, out av)) av.CarNO = carNO; }));
             realTimeWatch.Start();
-            AddLaneFunction("frmOpenGateVisitTC", () => new frmOpenGateVisitTC(realTimeWatch).Show(this));
-            AddLaneFunction("QueryCarOutMonitor", () => new frmQueryCarCharge().Show(this));
-            AddLaneFunction("frmUserWork", () => new frmUserWork(false).Show(this));
-        }
-
-        /// <summary>
-        /// 车道操作按钮：人工放行、收费查询、交班
-        /// </summary>
-        private void AddLaneFunction(string text, Action click)
-        {
-            Button button = new Button { Text = crm.GetString(text, text), AutoSize = true };
-            button.Click += (sender, e) => click();
-            pnlLaneFunction.Controls.Add(button);
+            AddFunction(pnlLaneFunction, null, null, "frmOpenGateVisitTC", () => new frmOpenGateVisitTC(realTimeWatch).Show(this));
+            AddFunction(pnlLaneFunction, null, null, "QueryCarOutMonitor", () => new frmQueryCarCharge().Show(this));
+            AddFunction(pnlLaneFunction, null, null, "frmUserWork", () => new frmUserWork(false).Show(this));
         }
 
         /// <summary>
