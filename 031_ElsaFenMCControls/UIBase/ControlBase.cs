@@ -61,7 +61,7 @@ namespace ElsaFen.UI.ControlBase
     /// </summary>
     public class SimpleButton : DevExpress.XtraEditors.SimpleButton
     {
-        public SimpleButton() { BackColor = Color.FromArgb(112, 193, 67); TextImageRelation = TextImageRelation.ImageBeforeText; }
+        public SimpleButton() { BackColor = ElsaFen.UI.ControlsBase.SimpleButton.Face; TextImageRelation = TextImageRelation.ImageBeforeText; }
     }
 
     /// <summary>
@@ -69,7 +69,7 @@ namespace ElsaFen.UI.ControlBase
     /// </summary>
     public class SimpleButton2 : DevExpress.XtraEditors.SimpleButton
     {
-        public SimpleButton2() { BackColor = Color.FromArgb(112, 193, 67); TextImageRelation = TextImageRelation.ImageBeforeText; }
+        public SimpleButton2() { BackColor = ElsaFen.UI.ControlsBase.SimpleButton.Face; TextImageRelation = TextImageRelation.ImageBeforeText; }
     }
 
     /// <summary>

@@ -13,19 +13,24 @@ namespace ElsaFen.UI.ControlsBase
     /// </summary>
     public class SimpleButton : Button
     {
+        /// <summary>
+        /// 绿色按钮面（报表中心按钮的颜色），三种按钮共用
+        /// </summary>
+        public static readonly Color Face = Color.FromArgb(112, 193, 67);
+
         public SimpleButton()
         {
             this.FlatStyle = FlatStyle.Flat;
             this.FlatAppearance.BorderColor = Color.Silver;
             this.Size = new Size(100, 28);
-            this.BackColor = Color.FromArgb(112, 193, 67);
+            this.BackColor = Face;
             this.TextImageRelation = TextImageRelation.ImageBeforeText;
         }
 
         public override Color BackColor
         {
             get { return base.BackColor; }
-            set { base.BackColor = value.A == 255 ? value : Color.FromArgb(112, 193, 67); }
+            set { base.BackColor = value.A == 255 ? value : Face; }
         }
     }
 
