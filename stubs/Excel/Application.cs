@@ -1,7 +1,5 @@
 // Stand-in for Excel's Application object, its Workbooks collection and XlWBATemplate
-// (Microsoft.Office.Interop.Excel): no Excel process, only the open workbooks kept in memory.
-using System.Collections.Generic;
-
+// (Microsoft.Office.Interop.Excel): no Excel process, the workbooks are kept in memory.
 namespace Microsoft.Office.Interop.Excel
 {
     public class Application
@@ -13,24 +11,19 @@ namespace Microsoft.Office.Interop.Excel
 
         public Workbooks Workbooks { get; private set; }
 
-        /// <summary>Closes every open workbook; nothing is saved.</summary>
+        /// <summary>Nothing to close: the workbooks live only in memory, and nothing is saved.</summary>
         public void Quit()
         {
-            Workbooks.Books.Clear();
         }
     }
 
     /// <summary>The application's open workbooks.</summary>
     public class Workbooks
     {
-        internal readonly List<Workbook> Books = new List<Workbook>();
-
         /// <summary>A new workbook; the worksheet template gives one empty worksheet.</summary>
         public Workbook Add(object Template)
         {
-            Workbook book = new Workbook();
-            Books.Add(book);
-            return book;
+            return new Workbook();
         }
     }
 
