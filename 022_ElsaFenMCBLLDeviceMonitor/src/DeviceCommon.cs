@@ -101,8 +101,9 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
                 {
                     EventLogBLL.CreateLog(DeviceInfo.GetType().ToString(), "操作设备", string.Format("获取记录 (IP:{0}) 操作员:{1}", DeviceInfo.ip_address, LoginManagement.CurrentLoginUserName));
                     // indexData and GetCount are forwarded with no bounds check. A zero or
-                    // negative count reaches the device as given.
-                    oResult = ir.Execute(new CRequest(enumCommandType.CMD_GETRECORD, DeviceInfo, tbType, indexData, GetCount));
+                    // negative count reaches the device as given. Cameras that look their records
+                    // up by time (Vz) read the start time after them: today's records.
+                    oResult = ir.Execute(new CRequest(enumCommandType.CMD_GETRECORD, DeviceInfo, tbType, indexData, GetCount, DateTime.Today));
                 }
                 return oResult;
             }
@@ -131,7 +132,7 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
                     // Sends the same CMD_GETRECORD command with the same arguments as GetRecord,
                     // and writes the same log text, so the device sees no difference between the
                     // two calls.
-                    oResult = ir.Execute(new CRequest(enumCommandType.CMD_GETRECORD, DeviceInfo, tbType, indexData, GetCount));
+                    oResult = ir.Execute(new CRequest(enumCommandType.CMD_GETRECORD, DeviceInfo, tbType, indexData, GetCount, DateTime.Today));
                 }
                 return oResult;
             }

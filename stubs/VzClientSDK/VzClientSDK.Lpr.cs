@@ -1,5 +1,6 @@
 // Stand-in for the Vz plate-camera client SDK functions (VzLPRClient_*) and their structures, as the
-// management centre's lane cameras call them (021 VZLPR, QYLPR). Each camera opened is kept in memory.
+// management centre's lane cameras call them (021 VZLPR, QYLPR). Each camera keeps its white list, records and clock
+// in memory by its ip, across connections, as the device itself would.
 //
 // Plates: a try appends lines "<camera ip> <plate> [jpeg file]" to camera-feed.txt in the working directory
 // (or $ALPRSDK_STUB_DIR, the same feed the AlprSDK stand-in reads); each new line raises the plate callback of
@@ -201,11 +202,24 @@ public partial class VzClientSDK
     public delegate void VZLPRC_FIND_DEVICE_CALLBACK_EX(string pStrDevName, string pStrIPAddr, ushort usPort1, ushort usPort2,
         uint SL, uint SH, string netmask, string gateway, IntPtr pUserData);
 
+    /// <summary>A camera's own memory, kept by its ip across connections: its lists, records and clock.</summary>
+    private class Device
+    {
+        public TimeSpan ClockOffset;
+        public uint NextPlateID;
+        public uint NextVehicleID;
+        public readonly List<VZ_LPR_WLIST_VEHICLE> Vehicles = new List<VZ_LPR_WLIST_VEHICLE>();
+        public readonly List<VZ_LPR_WLIST_CUSTOMER> Customers = new List<VZ_LPR_WLIST_CUSTOMER>();
+        public readonly List<TH_PlateResult> Records = new List<TH_PlateResult>();
+        public DateTime Now { get { return DateTime.Now + ClockOffset; } }
+    }
+
     /// <summary>One opened camera.</summary>
     private class Camera
     {
         public int Handle;
         public string IP;
+        public Device Device;
         public bool OfflineCheck;
         public VZLPRC_PLATE_INFO_CALLBACK PlateCallback;
         public IntPtr PlateUserData;
@@ -214,14 +228,7 @@ public partial class VzClientSDK
         public IntPtr VideoWindow;
         public VZLPRC_WLIST_QUERY_CALLBACK WlistCallback;
         public IntPtr WlistUserData;
-        public TimeSpan ClockOffset;
-        public uint NextPlateID;
-        public uint NextVehicleID;
-        public readonly List<VZ_LPR_WLIST_VEHICLE> Vehicles = new List<VZ_LPR_WLIST_VEHICLE>();
-        public readonly List<VZ_LPR_WLIST_CUSTOMER> Customers = new List<VZ_LPR_WLIST_CUSTOMER>();
         public readonly Dictionary<int, VZ_SERIAL_PARAMETER> SerialParameters = new Dictionary<int, VZ_SERIAL_PARAMETER>();
-        public readonly List<TH_PlateResult> Records = new List<TH_PlateResult>();
-        public DateTime Now { get { return DateTime.Now + ClockOffset; } }
     }
 
     private class SerialPort
@@ -233,6 +240,7 @@ public partial class VzClientSDK
 
     private static readonly object sync = new object();
     private static readonly Dictionary<int, Camera> cameras = new Dictionary<int, Camera>();
+    private static readonly Dictionary<string, Device> devices = new Dictionary<string, Device>();
     private static readonly Dictionary<int, Camera> players = new Dictionary<int, Camera>();
     private static readonly Dictionary<int, SerialPort> serialPorts = new Dictionary<int, SerialPort>();
     private static int nextHandle = 0;
@@ -260,6 +268,15 @@ public partial class VzClientSDK
             lastError = camera == null ? -1 : 0;
         }
         return camera;
+    }
+
+    /// <summary>The memory of the camera at ip (called under the lock).</summary>
+    private static Device DeviceAt(string ip)
+    {
+        Device device;
+        if (!devices.TryGetValue(ip, out device))
+            devices[ip] = device = new Device();
+        return device;
     }
 
     /// <summary>Follows camera-feed.txt from its end as it was when watching started.</summary>
@@ -302,17 +319,20 @@ public partial class VzClientSDK
         }
     }
 
-    /// <summary>A car passes the cameras at ip: each one stores the read and raises its plate callback.</summary>
+    /// <summary>A car passes the camera at ip: it stores the read and each connection to it gets the plate callback.</summary>
     private static void Feed(string ip, string plate, string jpgFile)
     {
         List<Camera> targets;
+        TH_PlateResult result;
         lock (sync)
+        {
             targets = cameras.Values.Where(c => c.IP == ip).ToList();
+            Device device = DeviceAt(ip);
+            result = PlateResult(plate, device.Now, ++device.NextPlateID);
+            device.Records.Add(result);
+        }
         foreach (Camera camera in targets)
         {
-            TH_PlateResult result = PlateResult(plate, camera.Now, ++camera.NextPlateID);
-            lock (sync)
-                camera.Records.Add(result);
             byte[] jpg = jpgFile != null && File.Exists(jpgFile) ? File.ReadAllBytes(jpgFile) : Snapshot(camera, plate);
             Play(camera, jpg);
             if (camera.PlateCallback == null) continue;
@@ -387,7 +407,7 @@ public partial class VzClientSDK
         {
             g.Clear(Color.DimGray);
             g.DrawString(plate, font, Brushes.White, 280, 400);
-            g.DrawString(camera.IP + " " + camera.Now.ToString("yyyy-MM-dd HH:mm:ss"), font, Brushes.White, 10, 530);
+            g.DrawString(camera.IP + " " + camera.Device.Now.ToString("yyyy-MM-dd HH:mm:ss"), font, Brushes.White, 10, 530);
             bmp.Save(stream, ImageFormat.Jpeg);
             return stream.ToArray();
         }
@@ -407,7 +427,7 @@ public partial class VzClientSDK
     {
         DateTime from = ParseTime(begin), to = ParseTime(end);
         lock (sync)
-            return camera.Records.Where(r => RecordTime(r) >= from && RecordTime(r) <= to && new string(r.license).Contains(plate ?? "")).ToList();
+            return camera.Device.Records.Where(r => RecordTime(r) >= from && RecordTime(r) <= to && new string(r.license).Contains(plate ?? "")).ToList();
     }
 
     public static int VzLPRClient_Setup()
@@ -434,7 +454,7 @@ public partial class VzClientSDK
         StartWatching();
         lock (sync)
         {
-            var camera = new Camera { Handle = ++nextHandle, IP = pStrIP };
+            var camera = new Camera { Handle = ++nextHandle, IP = pStrIP, Device = DeviceAt(pStrIP) };
             cameras[camera.Handle] = camera;
             return camera.Handle;
         }
@@ -590,7 +610,7 @@ public partial class VzClientSDK
         Camera camera = Get(handle);
         if (camera == null) return -1;
         var time = new DateTime((int)pDTInfo.uYear, (int)pDTInfo.uMonth, (int)pDTInfo.uMDay, (int)pDTInfo.uHour, (int)pDTInfo.uMin, (int)pDTInfo.uSec);
-        camera.ClockOffset = time - DateTime.Now;
+        camera.Device.ClockOffset = time - DateTime.Now;
         Record("SetDateTime", camera.IP, time.ToString("yyyy-MM-dd HH:mm:ss"));
         return 0;
     }
@@ -653,13 +673,13 @@ public partial class VzClientSDK
         return FindRecords(camera, pStime, pEtime, keyword).Count;
     }
 
-    /// <summary>Raises the query callback for the records start to end-1 of those found.</summary>
+    /// <summary>Raises the query callback for the records start to end-1 of those found; 0 is success.</summary>
     public static int VzLPRClient_QueryPageRecordByTimeAndPlate(int handle, string pStime, string pEtime, string keyword, int start, int end)
     {
         Camera camera = Get(handle);
         if (camera == null) return -1;
         List<TH_PlateResult> page = FindRecords(camera, pStime, pEtime, keyword).Skip(start).Take(end - start).ToList();
-        if (camera.QueryCallback == null) return page.Count;
+        if (camera.QueryCallback == null) return 0;
         IntPtr pResult = Marshal.AllocHGlobal(Marshal.SizeOf(typeof(TH_PlateResult)));
         try
         {
@@ -674,7 +694,7 @@ public partial class VzClientSDK
         {
             Marshal.FreeHGlobal(pResult);
         }
-        return page.Count;
+        return 0;
     }
 
     #endregion
@@ -688,8 +708,8 @@ public partial class VzClientSDK
         uint id = pCustomer.uCustomerID;
         lock (sync)
         {
-            camera.Customers.RemoveAll(c => c.uCustomerID == id);
-            camera.Customers.Add(pCustomer);
+            camera.Device.Customers.RemoveAll(c => c.uCustomerID == id);
+            camera.Device.Customers.Add(pCustomer);
         }
         return 0;
     }
@@ -707,9 +727,9 @@ public partial class VzClientSDK
                 var vehicle = (VZ_LPR_WLIST_VEHICLE)Marshal.PtrToStructure(rows[i].pVehicle, typeof(VZ_LPR_WLIST_VEHICLE));
                 lock (sync)
                 {
-                    camera.Vehicles.RemoveAll(v => v.strPlateID == vehicle.strPlateID);
-                    vehicle.uVehicleID = ++camera.NextVehicleID;
-                    camera.Vehicles.Add(vehicle);
+                    camera.Device.Vehicles.RemoveAll(v => v.strPlateID == vehicle.strPlateID);
+                    vehicle.uVehicleID = ++camera.Device.NextVehicleID;
+                    camera.Device.Vehicles.Add(vehicle);
                 }
                 results[i].ret = 0;
                 results[i].error_code = 0;
@@ -723,7 +743,7 @@ public partial class VzClientSDK
         Camera camera = Get(handle);
         if (camera == null) return -1;
         lock (sync)
-            return camera.Vehicles.RemoveAll(v => v.strPlateID == strPlateID) > 0 ? 0 : -1;
+            return camera.Device.Vehicles.RemoveAll(v => v.strPlateID == strPlateID) > 0 ? 0 : -1;
     }
 
     public static int VzLPRClient_WhiteListDeleteVehicleByCode(int handle, string strCode)
@@ -731,7 +751,7 @@ public partial class VzClientSDK
         Camera camera = Get(handle);
         if (camera == null) return -1;
         lock (sync)
-            camera.Vehicles.RemoveAll(v => v.strCode == strCode);
+            camera.Device.Vehicles.RemoveAll(v => v.strCode == strCode);
         return 0;
     }
 
@@ -739,7 +759,7 @@ public partial class VzClientSDK
     {
         List<VZ_LPR_WLIST_VEHICLE> found;
         lock (sync)
-            found = camera.Vehicles.ToList();
+            found = camera.Device.Vehicles.ToList();
         if (pSearchWhere == IntPtr.Zero) return found;
         var where = (VZ_LPR_WLIST_SEARCH_WHERE)Marshal.PtrToStructure(pSearchWhere, typeof(VZ_LPR_WLIST_SEARCH_WHERE));
         int size = Marshal.SizeOf(typeof(VZ_LPR_WLIST_SEARCH_CONSTRAINT));
@@ -804,7 +824,7 @@ public partial class VzClientSDK
                 Marshal.StructureToPtr(vehicle, pVehicle, false);
                 VZ_LPR_WLIST_CUSTOMER customer;
                 lock (sync)
-                    customer = camera.Customers.FirstOrDefault(c => c.uCustomerID == vehicle.uCustomerID);
+                    customer = camera.Device.Customers.FirstOrDefault(c => c.uCustomerID == vehicle.uCustomerID);
                 bool hasCustomer = customer.strCode != null;
                 if (hasCustomer) Marshal.StructureToPtr(customer, pCustomer, false);
                 camera.WlistCallback(VZLPRC_WLIST_CB_TYPE.VZLPRC_WLIST_CB_TYPE_ROW, pVehicle, hasCustomer ? pCustomer : IntPtr.Zero, camera.WlistUserData);

@@ -161,3 +161,66 @@ namespace Centre.Tests
         }
     }
 }
+
+namespace Centre.Tests
+{
+    using System.IO;
+    using ElsaFen.Common.Model;
+
+    /// <summary>
+    /// Runs after the other collections: every DeviceCommon command ends in FactoryTC.ClearIrecognise, which
+    /// would disconnect the lane tests' cameras.
+    /// </summary>
+    [CollectionDefinition("Device commands", DisableParallelization = true)]
+    public class DeviceCommandsCollection { }
+
+    /// <summary>
+    /// Data sync's device commands (022 DeviceCommon) on a Vz plate camera stand-in: each reaches the camera's own
+    /// handler in VZRecogniseBase.
+    /// </summary>
+    [Collection("Device commands")]
+    public class DeviceCommonTests
+    {
+        static readonly string ip = "127.0.8." + new Random().Next(1, 250);
+        static readonly park_device camera = new park_device { id = 1, ip_address = ip, enumDevice_type = enumDeviceType.LPRecognise, lpr_dev_type = 3, DisplayScreenType = 1 };
+
+        static DeviceCommonTests()
+        {
+            // The camera stand-in follows the feed of the folder it was first started in (the lane tests').
+            if (Environment.GetEnvironmentVariable("ALPRSDK_STUB_DIR") != null) return;
+            string dir = Path.Combine(Path.GetTempPath(), "device-commands-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            Environment.SetEnvironmentVariable("ALPRSDK_STUB_DIR", dir);
+        }
+
+        static List<string> Plates(CResponse read)
+        {
+            Assert.Equal(enumResultType.OK, read.Result);
+            return ((List<AddCardModel>)((object[])read.Params)[0]).Select(c => c.CardNumber).ToList();
+        }
+
+        [Fact]
+        public void MonthlyCarsSentToTheCameraAreReadBackAndCleared()
+        {
+            DeviceCommon device = new DeviceCommon();
+            List<AddCardModel> cards = new[] { "京A12345", "京B67890" }.Select(p => new AddCardModel { CardNumber = p, StartDate = DateTime.Today, EndDate = DateTime.Today.AddMonths(1), State = 2 }).ToList();
+            Assert.Equal(enumResultType.OK, device.AddCard(camera, cards).Result);
+            Assert.Equal(new[] { "京A12345", "京B67890" }, Plates(device.GetCard(camera, 2)));
+            Assert.Empty(Plates(device.GetCard(camera, 0)));
+            Assert.Equal(enumResultType.OK, device.ClearCard(camera, 2).Result);
+            Assert.Empty(Plates(device.GetCard(camera, 2)));
+        }
+
+        [Fact]
+        public void RecordsRequestReturnsTheCarsTheCameraRead()
+        {
+            DeviceCommon device = new DeviceCommon();
+            Assert.Equal(enumResultType.OK, device.GetVer(camera).Result);
+            File.AppendAllText(Path.Combine(Environment.GetEnvironmentVariable("ALPRSDK_STUB_DIR"), "camera-feed.txt"), ip + " 京C24680\n");
+            System.Threading.Thread.Sleep(1000);
+            CResponse records = device.GetRecordEx(camera, false, 1, 100);
+            Assert.Equal(enumResultType.OK, records.Result);
+            Assert.Equal("京C24680", ((List<DeviceRecordCharge>)((object[])records.Params)[0]).Single().VZCarNumber);
+        }
+    }
+}

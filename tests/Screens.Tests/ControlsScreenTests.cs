@@ -421,7 +421,7 @@ namespace Screens.Tests
         }
 
         [Fact]
-        public void DataSyncSetsTheTimeOfTheCheckedCamera()
+        public void DataSyncSetsTheTimeOfTheCheckedCameraAndGetsItsRecords()
         {
             var camera = new park_device { name = "Cam" + tag, ip_address = "127.32." + int.Parse(tag) % 250 + ".1", enumDevice_type = enumDeviceType.LPRecognise, DisplayScreenType = 1 };
             new DeviceBLL().UpdateWorkStation(camera);
@@ -437,6 +437,16 @@ namespace Screens.Tests
                 Click(sync, "btnGetVer_Click");
                 Assert.Contains("【" + camera.ip_address + "】同步时间成功", log.Text);
                 Assert.Contains("【" + camera.ip_address + "】获取版本号成功", log.Text);
+
+                // A car passes the camera while the lanes hold it; Get Records downloads the read in the background
+                // and lets the camera go only when it has finished.
+                ElsaFen.TC.IBIZ.FactoryTC.CreateIRecognise(camera);
+                File.AppendAllText(Path.Combine(Environment.GetEnvironmentVariable("ALPRSDK_STUB_DIR") ?? "", "camera-feed.txt"), camera.ip_address + " 京S" + tag.Substring(0, 5) + "\n");
+                System.Threading.Thread.Sleep(1000);
+                Click(sync, "btnGetRecord_Click");
+                Assert.True(ElsaFen.TC.IBIZ.FactoryTC.m_recogniseBiz.Contains(camera.ip_address));
+                Until(() => log.Text.Contains(camera.ip_address + "出入记录数【1】"));
+                Until(() => !ElsaFen.TC.IBIZ.FactoryTC.m_recogniseBiz.Contains(camera.ip_address));
             }
         }
 

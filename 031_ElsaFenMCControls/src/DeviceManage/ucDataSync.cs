@@ -93,6 +93,8 @@ namespace ElsaFen.MC.Controls.DeviceManage
             // life and is closed in Close.
             getRecordSync.Message += new TwoParamsHandler<string, string>(this.GetRecordSync_Message);
             getRecordSync.MessageCount += new ThreeParamsHandler<string, string, int>(this.GetRecordSync_MessageCount);
+            // The devices the download used are released when it has finished.
+            getRecordSync.OnEventCommplete += FactoryTC.ClearIrecognise;
 
         }
 
@@ -678,11 +680,6 @@ namespace ElsaFen.MC.Controls.DeviceManage
             catch (Exception ex)
             {
                 WriteException.Write(ex);
-            }
-            finally
-            {
-                // Runs on every exit, including the early return when nothing is checked.
-                FactoryTC.ClearIrecognise();
             }
         }
 
