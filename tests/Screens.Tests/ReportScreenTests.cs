@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -27,6 +28,8 @@ namespace Screens.Tests
         public readonly List<string> Messages = new List<string>();
         /// <summary>The row count of each preview's grid.</summary>
         public readonly List<int> Previews = new List<int>();
+        /// <summary>The cell texts of each preview row.</summary>
+        public readonly List<string[]> Rows = new List<string[]>();
 
         public Dialogs(Form host)
         {
@@ -44,7 +47,11 @@ namespace Screens.Tests
                     if (form.GetType().Name == "MessageBoxForm")
                         Messages.Add(form.Text + ":" + form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form));
                     else
+                    {
                         Previews.AddRange(controls.OfType<DataGridView>().Select(g => g.Rows.Count));
+                        Rows.AddRange(controls.OfType<DataGridView>().SelectMany(g => g.Rows.Cast<DataGridViewRow>())
+                            .Select(r => r.Cells.Cast<DataGridViewCell>().Select(c => Convert.ToString(c.Value)).ToArray()));
+                    }
                     form.Close();
                 }
             };
@@ -74,6 +81,7 @@ namespace Screens.Tests
         static readonly DateTime Empty = new DateTime(2005, 1, 1);
         static readonly string Tag = Day.ToString("yyMMdd");
         static bool seeded;
+        static park_car_type carType;
 
         static T Field<T>(object owner, string name)
         {
@@ -113,7 +121,7 @@ namespace Screens.Tests
             seeded = true;
             Department dept = new Department { code = Tag, name = "Dept" + Tag, create_time = Day, update_time = Day };
             new BaseDAL<Department>().Create(dept);
-            park_car_type carType = new park_car_type { id = int.Parse(Tag), type = 1, name = "Month" + Tag, code = "05", enable_flag = true };
+            carType = new park_car_type { id = int.Parse(Tag), type = 1, name = "Month" + Tag, code = "05", enable_flag = true };
             new BaseDAL<park_car_type>().Create(carType);
             park_shop shop = new park_shop { name = "Shop" + Tag };
             new BaseDAL<park_shop>().Create(shop);
@@ -258,6 +266,69 @@ namespace Screens.Tests
                 Field<Button>(card, "btnView").PerformClick();
                 Wait(() => dialogs.Previews.Count > 0);
                 Assert.Equal(new EmployeeBLL().GetSelectedEmployees(new List<int>()).Count, dialogs.Previews.Single());
+            }
+        }
+
+        /// <summary>
+        /// Two cars of an owner get monthly cards as the Issue screen makes them (no registration time given) and
+        /// saves them (Issue.Add), and the owner a gender in the database: the car issue report lists the cards for
+        /// this week with owner, car type and dates and not for the week before, the Att report's car issue report
+        /// shows them, and the employee report shows the owner's gender and both plates.
+        /// </summary>
+        [Fact]
+        public void CardsIssuedTodayAreReportedWithTheirOwner()
+        {
+            Seed();
+            Employee owner = new Employee("Wang", "Li" + Tag) { pin = "W" + Tag, birthday = new DateTime(1980, 1, 1), create_time = DateTime.Now };
+            new BaseDAL<Employee>().Create(owner);
+            Assert.Equal(1, new BaseDAL<Employee>().CreateSQLQuery("update pers_person set gender = :gender where id = :id", new Hashtable { { "gender", "男" }, { "id", owner.id } }));
+            string[] plates = { "JA" + Tag, "JB" + Tag };
+            foreach (string plate in plates)
+            {
+                park_car_number car = new park_car_number(plate) { employee = owner };
+                new BaseDAL<park_car_number>().Create(car);
+                Assert.Equal(1, new ElsaFen.MC.BLL.IssueManage.Issue().Add(new IssueManage { ParkCarNO = car, park_car_type = carType, strat_time = DateTime.Today, end_time = DateTime.Today.AddMonths(1), debt = 100, Money = 100, park_device_areaList = new List<park_device_area>() }));
+            }
+            DateTime monday = DateTime.Today.AddDays(-(((int)DateTime.Today.DayOfWeek + 6) % 7));
+
+            ReportCardList hub = new ReportCardList();
+            using (Form host = Show(hub))
+            {
+                Field<Button>(hub, "CarIssueReportButton").PerformClick();
+                Control screen = Field<DevExpress.XtraTab.XtraTabControl>(hub, "Report_xtraTabControl").SelectedTabPage.Controls[0];
+                Application.DoEvents();
+                GridView view = (GridView)Field<DevExpress.XtraGrid.GridControl>(screen, "SharewareGridControl").MainView;
+                foreach (DateTime week in new[] { monday.AddDays(-7), monday })
+                {
+                    Field<DevExpress.XtraEditors.DateEdit>(screen, "StarttimeDateEdit").DateTime = week;
+                    Field<DevExpress.XtraEditors.DateEdit>(screen, "EndTimeDateEdit").DateTime = week.AddDays(7).AddSeconds(-1);
+                    Field<Button>(screen, "SelectBtn").PerformClick();
+                    IEnumerable<string> rows = Enumerable.Range(0, view.RowCount)
+                        .Select(i => string.Join("|", new[] { "car_number", "name", "cartypename", "strat_time", "end_time" }.Select(f => view.GetRowCellValue(i, f))))
+                        .Where(r => plates.Any(r.StartsWith));
+                    Assert.Equal(week == monday ? plates.Select(p => string.Join("|", p, "WangLi" + Tag, carType.name, DateTime.Today, DateTime.Today.AddMonths(1))) : new string[0], rows);
+                }
+            }
+
+            ReportCardList1 list = new ReportCardList1();
+            using (Form host = Show(list))
+            using (Dialogs dialogs = new Dialogs(host))
+            {
+                ReportCard issues = list.Controls.Find("panel6", true)[0].Controls.OfType<ReportCard>().First(c => Field<ReportTemplate>(c, "template").ReportID == "AttendanceReport_01");
+                Field<DevExpress.XtraEditors.DateEdit>(list, "dtReportDateFrom").DateTime = monday;
+                Field<DevExpress.XtraEditors.DateEdit>(list, "dtReportDateTo").DateTime = monday.AddDays(6);
+                Field<Button>(issues, "btnView").PerformClick();
+                Wait(() => dialogs.Previews.Count > 0);
+                Assert.Equal(plates, dialogs.Rows.SelectMany(r => r).Where(plates.Contains));
+                Assert.All(dialogs.Rows.Where(r => r.Intersect(plates).Any()), r => Assert.Contains("Wang.Li" + Tag, r));
+
+                dialogs.Rows.Clear();
+                ReportCard employees = list.Controls.Find("panel4", true)[0].Controls.OfType<ReportCard>().First(c => Field<ReportTemplate>(c, "template").ReportID == "EmployeeReport_01");
+                Field<Button>(employees, "btnView").PerformClick();
+                Wait(() => dialogs.Previews.Count > 1);
+                string[] wang = dialogs.Rows.Single(r => r.Contains("W" + Tag));
+                Assert.Contains("Gender boy", wang);
+                Assert.Contains(wang, c => c.Split(',').OrderBy(p => p).SequenceEqual(plates));
             }
         }
 

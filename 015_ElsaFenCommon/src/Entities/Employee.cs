@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Framework.ModelBase;
 using Framework.Global.Enviroment;
 using ElsaFen.Common.Model.Enum;
@@ -15,6 +16,7 @@ namespace ElsaFen.Common.Entities
         [Reportable]
         public virtual string pin { get; set; }
         public virtual EmployeeName name { get; set; }
+        public virtual string gender { get; set; }
         [Reportable]
         public virtual string ssn { get; set; }
         [Reportable]
@@ -33,6 +35,7 @@ namespace ElsaFen.Common.Entities
         public virtual string create_operator { get; set; }
         public virtual DateTime create_time { get; set; }
         public virtual IList<park_car_number> CarNOList { get; set; }
+        public virtual string strCarNO => string.Join(",", CarNOList.Select(c => c.car_number));
         public Employee() { }
         public Employee(string firstName, string lastName) { name = new EmployeeName(firstName, lastName); }
     }

@@ -13,7 +13,7 @@ namespace ElsaFen.Common.Entities
     {
         public virtual park_car_number ParkCarNO { get; set; }
         public virtual park_car_type park_car_type { get; set; }
-        public virtual DateTime register_time { get; set; }
+        public virtual DateTime register_time { get; set; } = DateTime.Now;
         public virtual DateTime strat_time { get; set; }
         public virtual DateTime end_time { get; set; }
         public virtual decimal debt { get; set; }
