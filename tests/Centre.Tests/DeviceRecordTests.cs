@@ -1,8 +1,10 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using ElsaFen.Common.Entities;
+using ElsaFen.Common.Model;
 using ElsaFen.Common.Model.Enum;
 using ElsaFen.MC.BLL.DeviceMonitor;
 using ElsaFen.MC.BLL.DeviceRecord;
@@ -160,12 +162,6 @@ namespace Centre.Tests
             Assert.Single(new BaseDAL<park_recordout>().GetEntities(" from park_recordout r where r.car_number=:c", ht));
         }
     }
-}
-
-namespace Centre.Tests
-{
-    using System.IO;
-    using ElsaFen.Common.Model;
 
     /// <summary>
     /// Runs after the other collections: every DeviceCommon command ends in FactoryTC.ClearIrecognise, which
