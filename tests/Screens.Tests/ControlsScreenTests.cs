@@ -439,7 +439,8 @@ namespace Screens.Tests
                 Assert.Contains("【" + camera.ip_address + "】获取版本号成功", log.Text);
 
                 // A car passes the camera while the lanes hold it; Get Records downloads the read in the background
-                // and lets the camera go only when it has finished.
+                // and lets the camera go only when it has finished. The screen runs on a workstation, as after login.
+                EnvironmentInfo.LocalInfo = new park_workStation { list_park_channel = new List<park_channel>() };
                 ElsaFen.TC.IBIZ.FactoryTC.CreateIRecognise(camera);
                 File.AppendAllText(Path.Combine(Environment.GetEnvironmentVariable("ALPRSDK_STUB_DIR") ?? "", "camera-feed.txt"), camera.ip_address + " 京S" + tag.Substring(0, 5) + "\n");
                 System.Threading.Thread.Sleep(1000);
