@@ -947,6 +947,11 @@ namespace ElsaFen.MC.BLL.DeviceManage
                     {
                         continue;
                     }
+                    // A recogniser released by another part of the program (FactoryTC.ClearIrecognise)
+                    // is rebuilt with this lane's callbacks, video and settings before this worker's
+                    // screen and status calls would cache one without them.
+                    if (CurrentChannelLocalInfo.listParkDevice.Any(v => !FactoryTC.m_recogniseBiz.ContainsKey(v.ip_address)))
+                        Init(CurrentChannelLocalInfo);
                     int displayRefreshInterval = 15;
                     if (!int.TryParse(EnvironmentInfo.NDisplayRefreshInterval, out displayRefreshInterval))
                     {
