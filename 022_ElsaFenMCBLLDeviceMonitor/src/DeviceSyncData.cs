@@ -218,12 +218,22 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
             List<DeviceRecordCharge> result = (List<DeviceRecordCharge>)((object[])res.Params)[0];
             //true,车尾离开进入入口，false,车头离开进入出口
             bool resIn = GerInOutDeviceInFlag(deviceinfo);
-            // This only sets the wording "入" or "出" in the message. The split below is by each
-            // record's InOutState.
+            // This sets the wording "入" or "出" in the message and a plate camera read's
+            // InOutState. The split below is by each record's InOutState.
             bgw.ReportProgress(1, string.Format("获取{2}口{0}出入记录数【{1}】", deviceinfo.ip_address, result.Count, resIn ? "入" : "出"));
             foreach (var item in result)
             {
                 DeviceRecordInOut record = item.DeviceRecordInOut;
+                // A plate camera's read carries its plate, time, camera and id in the VZ fields;
+                // its direction is that of the camera's lane.
+                if (item.VZCarNumber != null)
+                {
+                    record.CarNumber = item.VZCarNumber;
+                    record.TimeSecond = item.VZInOrOutTime;
+                    record.EventAddr = item.VZIP;
+                    record.DeviceInOrOutID = Convert.ToInt32(item.VZUid);
+                    record.InOutState = resIn ? 0 : 1;
+                }
                 record.DeviceID = deviceinfo.id;
                 record.DeviceIP = deviceinfo.ip_address;
                 listModel.Add(record);
@@ -332,10 +342,11 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
                         recordCar.HasMarch = false;
                     }
                     // An entry is written only when none exists for this park, plate and check-in
-                    // time. This is how repeated downloads are skipped.
+                    // time. This is how repeated downloads are skipped. The lookup answers an empty
+                    // record (id 0) when there is none.
                     var res1 = dalRecordIn.GetTCCarIn(recordCar.ParkID, recordCar.car_number, recordCar.check_in_time);
 
-                    if (null == res1)
+                    if (null == res1 || res1.id == 0)
                         UpdateIn(recordCar);
                     // Code 2 is sent per record for the counter. The last record also gets a code
                     // 1 line so the final count appears in the message log.

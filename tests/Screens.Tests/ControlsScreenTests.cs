@@ -439,14 +439,22 @@ namespace Screens.Tests
                 Assert.Contains("【" + camera.ip_address + "】获取版本号成功", log.Text);
 
                 // A car passes the camera while the lanes hold it; Get Records downloads the read in the background
-                // and lets the camera go only when it has finished. The screen runs on a workstation, as after login.
-                EnvironmentInfo.LocalInfo = new park_workStation { list_park_channel = new List<park_channel>() };
+                // and lets the camera go only when it has finished. The screen runs on a workstation, as after login,
+                // where the camera is an entry lane's: the read becomes an entry at its time.
+                var lane = new park_channel { name = "Lane" + tag, EntryName = enumDeviceEntryType.Entry, listParkDevice = new List<park_device> { camera } };
+                EnvironmentInfo.LocalInfo = new park_workStation { list_park_channel = new List<park_channel> { lane } };
+                EnvironmentInfo.ListWorkStationInfo.Add(EnvironmentInfo.LocalInfo);
                 ElsaFen.TC.IBIZ.FactoryTC.CreateIRecognise(camera);
-                File.AppendAllText(Path.Combine(Environment.GetEnvironmentVariable("ALPRSDK_STUB_DIR") ?? "", "camera-feed.txt"), camera.ip_address + " 京S" + tag.Substring(0, 5) + "\n");
+                string plate = "京S" + tag.Substring(0, 5);
+                DateTime passed = DateTime.Now;
+                File.AppendAllText(Path.Combine(Environment.GetEnvironmentVariable("ALPRSDK_STUB_DIR") ?? "", "camera-feed.txt"), camera.ip_address + " " + plate + "\n");
                 System.Threading.Thread.Sleep(1000);
                 Click(sync, "btnGetRecord_Click");
                 Assert.True(ElsaFen.TC.IBIZ.FactoryTC.m_recogniseBiz.Contains(camera.ip_address));
                 Until(() => log.Text.Contains(camera.ip_address + "出入记录数【1】"));
+                Until(() => log.Text.Contains(camera.ip_address + "处理入场记录进度1/1"));
+                park_recordin entry = new BaseDAL<park_recordin>().GetEntities("from park_recordin r where r.car_number = :p", new System.Collections.Hashtable { { "p", plate } }).Single();
+                Assert.InRange(entry.check_in_time, passed.AddSeconds(-2), passed.AddSeconds(3));
                 Until(() => !ElsaFen.TC.IBIZ.FactoryTC.m_recogniseBiz.Contains(camera.ip_address));
             }
         }
