@@ -8,6 +8,7 @@ using ElsaFen.Common.Entities;
 using ElsaFen.Common.Model;
 using ElsaFen.Common.Model.Enum;
 using ElsaFen.MC.BLL.DeviceManage;
+using ElsaFen.MC.BLL.DeviceMonitor;
 using ElsaFen.MC.BLL.SystemSetting;
 using ElsaFen.MC.Controlor.DeviceManage;
 using Framework.DBAccess;
@@ -149,13 +150,13 @@ namespace Centre.Tests
             int mark = Mark();
             Feed(ipIn, plate);
             Assert.Equal(chIn.id, In(plate).channel_in_id);
-            Assert.Contains(ActionsSince(mark, ipIn), l => l.Contains(" OpenGate "));
+            Assert.NotNull(Wait(() => ActionsSince(mark, ipIn).FirstOrDefault(l => l.Contains(" OpenGate "))));
             Assert.NotNull(Wait(() => ActionsSince(mark, ipIn).FirstOrDefault(l => l.Contains(" AA420100B1")))); // the welcome is spoken
 
             Feed(ipOut, plate);
             Assert.Equal(0, Charge(plate).receive_amount);
             Assert.NotNull(In(plate, 0));
-            Assert.Contains(ActionsSince(mark, ipOut), l => l.Contains(" OpenGate "));
+            Assert.NotNull(Wait(() => ActionsSince(mark, ipOut).FirstOrDefault(l => l.Contains(" OpenGate "))));
         }
 
         [Fact]
@@ -234,7 +235,19 @@ namespace Centre.Tests
             Feed(ipIn, police);
             Assert.Equal(enumEventTypeTC.PersonOpenTempcar, In(police).enumEventType);
             Assert.Null(new BaseDAL<park_recordin>().GetEntities("from park_recordin r where r.car_number = :p", new Hashtable { { "p", black } }).FirstOrDefault());
+            Assert.NotNull(Wait(() => ActionsSince(mark, ipIn).FirstOrDefault(l => l.Contains(" OpenGate "))));
             Assert.Single(ActionsSince(mark, ipIn), l => l.Contains(" OpenGate "));
+        }
+
+        [Fact]
+        public void ALaneTakesPlatesAgainAfterADataSyncCommandReleasedItsCamera()
+        {
+            Assert.Equal(enumResultType.OK, new DeviceCommon().GetVer(chIn.MianIPC).Result);
+            int mark = Mark();
+            Assert.NotNull(Wait(() => ActionsSince(mark, ipIn).FirstOrDefault())); // the lane talks to its camera again
+            string plate = Plate("V");
+            Feed(ipIn, plate);
+            Assert.Equal(chIn.id, In(plate).channel_in_id);
         }
 
         [Fact]
