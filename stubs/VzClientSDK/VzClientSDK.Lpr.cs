@@ -358,12 +358,17 @@ public partial class VzClientSDK
     private static void Play(Camera camera, byte[] jpg)
     {
         var window = camera.VideoWindow == IntPtr.Zero ? null : System.Windows.Forms.Control.FromHandle(camera.VideoWindow);
-        if (window != null && window.IsHandleCreated)
-            window.BeginInvoke(new Action(() =>
-            {
-                window.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-                window.BackgroundImage = Image.FromStream(new MemoryStream(jpg));
-            }));
+        if (window == null || !window.IsHandleCreated) return;
+        window.BeginInvoke(new Action(() =>
+        {
+            window.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            window.BackgroundImage = Image.FromStream(new MemoryStream(jpg));
+        }));
+        // As the SDK does, the picture is also drawn into the window straight away, whichever thread made the
+        // window (a lane that sets its camera up again makes it on its worker, which paints nothing itself).
+        using (Graphics g = Graphics.FromHwnd(camera.VideoWindow))
+        using (Image picture = Image.FromStream(new MemoryStream(jpg)))
+            g.DrawImage(picture, g.VisibleClipBounds);
     }
 
     private static TH_PlateResult PlateResult(string plate, DateTime time, uint id)
