@@ -949,8 +949,9 @@ namespace ElsaFen.MC.BLL.DeviceManage
                     }
                     // A recogniser released by another part of the program (FactoryTC.ClearIrecognise)
                     // is rebuilt with this lane's callbacks, video and settings before this worker's
-                    // screen and status calls would cache one without them.
-                    if (CurrentChannelLocalInfo.listParkDevice.Any(v => !FactoryTC.m_recogniseBiz.ContainsKey(v.ip_address)))
+                    // screen and status calls would cache one without them. A lane that Cancel has
+                    // stopped (RealTimeWatch.Stop then releases its recognisers) is not started again.
+                    if (m_running && CurrentChannelLocalInfo.listParkDevice.Any(v => !FactoryTC.m_recogniseBiz.ContainsKey(v.ip_address)))
                         Init(CurrentChannelLocalInfo);
                     int displayRefreshInterval = 15;
                     if (!int.TryParse(EnvironmentInfo.NDisplayRefreshInterval, out displayRefreshInterval))
