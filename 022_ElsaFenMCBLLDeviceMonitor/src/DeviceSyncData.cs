@@ -147,10 +147,10 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
         public void StartSyncData(object paramters)
         {
             // A call while a run is in progress starts nothing new, but m_running is still set
-            // back to true.
+            // back to true. It is set first, so the worker that it starts finds it set.
+            m_running = true;
             if (!bgw.IsBusy)//确认服务器处于空闲状态
                 bgw.RunWorkerAsync(paramters);
-            m_running = true;
         }
 
         /// <summary>
