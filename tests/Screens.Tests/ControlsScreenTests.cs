@@ -195,6 +195,64 @@ namespace Screens.Tests
         }
 
         [Fact]
+        public void ADamagedPlateRuleTypedAsTheScreenShowsItTurnsTheReadPlateIntoTheRealOne()
+        {
+            var screen = new UCSysOptionSetModule();
+            using (var modals = new ScreenModals())
+            using (Show(screen))
+            {
+                // "识别车牌 → 实际车牌": the read plate goes in the left box, the real plate in the right one.
+                Control[] boxes = new[] { "Cardnum", "Carno1" }.Select(n => F<Control>(screen, n)).OrderBy(b => b.Left).ToArray();
+                boxes[0].Text = "X" + tag;
+                boxes[1].Text = "A" + tag;
+                Click(screen, "labelControl3_Click");
+                Click(screen, "btnAdvance_Click");
+                DataGridView grid = F<DataGridView>(screen, "zkDataGridViewWS");
+                DataGridViewColumn left = grid.Columns.Cast<DataGridViewColumn>().OrderBy(c => c.DisplayIndex).First();
+                Assert.Equal("识别车牌", left.HeaderText);
+                Assert.Contains(grid.Rows.Cast<DataGridViewRow>(), r => ("X" + tag).Equals(r.Cells[left.Index].Value));
+            }
+            ElsaFen.Common.SetEnvironment.Enviroment.Set();
+            string plate = "X" + tag;
+            new ElsaFen.MC.BLL.DeviceManage.ToolPolicy().CompareSendCarNO(ref plate);
+            Assert.Equal("A" + tag, plate);
+        }
+
+        [Fact]
+        public void TheDatabaseTabRestoresItsBackupIntoANewDatabase()
+        {
+            Cars();
+            string name = "parking_copy" + tag;
+            string backup = Path.Combine(Path.GetTempPath(), name + ".backup");
+            var screen = new UCSysOptionSetModule();
+            try
+            {
+                using (var modals = new ScreenModals())
+                using (Show(screen))
+                {
+                    F<Control>(screen, "txtDBbackPath").Text = backup.Replace('/', '\\');
+                    Click(screen, "pv_BackupDB_Click");
+                    F<Control>(screen, "txtDBName").Text = name;
+                    F<Control>(screen, "txtDBstore").Text = backup.Replace('/', '\\');
+                    Click(screen, "pv_RestoreDB_Click");
+                }
+                var copy = new Npgsql.NpgsqlConnectionStringBuilder(Postgres.connectionString) { Database = name };
+                using (var conn = new Npgsql.NpgsqlConnection(copy.ConnectionString))
+                {
+                    conn.Open();
+                    var cmd = new Npgsql.NpgsqlCommand("select count(*) from park_car_number where car_number like @p", conn);
+                    cmd.Parameters.AddWithValue("p", "P_" + tag);
+                    Assert.Equal(2L, cmd.ExecuteScalar());
+                }
+            }
+            finally
+            {
+                Postgres.ExecuteNonQueryText("drop database if exists " + name + " with (force)");
+                File.Delete(backup);
+            }
+        }
+
+        [Fact]
         public void CarTypesAreNamedThroughTheOptionsDialog()
         {
             var screen = new UCSysOptionSetModule();

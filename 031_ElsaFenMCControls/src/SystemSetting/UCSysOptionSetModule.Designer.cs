@@ -1356,17 +1356,17 @@ namespace ElsaFen.MC.Controls.SystemSetting
             // 
             // Cardnum
             // 
-            this.Cardnum.Location = new System.Drawing.Point(12, 46);
+            this.Cardnum.Location = new System.Drawing.Point(170, 46);
             this.Cardnum.Name = "Cardnum";
             this.Cardnum.Size = new System.Drawing.Size(150, 24);
-            this.Cardnum.TabIndex = 125;
+            this.Cardnum.TabIndex = 126;
             // 
             // Carno1
             // 
-            this.Carno1.Location = new System.Drawing.Point(170, 46);
+            this.Carno1.Location = new System.Drawing.Point(12, 46);
             this.Carno1.Name = "Carno1";
             this.Carno1.Size = new System.Drawing.Size(150, 24);
-            this.Carno1.TabIndex = 126;
+            this.Carno1.TabIndex = 125;
             // 
             // labelControl3
             // 
@@ -1396,8 +1396,8 @@ namespace ElsaFen.MC.Controls.SystemSetting
             this.zkDataGridViewWS.AutoGenerateColumns = false;
             this.zkDataGridViewWS.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
             this.zkDataGridViewWS.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            this.rCarNO,
-            this.mCarNO});
+            this.mCarNO,
+            this.rCarNO});
             this.zkDataGridViewWS.RowHeadersVisible = false;
             this.zkDataGridViewWS.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             // 
@@ -1421,14 +1421,14 @@ namespace ElsaFen.MC.Controls.SystemSetting
             // rCarNO
             // 
             this.rCarNO.DataPropertyName = "rCarno";
-            this.rCarNO.HeaderText = "识别车牌";
+            this.rCarNO.HeaderText = "实际车牌";
             this.rCarNO.Name = "rCarno";
             this.rCarNO.Width = 190;
             // 
             // mCarNO
             // 
             this.mCarNO.DataPropertyName = "mCarno";
-            this.mCarNO.HeaderText = "实际车牌";
+            this.mCarNO.HeaderText = "识别车牌";
             this.mCarNO.Name = "mCarno";
             this.mCarNO.Width = 190;
             // 
