@@ -138,7 +138,8 @@ namespace ElsaFen.MC.Controls.SystemSetting
                     return;
                 }
 
-                bool bResult = Postgres.CreateDB(txtDBName.Text, "127.0.0.1", "postgres", "DB_PASSWORD_PLACEHOLDER");
+                Npgsql.NpgsqlConnectionStringBuilder login = new Npgsql.NpgsqlConnectionStringBuilder(Postgres.connectionString);
+                bool bResult = Postgres.CreateDB(txtDBName.Text, "127.0.0.1", login.Username, login.Password);
 
                 // The restore runs only after the target database has been created.
                 if (bResult == false)
