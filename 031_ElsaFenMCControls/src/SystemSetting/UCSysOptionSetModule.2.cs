@@ -138,8 +138,8 @@ namespace ElsaFen.MC.Controls.SystemSetting
                     return;
                 }
 
-                Npgsql.NpgsqlConnectionStringBuilder login = new Npgsql.NpgsqlConnectionStringBuilder(Postgres.connectionString);
-                bool bResult = Postgres.CreateDB(txtDBName.Text, "127.0.0.1", login.Username, login.Password);
+                ConnectionInfo login = getConnectionInfo(Postgres.connectionString);
+                bool bResult = Postgres.CreateDB(txtDBName.Text, "127.0.0.1", login.UserID, login.PWD);
 
                 // The restore runs only after the target database has been created.
                 if (bResult == false)
