@@ -119,7 +119,7 @@ namespace DeviceSDK
 
         //抓拍图片，第一次调用pBmpBuf传入的值为NULL，返回所需要的内存长度，在调用一次函数传入内存指针与长度，将第二次指针的内容拷贝出来
         [DllImport("AlprSDK.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern int AlprSDK_CaptureBmp(int nHandleID, ref IntPtr pBmpBuf, ref int len);
+        public static extern int AlprSDK_CaptureBmp(int nHandleID, IntPtr pBmpBuf, ref int len);
 
         //导入黑白名单列表
         [DllImport("AlprSDK.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
@@ -154,7 +154,7 @@ namespace DeviceSDK
         //创建一个车牌识别的任务，如果设备有视频抓拍能力，设备自动触发识别，识别的抓拍视频帧会回调给上层，如果设备没有视频抓拍能力，那么触发识别需要调用AlprSDK_TriggerRecog，还需要业务层进行抓拍
         // 任务建立以后，SDK内部自动开启线程，对视频进行输出，并判断是否有车牌进入了识别区域（该区域由AlprSDK_GetRecogFrm得到），如果有车牌则自动触发识经结果通过callback回调给业务层。
         [DllImport("AlprSDK.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern int AlprSDK_CreateJPGTask(int nHandleID, RecogJPGCallback callback, ref object pUserData);
+        public static extern int AlprSDK_CreateJPGTask(int nHandleID, RecogJPGCallback callback, IntPtr pUserData);
 
         /// <summary>
         /// Removes the task created by AlprSDK_CreateJPGTask; the delegate given there must stay
@@ -230,7 +230,7 @@ namespace DeviceSDK
         /// must match the struct type passed, and nCount is the number of elements.
         /// </summary>
         [DllImport("AlprSDK.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern int AlprSDK_SetDeviceData(int nHandleID, DATA_TABLE_TYPE_E tType, ref TempCarChargeRule[] tempCharges, int nCount);
+        public static extern int AlprSDK_SetDeviceData(int nHandleID, DATA_TABLE_TYPE_E tType, TempCarChargeRule[] tempCharges, int nCount);
 
         /// <summary>
         /// Single-rule form; nCount should be 1.
@@ -248,7 +248,7 @@ namespace DeviceSDK
         /// Array form for GenChargeRule; nCount must not exceed the array length.
         /// </summary>
         [DllImport("AlprSDK.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern int AlprSDK_SetDeviceData(int nHandleID, DATA_TABLE_TYPE_E tType, ref GenChargeRule[] tempCharges, int nCount);
+        public static extern int AlprSDK_SetDeviceData(int nHandleID, DATA_TABLE_TYPE_E tType, GenChargeRule[] tempCharges, int nCount);
 
         //获取设备的版本信息
         [DllImport("AlprSDK.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
@@ -301,7 +301,7 @@ namespace DeviceSDK
         /// length out.
         /// </summary>
         [DllImport("AlprSDK.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern int AlprSDK_GetDeviceData(int nHandleID, DATA_TABLE_TYPE_E tType, int indexData, ref byte[] pBuf, ref int nCount);
+        public static extern int AlprSDK_GetDeviceData(int nHandleID, DATA_TABLE_TYPE_E tType, int indexData, [In, Out] byte[] pBuf, ref int nCount);
 
         /// <summary>
         /// Array form for charge logs; allocate at least nCount elements before the call.
@@ -369,11 +369,11 @@ namespace DeviceSDK
         public static extern int AlprSDK_SetCarTeamSignal(int nHandleID, int signal);
 
         /// <summary>
-        /// pSignal is passed by value, so the native side cannot write a result back into it
-        /// through this signature.
+        /// pSignal is passed by reference, so the native side writes the current signal back into
+        /// it through this signature.
         /// </summary>
         [DllImport("AlprSDK.dll", CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern int AlprSDK_GetCarTeamSignal(int nHandleID, int pSignal);
+        public static extern int AlprSDK_GetCarTeamSignal(int nHandleID, ref int pSignal);
 
         /// <summary>
         /// Callback delegates passed to native code must stay referenced by the caller (for example
@@ -383,10 +383,10 @@ namespace DeviceSDK
         public delegate void RecogResultCallback(ref LICENSE_PLATE plateInfo);
         public delegate void RecogResultCallbackEx(ref LICENSE_PLATE plateInfo, IntPtr pUserData);
         /// <summary>
-        /// pUserData is passed by reference to a managed object, matching the ref object parameter
-        /// of AlprSDK_CreateJPGTask.
+        /// pUserData is the pointer value given to AlprSDK_CreateJPGTask, matching its IntPtr
+        /// parameter.
         /// </summary>
-        public delegate void RecogJPGCallback(ref JPG_BYTES pJpgBytes, ref Object pUserData);
+        public delegate void RecogJPGCallback(ref JPG_BYTES pJpgBytes, IntPtr pUserData);
         public delegate void RecogAllInfoCallback(ref RECOG_ALL_INFO pRecogAllInfo, IntPtr pUserData);
         public delegate void DevConnStatusCallback(int nHandleID, int status);
         /// <summary>
@@ -402,7 +402,7 @@ namespace DeviceSDK
         public delegate void DevStatusCallback(IntPtr pBuf, ref int len, IntPtr pUserData);
         /// <summary>
         /// Discovery callback invoked by AlprSDK_SearchAllCameras; strings arrive marshalled as
-        /// Unicode because of the delegate's default marshalling, and macAddr is a raw pointer that
+        /// ANSI because of the delegate's default marshalling, and macAddr is a raw pointer that
         /// must be copied out during the callback.
         /// </summary>
         public delegate void ServerFindCallback(int nDeviceType, string pDeviceName, string pIP, IntPtr macAddr, UInt16 wPortWeb, UInt16 wPortListen, string pSubMask, string pGateway, string pMultiAddr, string pDnsAddr, UInt16 wMultiPort, int nChannelNum, int nFindCount, int dwDeviceID);
