@@ -105,7 +105,7 @@ namespace DeviceSDK
         /// <param name="lLoginID"></param>
         /// <returns></returns>
         [DllImport("IPCSDK_Net.dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern bool IPCNET_Logout(long lLoginID);
+        public static extern bool IPCNET_Logout(int lLoginID);
 
         /// <summary>
         /// 开启实时数据
