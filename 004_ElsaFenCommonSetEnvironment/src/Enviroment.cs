@@ -126,7 +126,7 @@ namespace ElsaFen.Common.SetEnvironment
 
 
 
-                return true;
+                bolResult = true;
 
             }
             catch (Exception ex)
@@ -134,8 +134,8 @@ namespace ElsaFen.Common.SetEnvironment
                 bolResult = false;
                 WriteException.Write(ex);
             }
-            m_bolSetted = true;
-            hasLoadOK = true;
+            m_bolSetted = bolResult;
+            hasLoadOK = bolResult;
             return bolResult;
         }
         /// <summary>
