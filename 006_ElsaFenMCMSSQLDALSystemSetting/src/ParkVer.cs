@@ -13,12 +13,12 @@ namespace ElsaFen.MC.MSSQLDAL.SystemSetting
     public class ParkVer : BaseDAL<Common.Entities.ParkVer>, IParkVer
     {
         /// <summary>
-        /// Returns the first row of park_ver, or an empty entity when the table has no rows.
+        /// Returns the newest row of park_ver, or an empty entity when the table has no rows.
         /// </summary>
         public Common.Entities.ParkVer Get()
         {
-            // No ORDER BY, so with several rows the row returned is whichever SQL Server yields
-            // first, not necessarily the newest.
+            // Ordered by ID descending, so with several rows the most recently appended one is
+            // returned.
             string strSql = @"SELECT [ID]
                                   ,[ver_name]
                                   ,[ver]
@@ -26,7 +26,8 @@ namespace ElsaFen.MC.MSSQLDAL.SystemSetting
                                   ,[creat_time]
                                   ,[last_update_time]
                                   ,[remark]
-                              FROM [park_ver]";
+                              FROM [park_ver]
+                              ORDER BY [ID] DESC";
             Common.Entities.ParkVer Info = new Common.Entities.ParkVer();
             DataTable dt = MSSQL.GetDataTableText(strSql, null);
             if (dt.Rows.Count > 0)
@@ -57,7 +58,8 @@ namespace ElsaFen.MC.MSSQLDAL.SystemSetting
                                            ,[last_update_time]
                                            ,[remark])
                                      VALUES
-                                           (@ver_name,@ver,@ver_time,@creat_time,@last_update_time,@remark)";
+                                           (@ver_name,@ver,@ver_time,@creat_time,@last_update_time,@remark);
+                                     SELECT SCOPE_IDENTITY()";
             // Dates go to SQL as text in this fixed format, so sub-second precision is dropped,
             // e.g. 12:30:45.678 is stored as 12:30:45.
             string verTime = ver.VerTime.ToString("yyyy-MM-dd HH:mm:ss");
@@ -72,8 +74,7 @@ namespace ElsaFen.MC.MSSQLDAL.SystemSetting
                 new SqlParameter("@last_update_time", lastUpdateTime),
                 new SqlParameter("@remark", ver.Remark ?? string.Empty)
             };
-            // An INSERT with no SELECT returns no scalar, so whether obj is non-null depends on
-            // how ExecuteScalarText reports that case.
+            // The trailing SELECT yields a scalar after the INSERT, so obj is non-null on success.
             object obj = MSSQL.ExecuteScalarText(strSql,parms);
             return obj != null;
         }
