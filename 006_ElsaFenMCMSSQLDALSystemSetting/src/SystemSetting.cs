@@ -73,11 +73,11 @@ namespace ElsaFen.MC.MSSQLDAL.SystemSetting
         /// <returns></returns>
         public bool DeleteWuSun()
         {
-            // TRUNCATE reports no affected rows, so the returned value may not show whether rows
-            // were removed.
+            // TRUNCATE reports no affected rows (-1), so reaching the end without an exception
+            // means the clear succeeded.
             string strSql = string.Format(" truncate table parkwusun");
-            int ret = MSSQL.ExecuteNonQueryText(strSql, null);
-            return ret > 0;
+            MSSQL.ExecuteNonQueryText(strSql, null);
+            return true;
         }
 
 
