@@ -53,6 +53,7 @@ namespace ElsaFen.MC.PostgresDAL.DataManage
                     String strContent = strbuider.ToString();
                     String strContorl = @"C:\DataJALVARA\postgresql\bin";
                     StartCmd(strContorl, strContent);
+                    return true;
             }
             catch (Exception ex)
             {
@@ -149,7 +150,7 @@ namespace ElsaFen.MC.PostgresDAL.DataManage
             String strContent = strbuider.ToString();
             String strContorl = @"C:\DataJALVARA\postgresql\bin";
             StartCmd(strContorl, strContent);
-            return false;
+            return true;
         }
         public bool CreateDataBase(string DatabaseName)
         {
