@@ -130,8 +130,8 @@ namespace ElsaFen.Common.Entities
         {
             // Only plate and time decide equality; device, lane and other fields are ignored.
             // DateTime equality compares ticks, so times differing below a second are unequal. A
-            // null argument or null CarNumber on x throws.
-            return x.CarNumber.Equals(y.CarNumber) && x.TimeSecond == y.TimeSecond;
+            // null argument throws; null plates compare equal to each other.
+            return string.Equals(x.CarNumber, y.CarNumber) && x.TimeSecond == y.TimeSecond;
         }
         ///<summary>
         ///组合输出格式显示
@@ -160,8 +160,8 @@ namespace ElsaFen.Common.Entities
         public int GetHashCode(DeviceRecordInOut obj)
         {
             // Must stay in step with Equals: hash only the plate and time. A null CarNumber
-            // throws. The sum wraps on overflow in the default unchecked context.
-            return obj.CarNumber.GetHashCode() + obj.TimeSecond.GetHashCode();
+            // hashes as 0. The sum wraps on overflow in the default unchecked context.
+            return (obj.CarNumber == null ? 0 : obj.CarNumber.GetHashCode()) + obj.TimeSecond.GetHashCode();
         }
     }
     }
