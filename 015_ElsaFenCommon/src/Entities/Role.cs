@@ -77,14 +77,14 @@ namespace ElsaFen.Common.Entities
         }
 
         /// <summary>
-        /// Compares content, not id: role_name, remark and defaultRole. A null remark on this role
+        /// Compares content, not id: role_name, remark and defaultRole. A null remark on either role
         /// is read as empty before the comparison. role_type and the lists are not compared. This
         /// does not override object.Equals.
         /// </summary>
         public bool Equals(Role entity)
         {
             if (this.role_name != entity.role_name ||
-                  (this.remark ?? string.Empty) != entity.remark || this.defaultRole != entity.defaultRole)
+                  (this.remark ?? string.Empty) != (entity.remark ?? string.Empty) || this.defaultRole != entity.defaultRole)
                 return false;
             return true;
         }
