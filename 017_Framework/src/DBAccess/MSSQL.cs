@@ -728,7 +728,7 @@ namespace Framework.DBAccess
                 szSQL += " (NAME = [" + QuoteIdentifier(strDBName) + "], ";
                 // The data file path is strSavePath + name + ".mdf", so strSavePath must end with
                 // a separator. For example, "D:\\Data\\" with "Shop" gives "D:\\Data\\Shop.mdf".
-                szSQL += " FILENAME = [" + QuoteIdentifier(strSavePath + strDBName + ".mdf") + "]) ";
+                szSQL += " FILENAME = N'" + QuoteLiteral(strSavePath + strDBName + ".mdf") + "') ";
                 // The collation is fixed and the recovery model is set to SIMPLE in the same
                 // batch.
                 szSQL += " COLLATE Chinese_PRC_CI_AS; ";
@@ -777,7 +777,7 @@ namespace Framework.DBAccess
                 #region[拼接创建数据库的SQL语句]
                 szSQL += " CREATE DATABASE [" + QuoteIdentifier(strDBName) + "] ON ";
                 szSQL += " (NAME = [" + QuoteIdentifier(strDBName) + "], ";
-                szSQL += " FILENAME = [" + QuoteIdentifier(strSavePath + strDBName + ".mdf") + "]) ";
+                szSQL += " FILENAME = N'" + QuoteLiteral(strSavePath + strDBName + ".mdf") + "') ";
                 szSQL += " COLLATE Chinese_PRC_CI_AS; ";
                 szSQL += " ALTER DATABASE [" + QuoteIdentifier(strDBName) + "] SET RECOVERY SIMPLE ";
                 #endregion
@@ -823,7 +823,7 @@ namespace Framework.DBAccess
             try
             {                
                 string strKill = string.Format
-                    (" DECLARE @SQL NVARCHAR(2000)\r\n" +
+                    ("USE master\r\n DECLARE @SQL NVARCHAR(2000)\r\n" +
                     "\t                            DECLARE @spid INT\r\n" +
                     "                                DECLARE @iCount INT\r\n" +
                     "\t                            DECLARE @i INT    \r\n\r\n" +
@@ -835,7 +835,7 @@ namespace Framework.DBAccess
                     "\t\t                            hostname nvarchar(100),\r\n" +
                     "\t\t                            name nvarchar(100)\r\n" +
                     "\t                            )\r\n" +
-                    "                              insert into #tmp select  spid,hostname,name FROM master.dbo.sysprocesses,master.dbo.sysdatabases WHERE name= @{0} \r\n" +
+                    "                              insert into #tmp select  spid,hostname,name FROM master.dbo.sysprocesses,master.dbo.sysdatabases WHERE master.dbo.sysprocesses.dbid = master.dbo.sysdatabases.dbid AND name= N'{0}' \r\n" +
                     "   \r\n" +
                     "                              --select * from #tmp\r\n" +
                     "                              SELECT @iCount = COUNT(spid) FROM #tmp \r\n" +
@@ -854,13 +854,12 @@ namespace Framework.DBAccess
                     "\t                            END\r\n" +
                     "\t                            select * from #tmp\r\n" +
                     "\t                            DROP TABLE #tmp\r\n\r\n" +
-                    "                                SET @SQL = ' RESTORE DATABASE ' + @{0} + ' FROM DISK = ' + '''' + @{1} + '''' + ' WITH REPLACE '\r\n" +
-                    "                                EXEC  @result = sp_executesql @SQL",
-                    strDBName, path);
+                    "                                RESTORE DATABASE [{2}] FROM DISK = N'{1}' WITH REPLACE",
+                    QuoteLiteral(strDBName), QuoteLiteral(path), QuoteIdentifier(strDBName));
 
-                // Passes the whole batch to ExecuteNonQuery, which runs it through getCmd as a
-                // StoredProcedure command.
-                int jj = ExecuteNonQuery(strKill);
+                // Passes the whole batch to ExecuteNonQueryText, which runs it as a text
+                // command.
+                int jj = ExecuteNonQueryText(strKill);
             }
             catch (Exception)
             {//数据执行超时，并不代表还原失败
