@@ -40,7 +40,7 @@ namespace Framework.ExecuteEngineer
             {
                 m_list.Add(Param);
             }
-            return m_key;
+            return ep.ID;
         }
         /// <summary>
         /// 刪除
@@ -124,11 +124,11 @@ namespace Framework.ExecuteEngineer
                     {
                         for (int i = 0; i < m_list.Count; i++)
                         {
-                            if (Math.Abs(m_list[i].LastExecuteDateTime.Subtract(DateTime.Now).TotalSeconds) >= m_list[i].Delay)
+                            if (Math.Abs(m_list[i].LastExecuteDateTime.Subtract(DateTime.Now).TotalSeconds) >= m_list[i].Delay
+                                && (!findIt || m_list[i].LastExecuteDateTime < ep.LastExecuteDateTime))
                             {
                                 ep = m_list[i];
                                 findIt = true;
-                                break;
                             }
                         }
                     }
