@@ -66,8 +66,8 @@ namespace Framework.MessageQueue
 				else
 				{
 					q = new System.Messaging.MessageQueue(queuePath);
-					q.Formatter =new BinaryMessageFormatter();
 				}
+				q.Formatter =new BinaryMessageFormatter();
 				return q;
 			}
 			catch (Exception ex)
@@ -162,7 +162,12 @@ namespace Framework.MessageQueue
 			{
 				try
 				{
-					create("Record");
+					System.Messaging.MessageQueue q = create("Record");
+					if (q == null)
+					{
+						return false;
+					}
+					q.Dispose();
 					return true;
 				}
 				catch (Exception ex)
