@@ -56,8 +56,7 @@ namespace Framework.ScannerDevice
 
 		private void port_ErrorReceived(object sender, SerialErrorReceivedEventArgs e)
 		{
-			Close();
-			m_sp.Open();
+			Open();
 		}
 		private void port_DataReceived(object sender, SerialDataReceivedEventArgs e)
 		{
@@ -79,9 +78,9 @@ namespace Framework.ScannerDevice
 
 
 			//读进数据
-			m_sp.Read(buf, 0, intTempRead);
+			int bytesRead = m_sp.Read(buf, 0, intTempRead);
 
-			strReceive = System.Text.Encoding.ASCII.GetString(buf, 0, buf.Length);
+			strReceive = System.Text.Encoding.ASCII.GetString(buf, 0, bytesRead);
 			if (null != BarCodeDataReceivedHandler)
 			{
 				if (!string.IsNullOrEmpty(strReceive))
