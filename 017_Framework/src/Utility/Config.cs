@@ -10,7 +10,7 @@ namespace Framework.Utility
 		{ 
 			try 
 			{ 
-				return ConfigurationManager.AppSettings[Key]; 
+				return ConfigurationManager.AppSettings[Key] ?? DefaultValue; 
 			} 
 			catch (Exception) 
 			{ 
@@ -22,7 +22,7 @@ namespace Framework.Utility
 		{ 
 			try 
 			{ 
-				return ConfigurationManager.AppSettings[Key]; 
+				return ConfigurationManager.AppSettings[Key] ?? DefaultValue; 
 			} 
 			catch (Exception) 
 			{ 
