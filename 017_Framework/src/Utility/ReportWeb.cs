@@ -48,6 +48,9 @@ namespace Framework.Utility
             // so this order fixes both the column order and the group nesting order.
             set
             {
+                fields = new DataTable();
+                groupHead = null;
+                hasSum = false;
                 fields.Columns.Add("text");
                 fields.Columns.Add("length", Type.GetType("System.Single"));
                 fields.Columns.Add("datatype");
@@ -740,10 +743,11 @@ namespace Framework.Utility
             s += "  </TableRows>\r\n";
 
             // Details start hidden and are toggled by the innermost group's header cell. This
-            // needs groupHead, so without Group=1 columns the details are always shown.
+            // needs groupHead and the group header rows, so without Group=1 columns or levels the
+            // details are always shown.
             if (HideDetails)
             {
-                if (groupHead != null)
+                if (groupHead != null && HasLevel)
                 {
                     s += "   <Visibility>\r\n";
                     s += "  <Hidden>true</Hidden>\r\n";
@@ -899,8 +903,8 @@ namespace Framework.Utility
 
             s += "    <Query>\r\n";
             s += "     <rd:UseGenericDesigner>true</rd:UseGenericDesigner>\r\n";
-            // The query text is inserted as-is into the XML.
-            s += "    <CommandText>" + SQL + "</CommandText>\r\n";
+            // The query text is XML-escaped before it is inserted into the XML.
+            s += "    <CommandText>" + System.Security.SecurityElement.Escape(SQL) + "</CommandText>\r\n";
             s += "    <DataSourceName>jscn</DataSourceName>\r\n";
             s += "   </Query>\r\n";
 
