@@ -47,10 +47,10 @@ namespace Framework.Utility
             }
             data_old = sp.BytesToRead;
             Byte[] byteRead = new Byte[data_old];
-            sp.Read(byteRead, 0, data_old);
+            int bytesRead = sp.Read(byteRead, 0, data_old);
 
             // Bytes above 127 decode as '?', so only ASCII input survives intact.
-            sp_port_recvied = Encoding.ASCII.GetString(byteRead, 0, byteRead.Length);
+            sp_port_recvied = Encoding.ASCII.GetString(byteRead, 0, bytesRead);
             s = sp_port_recvied.Trim().ToUpper();
             if (null != OnReceiveData)
             {
