@@ -263,7 +263,7 @@ namespace Framework.Utility
                     // value throws and aborts the fill.
                     if (p.PropertyType.FullName.StartsWith("System"))
                     {
-                        p.SetValue(model, Convert.ChangeType(cNode.InnerText.Trim(), p.PropertyType), null);
+                        p.SetValue(model, Convert.ChangeType(cNode.InnerText.Trim(), Nullable.GetUnderlyingType(p.PropertyType) ?? p.PropertyType), null);
                     }
                     else
                     {
