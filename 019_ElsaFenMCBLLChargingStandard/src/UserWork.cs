@@ -73,7 +73,7 @@ namespace ElsaFen.MC.BLL.ChargingStandard
                 {
                     //这里增加了对确认信息的判断
                     if (info.ListParkUserWorkConfirm!= null && info.ListParkUserWorkConfirm.ToList().Count > 0)
-                        InsertConfirm(info.ListParkUserWorkConfirm.ToList()[0]);
+                        if (!InsertConfirm(info.ListParkUserWorkConfirm.ToList()[0])) return ErrorCode.UpdateFailed;
                     return tempDal.Update(info) ? ErrorCode.Success : ErrorCode.UpdateFailed;
                 }
             }
@@ -104,7 +104,7 @@ namespace ElsaFen.MC.BLL.ChargingStandard
 
         public List<ParkUserWork> GetConfirmList()
         {
-            string hql = "from ParkUserWork as a left join fetch a.ListParkUserWorkConfirm ";
+            string hql = "select distinct a from ParkUserWork as a left join fetch a.ListParkUserWorkConfirm ";
             List<ParkUserWork> ListParkUserWork = tempDal.GetEntities(hql, null).ToList();
             foreach (ParkUserWork item in ListParkUserWork)
             {
