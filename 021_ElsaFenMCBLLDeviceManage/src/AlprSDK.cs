@@ -41,7 +41,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
 
         public delegate void DeviceCaptureCallback([In]IntPtr pBmpBuf, [In]ref Int32 len);
 
-        public delegate void RecogJPGCallback([In]ref JPG_BYTES pJpgBytes, [In]ref object pUserData);
+        public delegate void RecogJPGCallback([In]ref JPG_BYTES pJpgBytes, IntPtr pUserData);
         public delegate void RecogAllInfoCallback([In]ref RECOG_ALL_INFO pRecogAllInfo, IntPtr pUserData);
         public delegate void RecogInfoCallback([In]ref LICENSE_AND_CAR_RECOG_INFO pRecogAllInfo, IntPtr pUserData);
 
@@ -926,7 +926,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
         public static extern Int32 AlprSDK_SetDevInfo(Int32 nHandleID, [In]ref DEVINFO pdev);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern Int32 AlprSDK_GetDevInfo(Int32 nHandleID, [In]ref DEVINFO pdev);
+        public static extern Int32 AlprSDK_GetDevInfo(Int32 nHandleID, [In][Out] ref DEVINFO pdev);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
         public static extern Int32 AlprSDK_SetCameraCfg(Int32 nHandleID, [In]ref CAMERA_CONFIG pCamera);
@@ -950,7 +950,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
         public static extern Int32 AlprSDK_SetRS485Cfg(Int32 nHandleID, [In]ref RS485_CONFIG pRS485);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern Int32 AlprSDK_GetRS485Cfg(Int32 nHandleID, [In] ref RS485_CONFIG pRS485);
+        public static extern Int32 AlprSDK_GetRS485Cfg(Int32 nHandleID, [In][Out] ref RS485_CONFIG pRS485);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
         public static extern Int32 AlprSDK_OpenGate(Int32 nHandleID);
@@ -962,14 +962,14 @@ namespace ElsaFen.MC.BLL.DeviceManage
         public static extern Int32 AlprSDK_SetAppAlprCfg(Int32 nHandleID, [In]ref APP_ALPR_CONFIG pAlpr);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern Int32 AlprSDK_GetAppAlprCfg(Int32 nHandleID, [In] ref APP_ALPR_CONFIG pAlpr);
+        public static extern Int32 AlprSDK_GetAppAlprCfg(Int32 nHandleID, [In][Out] ref APP_ALPR_CONFIG pAlpr);
 
         /// <summary>
-        /// The buffer pointer and its length both come back from native code. The managed side does
-        /// not own the memory behind pBmpBuf.
+        /// A first call with pBmpBuf null gives the length needed; a second call fills the buffer
+        /// that the caller passes with that length.
         /// </summary>
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern Int32 AlprSDK_CaptureBmp(Int32 nHandleID, [In][Out]ref IntPtr pBmpBuf, [In][Out]ref Int32 len);
+        public static extern Int32 AlprSDK_CaptureBmp(Int32 nHandleID, IntPtr pBmpBuf, [In][Out]ref Int32 len);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
         public static extern Int32 AlprSDK_CaptureJpg(Int32 nHandleID);
@@ -1013,7 +1013,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
         public static extern Int32 AlprSDK_ClearCaptureJpgCallback(Int32 nHandleId);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern Int32 AlprSDK_CreateJPGTask(Int32 nHandleID, RecogJPGCallback callback, [In][Out] ref object pUserData);
+        public static extern Int32 AlprSDK_CreateJPGTask(Int32 nHandleID, RecogJPGCallback callback, IntPtr pUserData);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
         public static extern Int32 AlprSDK_ClearJPGTask(Int32 nHandleID);
@@ -1057,7 +1057,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
         public static extern Int32 AlprSDK_SetVideoConfig(Int32 nHandleID, [In]ref ALPR_VIDEO_CONFIG pVideoCtrl);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern Int32 AlprSDK_GetVideoConfig(Int32 nHandleID, [In]ref ALPR_VIDEO_CONFIG pVideoCtrl);
+        public static extern Int32 AlprSDK_GetVideoConfig(Int32 nHandleID, [In][Out] ref ALPR_VIDEO_CONFIG pVideoCtrl);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
         public static extern Int32 AlprSDK_ResetFactory(Int32 nHandleID, Int32 nResetType);
@@ -1077,7 +1077,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
         public static extern Int32 AlprSDK_SetDeviceData(Int32 nHandleID, DATA_TABLE_TYPE_E tType, [In]ref GenChargeRuleIDs tempCharge, Int32 nCount);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern Int32 AlprSDK_GetDevVerInfo(Int32 nHandleID, [In]ref DEV_VER_INFO pDevVerInfo);
+        public static extern Int32 AlprSDK_GetDevVerInfo(Int32 nHandleID, [In][Out] ref DEV_VER_INFO pDevVerInfo);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
         public static extern Int32 AlprSDK_GetDeviceDataCount(Int32 nHandleID, DATA_TABLE_TYPE_E tType, Int32 bNewData, [In]ref Int32 nCount);
@@ -1106,7 +1106,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
         public static extern Int32 AlprSDK_SetOfflineParam(Int32 nHandleID, [In]ref POfflineParam pOfflineParam);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
-        public static extern Int32 AlprSDK_GetOfflineParam(Int32 nHandleID, [In] ref POfflineParam pOfflineParam);
+        public static extern Int32 AlprSDK_GetOfflineParam(Int32 nHandleID, [In][Out] ref POfflineParam pOfflineParam);
 
         [DllImport(dllname, CharSet = CharSet.Unicode, CallingConvention = CallingConvention.StdCall)]
         public static extern Int32 AlprSDK_SetSysTime(Int32 nHandleID, [In]ref PSYS_TIME pSysTime);
