@@ -199,9 +199,9 @@ namespace ElsaFen.MC.BLL.DeviceManage
             string sendBuf = string.Format("Group=VlprManualAlarmOut&" +
                                            "AlarmOutNum=2");
 
-            // Returns 0 whatever the CGI request reports, and sends nothing when not logged in.
-            GetCommand(sendBuf);
-            return 0;
+            // Returns 0 when the CGI request succeeds and -1 otherwise, including when not
+            // logged in.
+            return GetCommand(sendBuf) ? 0 : -1;
         }
         //触发识别
         public override int RecogByManual()
@@ -341,7 +341,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
         public static extern int IPCNET_Login(string sDevIP, int nDevPort, string sUserName, string sPassword, bool bIsValidation = false);
         //登出摄像头
         [DllImport("IPCSDK_Net.dll", CallingConvention = CallingConvention.StdCall)]
-        public static extern bool IPCNET_Logout(long lLoginID);
+        public static extern bool IPCNET_Logout(int lLoginID);
         /// <summary>
         /// 打开码流
         /// </summary>
