@@ -3081,7 +3081,6 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 if (ppd.pptype == 7)
                     if (intime > ppd.starttime && DateTime.Now < ppd.endtime)
                         return ppd;
-                break;
             }
 
             return list[0];
@@ -3304,11 +3303,11 @@ namespace ElsaFen.MC.BLL.DeviceManage
             {
                 cardInfo = ToolCardInfo.getDefaultCardInfoByColor("", "");
             }
-            // A channellimitrule containing this lane id followed by a comma bars the car type
-            // from the lane. For example, "5," in the rule bars lane 5.
+            // A channellimitrule listing this lane id as a whole entry followed by a comma bars the
+            // car type from the lane. For example, "5," in the rule bars lane 5.
             if (cardInfo.park_car_type.channellimitflag == 1)
             {
-                if (cardInfo.park_car_type.channellimitrule.Contains(CurrentChannelLocalInfo.id.ToString() + ","))
+                if (("," + cardInfo.park_car_type.channellimitrule).Contains("," + CurrentChannelLocalInfo.id.ToString() + ","))
                 {
                     return false;
                 }
