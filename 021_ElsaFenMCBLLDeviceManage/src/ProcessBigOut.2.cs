@@ -240,14 +240,14 @@ namespace ElsaFen.MC.BLL.DeviceManage
                     if (pct.enableunmach)// 存在计费车型按原计算30.21型
                     {
                         rec.receivable_amount = pct.carunmarch + otherdiscount;
-                        rec.receive_amount = rec.receivable_amount + otherdiscount;
+                        rec.receive_amount = rec.receivable_amount;
                         rec.relief_amount = 0;
                         rec.discount_amount = 0;
                     }
                     else
                     {
                         rec.receivable_amount = EnvironmentInfo.CurrentSystemInfo.UnMarchChargeMoney +otherdiscount;
-                        rec.receive_amount = rec.receivable_amount + otherdiscount;
+                        rec.receive_amount = rec.receivable_amount;
                         rec.relief_amount = 0;
                         rec.discount_amount = 0;
                         rec.enumChargingType = enumChargingType.未找到对应的入场记录按临时车收费处理;
@@ -281,6 +281,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                     // 计算实际应收金额
                     try
                     {
+                        DateTime? billInTime = null, billOutTime = null;
                         // This branch only runs when several cars share one lot, ChargeType is 0,
                         // and both the card and the entry are type 1 with a newer entry present.
                         if(EnvironmentInfo.CurrentSystemInfo.OneLotMultiyCar == 2
@@ -302,6 +303,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                                 // rec.Park_recordin.
                                 DateTime tmppark_recordin = rec.Park_recordin.check_in_time;
                                 rec.Park_recordin.check_in_time = rec.newpark_recordin.check_in_time;
+                                billInTime = rec.newpark_recordin.check_in_time;
                                 rec = ToolGetCharge.GetChargeInfo(rec.HasCharge,
                                  CurrentParkID, rec, cardInfo,
                                  CurrentChannelLocalInfo, rec.NeedNowCharge, otherdiscount);
@@ -318,6 +320,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                             // the real time is restored for saving. A throw here also leaves the
                             // substituted time in place.
                             rec.Park_recordout.check_out_time = rec.Park_recordin.check_in_timebak;
+                            billOutTime = rec.Park_recordin.check_in_timebak;
                             rec = ToolGetCharge.GetChargeInfo(rec.HasCharge,
                              CurrentParkID, rec, cardInfo,
                              CurrentChannelLocalInfo, rec.NeedNowCharge, otherdiscount);
@@ -420,7 +423,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                                 // with its check-in moved later by ppvalue minutes. The discount
                                 // is the full fee minus that shorter fee. For example, a fee of 10
                                 // that drops to 6 gives a discount of 4.
-                                tM.Park_recordin.check_in_time = tM.Park_recordin.check_in_time.AddMinutes(disCount);
+                                tM.Park_recordin.check_in_time = (billInTime ?? tM.Park_recordin.check_in_time).AddMinutes(disCount);
+                                tM.Park_recordout.check_out_time = billOutTime ?? tM.Park_recordout.check_out_time;
                                 // tM is passed a zero extra amount so that payments already
                                 // counted in rec are not subtracted a second time from the
                                 // reference fee.
