@@ -274,7 +274,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                             // This takes the first other area in the group and its first channel
                             // with state 1. If either is absent, the lookups return null.
                             park_parking_area area = CurrentChannelLocalInfo.chareaid.arearoup.listarea.FirstOrDefault(v => v.id != CurrentChannelLocalInfo.chareaid.id);
-                            park_channel inchannel = area.listchannel.FirstOrDefault(v => v.state == 1);
+                            park_channel inchannel = area != null ? area.listchannel.FirstOrDefault(v => v.state == 1) : null;
                             
                             park_recordin addPark = new park_recordin();
                             addPark.status = 1;
@@ -284,8 +284,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                             addPark.check_in_timebak = DateTime.Now.AddYears(-30);
                             addPark.channel_state = 1;
                             addPark.car_number = recordCharge.Park_recordout.car_number;
-                            addPark.channel_in_id = inchannel.id;
-                            addPark.channel_in_Name = inchannel.name;
+                            addPark.channel_in_id = inchannel != null ? inchannel.id : addPark.channel_in_id;
+                            addPark.channel_in_Name = inchannel != null ? inchannel.name : addPark.channel_in_Name;
                             if (recordCharge.Park_recordin != null && recordCharge.Park_recordin.id > 0)
                             {
                                 addPark.enumEventType = recordCharge.Park_recordin.enumEventType;
