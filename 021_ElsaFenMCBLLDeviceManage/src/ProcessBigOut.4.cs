@@ -437,16 +437,17 @@ namespace ElsaFen.MC.BLL.DeviceManage
                         {
                             int newminutes = DisCount.ppvalue;
                             DateTime oldtime = newpark_recordout.Park_recordin.check_in_time;
+                            double oldreceivable = rec.receivable_amount;
                             // A parking-time coupon moves the entry time later by ppvalue minutes
                             // and recharges from there. For example, 90 minutes parked with a
                             // 30-minute coupon is billed as 60 minutes. The discount is the old
                             // receivable minus the new one.
                             newpark_recordout.Park_recordin.check_in_time = newpark_recordout.Park_recordin.check_in_time.AddMinutes(newminutes);
                             newpark_recordout = ToolGetCharge.GetChargeInfo(newpark_recordout.HasCharge, CurrentParkID, newpark_recordout, cardInfo, CurrentChannelLocalInfo, false, 0);
-                            // rec.receivable_amount is read after the recalculation. Because
-                            // newpark_recordout is rec, this is the value that recalculation just
-                            // wrote.
-                            rec.discount_amount = rec.receivable_amount - newpark_recordout.receivable_amount;
+                            // The receivable from before the recalculation is kept aside, because
+                            // newpark_recordout is rec and the recalculation overwrites it.
+                            rec.discount_amount = oldreceivable - newpark_recordout.receivable_amount;
+                            rec.receivable_amount = oldreceivable;
                             rec.receive_amount = rec.receivable_amount - rec.discount_amount;
                             rec.PPyunGrantserial = DisCount.ppgrantserial;
                             // The entry time is put back after the recalculation so that the saved
