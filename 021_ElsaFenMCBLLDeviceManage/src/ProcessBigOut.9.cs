@@ -40,9 +40,10 @@ namespace ElsaFen.MC.BLL.DeviceManage
             }
             if (cardInfo.park_car_type.channellimitflag == 1)
             {
-                // The rule is a comma-terminated list of channel ids; the trailing comma keeps id
-                // 1 from matching inside 12, so the list's last id must also end with a comma.
-                if (cardInfo.park_car_type.channellimitrule.Contains(CurrentChannelLocalInfo.id.ToString() + ","))
+                // The rule is a comma-terminated list of channel ids; matching the id with commas on
+                // both sides keeps id 1 from matching inside 11 or 12, so the list's last id must
+                // also end with a comma.
+                if (("," + cardInfo.park_car_type.channellimitrule).Contains("," + CurrentChannelLocalInfo.id.ToString() + ","))
                 {
                     return false;
                 }
@@ -314,14 +315,12 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 }
             }
 
-            // Only the first list entry is ever checked for full exemption, since the loop breaks
-            // after one pass.
+            // Otherwise the first full exemption valid for this stay wins, in list order.
             foreach (PPyunDisCount dis in list)
             {
                 if (dis.pptype == (int)enumdiscount.全免)
                     if (intime > dis.starttime && DateTime.Now < dis.endtime)
                         return dis;
-                break;
             }
             // With no valid match the first entry is returned even if expired; an empty list
             // throws.
