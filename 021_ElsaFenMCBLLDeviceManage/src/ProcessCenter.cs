@@ -177,6 +177,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 }
                 else
                 {
+                    recordCharge.QueryByPersonCancel = true;
                     processSetThread(recordCharge, 2, cardInfo);
                 }
                 return;
@@ -195,9 +196,10 @@ namespace ElsaFen.MC.BLL.DeviceManage
         private void processJudge(park_parking_meter recordCharge, IssueManage cardInfo, park_channel deviceInfo)
         {
 
-            // A failed permission check only reports the problem. No charge is computed and
-            // nothing is saved.
-            if (!ToolCardInfo.CheckPermissionOK(cardInfo, deviceInfo))
+            // A failed permission check only reports the problem, unless a monthly car may be
+            // converted to a temporary car. No charge is computed and nothing is saved.
+            if (!ToolCardInfo.CheckPermissionOK(cardInfo, deviceInfo)
+                && !(cardInfo.park_car_type.type == 1 && EnvironmentInfo.CurrentSystemInfo.montotem == 1))
             {
                 getMessageInfo(enumSystemMessageType.RunTime, enumSystemEventType.ParkLotMsg, recordCharge.Park_recordout + ":" + crm.GetString("MsgNOPermission"));
                 RecordCallback(enumRecordCallbackEvent.SHOW_CARD_DETAIL, null, null, recordCharge.Park_recordout.car_number + ":" + crm.GetString("MsgNOPermission"));
@@ -415,10 +417,10 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 }
                 else if (DefCarType.enableunmach)
                 {
-                    // m is added to receivable_amount, and again to receive_amount. Example:
-                    // carunmarch 10 and m 2 give receivable 12 and receive 14.
+                    // m is added to receivable_amount, and receive_amount equals it. Example:
+                    // carunmarch 10 and m 2 give receivable 12 and receive 12.
                     rec.receivable_amount = DefCarType.carunmarch + m;
-                    rec.receive_amount = rec.receivable_amount + m;
+                    rec.receive_amount = rec.receivable_amount;
                     rec.relief_amount = 0;
                     rec.discount_amount = 0;
 
@@ -426,7 +428,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 else
                 {
                     rec.receivable_amount = EnvironmentInfo.CurrentSystemInfo.UnMarchChargeMoney + m;
-                    rec.receive_amount = rec.receivable_amount + m;
+                    rec.receive_amount = rec.receivable_amount;
                     rec.relief_amount = 0;
                     rec.discount_amount = 0;
                     rec.enumChargingType = enumChargingType.NouMarch;
@@ -446,6 +448,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 {
                     try
                     {
+                        DateTime? billInTime = null, billOutTime = null;
                         // This handles one lot shared by several monthly cars, when another car of
                         // the same lot entered later. The old car is charged from the new car's
                         // check-in time. The real check-in is restored after the calculation, so
@@ -462,6 +465,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                                 //将旧车计算的起始时间改为当前车辆起始时间，以当前车辆标准计费
                                 DateTime oldInTime = rec.Park_recordin.check_in_time;
                                 rec.Park_recordin.check_in_time = rec.newpark_recordin.check_in_time;
+                                billInTime = rec.newpark_recordin.check_in_time;
                                 if (hasareachannel)
                                 {
                                     rec = ToolGetCharge.GetChargeInfo(rec.HasCharge, CurrentParkID, rec, cardInfo, CurrentchannelinfodevInfo, rec.NeedNowCharge, m);
@@ -478,6 +482,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                         {
                             DateTime bakTime = rec.Park_recordout.check_out_time;
                             rec.Park_recordout.check_out_time = rec.Park_recordin.check_in_timebak;
+                            billOutTime = rec.Park_recordin.check_in_timebak;
                             if (hasareachannel)
                             {
                                 rec = ToolGetCharge.GetChargeInfo(rec.HasCharge, CurrentParkID, rec, cardInfo, CurrentchannelinfodevInfo, rec.NeedNowCharge, m);
@@ -580,7 +585,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                                 int disMinuTTes = disCount.ppvalue;
                                 DateTime bakTime = park_parking_meter.Park_recordin.check_in_time;
                                 park_parking_meter.Park_recordin.check_in_time =
-                                    park_parking_meter.Park_recordin.check_in_time.AddMinutes(disMinuTTes);
+                                    (billInTime ?? park_parking_meter.Park_recordin.check_in_time).AddMinutes(disMinuTTes);
+                                park_parking_meter.Park_recordout.check_out_time = billOutTime ?? park_parking_meter.Park_recordout.check_out_time;
                                 if (hasareachannel)
                                 {
                                     park_parking_meter = ToolGetCharge.GetChargeInfo(park_parking_meter.HasCharge, CurrentParkID, park_parking_meter, cardInfo, CurrentchannelinfodevInfo, rec.NeedNowCharge,0);
