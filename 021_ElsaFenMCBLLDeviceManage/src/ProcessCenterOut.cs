@@ -520,8 +520,9 @@ namespace ElsaFen.MC.BLL.DeviceManage
             }
             else
             {
-                // QueryByPersonCancel is not set here, so type 2 takes the entry-plate branch
-                // instead of the no-entry branch.
+                // QueryByPersonCancel is set here, so type 2 takes the no-entry branch
+                // instead of the entry-plate branch.
+                rec.QueryByPersonCancel = true;
                 processSetThread(rec, 2, cardInfo);
             }
         }
