@@ -469,7 +469,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                                     if (deviceAddress == enumDeviceAddress.A)
                                         sendData = Encoding.Default.GetBytes(FillSoundCommand.Sound_TempCard_In_Welcome);
                                     else
-                                        sendData = (Toolfun.CombineArray<byte>(UtilityDevice.getAscllCarNO(szSCL))).ToArray();
+                                        sendData = (Toolfun.CombineArray<byte>(UtilityDevice.getAscllCarNO(szSCL), Toolfun.intToBytes2Ex(FillSoundCommandDoubleColor.SoundWelcom))).ToArray();
                                     bResult = (byte)ExcuteCommandData((int)deviceAddress, 1, 2, sendData, imageTimeSatap, (int)enumCommandType.Sound);
                                     break;
                                 case enumLEDSound.Sound_MonthCard_In_Welcome:
