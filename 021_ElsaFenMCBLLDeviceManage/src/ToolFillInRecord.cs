@@ -287,7 +287,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
             park_recordin recordIn = null;
 
                 // Only self-service entries are matched for a small lot exit.
-                recordIn = Env.bizRecord.GetTCCarIn(ParkID, cardInfo.ParkCarNO.car_number, enumDeviceEntryType.SelfService, recordInfo.Park_recordin.check_in_time, enumEventTypeTC.Normal, false);
+                recordIn = Env.bizRecord.GetTCCarIn(ParkID, cardInfo.ParkCarNO.car_number, enumDeviceEntryType.SelfService, recordInfo.Park_recordout.check_out_time, enumEventTypeTC.Normal, false);
                 if (recordIn != null)
                 {
                     cardInfo.InOutValid = enumCardInOutValid.valid;
