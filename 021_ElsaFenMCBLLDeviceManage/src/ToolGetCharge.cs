@@ -238,8 +238,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 }
                 else
                 {
-                    // List price, before rolling limits and tickets. The area path adds recharge
-                    // inside GetMoneyByarea.
+                    // List price, before rolling limits and tickets, with the back payment
+                    // (recharge) added.
                     meter.receivable_amount = GetCharge1(ParkID, CardTypeID, dtime, meter.Park_recordout.check_out_time, recharge);
                 }
                 if (meter.receivable_amount > 0)
@@ -259,9 +259,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                     {
                         if (Info.ScrollingBillingFlag == 1)
                         {
-                            // The park-wide rolling call passes no recharge, and GetMoney does not
-                            // add one.
-                            amount = GetCharge2(ParkID, CardTypeID, meter.Park_recordout.car_number, dtime, meter.Park_recordout.check_out_time, totlemoney: 0);
+                            amount = GetCharge2(ParkID, CardTypeID, meter.Park_recordout.car_number, dtime, meter.Park_recordout.check_out_time, totlemoney: recharge);
                         }
                         else
                             amount = meter.receivable_amount;
@@ -351,7 +349,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
             if (areaTempChargingStandard != null && areaTempChargingStandard.id > 0)
                 return GetMoneyByarea(ParkID, CardTypeID, TimeInPark, TimeOutPark, "", "", recharge);
             else
-                return GetMoney(ParkID, CardTypeID, TimeInPark, TimeOutPark, "");
+                return GetMoney(ParkID, CardTypeID, TimeInPark, TimeOutPark, "") + recharge;
         }
 
         /// <summary>
@@ -363,7 +361,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
             if (areaTempChargingStandard != null && areaTempChargingStandard.id > 0)
                 return GetMoneyByarea(ParkID, CardTypeID, TimeInPark, TimeOutPark, CarNO, areaid, totlemoney);
             else
-                return GetMoney(ParkID, CardTypeID, TimeInPark, TimeOutPark, CarNO);
+                return GetMoney(ParkID, CardTypeID, TimeInPark, TimeOutPark, CarNO) + totlemoney;
         }
 
         /// <summary>
@@ -406,7 +404,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
             if (areaTempChargingStandard != null && areaTempChargingStandard.id > 0)
                 Money = GetMoneyByarea(ParkID, CardTypeID, TimeInPark, TimeOutPark, carno, "", recharge);
             else
-                Money = GetMoney(ParkID, CardTypeID, TimeInPark, TimeOutPark, carno);
+                Money = GetMoney(ParkID, CardTypeID, TimeInPark, TimeOutPark, carno) + recharge;
             // The amount is subtracted before the percentage, so the percentage applies to what
             // remains. The result is floored at 0.
             Money -= DeductAmount;
@@ -1226,6 +1224,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                             else if (Info.ChargeModel == 2)
                             {
                                 ParkTempChargingStandardEx modelEx = Info.LstParkTempChargingStandardEx.FirstOrDefault(v => v.Seq == CurrentPerUnit);
+                                if (modelEx == null)
+                                    break;
                                 if (modelEx != null)
                                 {
                                     CurrentFlag = modelEx.Seq;
@@ -2204,6 +2204,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                             else if (areaTempChargingStandard.ChargeModel == 2)
                             {
                                 ParkTempChargingStandardEx modelEx = areaTempChargingStandard.LstParkTempChargingStandardEx.FirstOrDefault(v => v.Seq == CurrentPerUnit);
+                                if (modelEx == null)
+                                    break;
                                 if (modelEx != null)
                                 {
                                     CurrentFlag = modelEx.Seq;
@@ -2813,6 +2815,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 {
 
                     ParkTempChargingStandardEx modelEx = Info.LstParkTempChargingStandardEx.FirstOrDefault(v => v.Seq == CurrentPerUnit);
+                    if (modelEx == null)
+                        break;
                     if (modelEx != null)
                     {
 
@@ -3291,6 +3295,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 {
 
                     ParkTempChargingStandardEx modelEx = areaTempChargingStandard.LstParkTempChargingStandardEx.FirstOrDefault(v => v.Seq == CurrentPerUnit);
+                    if (modelEx == null)
+                        break;
                     if (modelEx != null)
                     {
 
@@ -4114,6 +4120,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                             else if (Info.ChargeModel == 2)
                             {
                                 ParkTempChargingStandardEx modelEx = Info.LstParkTempChargingStandardEx.FirstOrDefault(v => v.Seq == CurrentPerUnit);
+                                if (modelEx == null)
+                                    break;
                                 if (modelEx != null)
                                 {
                                     CurrentFlag = modelEx.Seq;
@@ -4951,6 +4959,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                             else if (areaTempChargingStandard.ChargeModel == 2)
                             {
                                 ParkTempChargingStandardEx modelEx = areaTempChargingStandard.LstParkTempChargingStandardEx.FirstOrDefault(v => v.Seq == CurrentPerUnit);
+                                if (modelEx == null)
+                                    break;
                                 if (modelEx != null)
                                 {
                                     CurrentFlag = modelEx.Seq;
