@@ -301,9 +301,9 @@ namespace ElsaFen.MC.BLL.DeviceManage
             {
                 VzClientSDK.VzLPRClient_SetPlateInfoCallBack(m_dwLoginID, m_PlateResultCB, IntPtr.Zero, 1);
             }
-            // Any value of 0 or more takes this branch, including 0 after a failed open. Only a
-            // negative ID from a failed HeartConnect reaches the else.
-            if (m_dwLoginID >= 0)
+            // Only a positive ID from a successful open takes this branch. 0 after a failed open
+            // or a negative ID from a failed HeartConnect reaches the else.
+            if (m_dwLoginID > 0)
             {
 
                 // 1、登录成功后，若有使用到相机视频获取的功能，需要开启相机视频功能
@@ -438,7 +438,9 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 result.img_path = path;
                 var length = Marshal.SizeOf(result);
                 IntPtr intPtr = Marshal.AllocHGlobal(length);
-                Marshal.StructureToPtr(result, intPtr, true);
+                Marshal.StructureToPtr(result, intPtr, false);
+                Marshal.DestroyStructure(intPtr, typeof(VzClientSDK.VZ_LPR_MSG_PLATE_INFO));
+                Marshal.FreeHGlobal(intPtr);
 
                 Framework.Utility.WriteException.PrintLog("Received license plate information:" + result.plate + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff"));
 
@@ -1001,7 +1003,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
 
             int length = 0;
             // Frame layout as read here: byte 4 must be 0xC8, bytes 5 and 6 give the payload
-            // length high byte first, and the payload starts at byte 7. For bytes 00 10 the length
+            // length low byte first, and the payload starts at byte 7. For bytes 10 00 the length
             // is 16. Any other marker leaves the length at 0 and the frame is ignored. Frames
             // shorter than 7 bytes throw, and the exception is caught in OnserialRECV.
             if (data[4] == 0xC8)
@@ -1349,12 +1351,11 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 m[i].struTMEnable.nHour = Convert.ToInt16(fixedcarlist[s].StartDate.Hour);
                 m[i].struTMEnable.nMin = Convert.ToInt16(fixedcarlist[s].StartDate.Minute);
                 m[i].struTMEnable.nSec = Convert.ToInt16(fixedcarlist[s].StartDate.Second);
-                m[i].struTMOverdule.nYear = Convert.ToInt16(fixedcarlist[s].EndDate.Year);
-                m[i].struTMOverdule.nMonth = Convert.ToInt16(fixedcarlist[s].EndDate.Month);
-                // The end day is incremented by one. For an EndDate on the last day of a month
-                // this produces a day that does not exist, such as 31 April becoming 32. Reading
-                // that row back into a DateTime in OnWlistQueryResult would throw.
-                m[i].struTMOverdule.nMDay = Convert.ToInt16(fixedcarlist[s].EndDate.Day + 1);
+                m[i].struTMOverdule.nYear = Convert.ToInt16(fixedcarlist[s].EndDate.AddDays(1).Year);
+                m[i].struTMOverdule.nMonth = Convert.ToInt16(fixedcarlist[s].EndDate.AddDays(1).Month);
+                // The end date is moved on by one day, carrying into the next month or year
+                // where needed, so the stored date always exists.
+                m[i].struTMOverdule.nMDay = Convert.ToInt16(fixedcarlist[s].EndDate.AddDays(1).Day);
                 m[i].struTMOverdule.nHour = Convert.ToInt16(fixedcarlist[s].EndDate.Hour);
                 m[i].struTMOverdule.nMin = Convert.ToInt16(fixedcarlist[s].EndDate.Minute);
                 m[i].struTMOverdule.nSec = Convert.ToInt16(fixedcarlist[s].EndDate.Second);
