@@ -267,8 +267,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                                         recordIn.check_in_timebak = DateTime.Now.AddYears(-30);
                                         recordIn.channel_state = 1;
                                         recordIn.car_number = recordCharge.Park_recordout.car_number;
-                                        recordIn.channel_in_id = intpd.id;
-                                        recordIn.channel_in_Name = intpd.name;
+                                        recordIn.channel_in_id = intpd == null ? 0 : intpd.id;
+                                        recordIn.channel_in_Name = intpd == null ? "" : intpd.name;
                                         if (recordCharge.Park_recordin != null && recordCharge.Park_recordin.id > 0)
                                         {
                                             recordIn.enumEventType = recordCharge.Park_recordin.enumEventType;
