@@ -40,7 +40,7 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
                             download.device_id =parkDevice.id;
                             download.sn="";
                             //下面1 白名单，2黑名单
-                            content=string.Format("id={10}\tuserId={0}\tstate={1}\tstratTime={2}\tendTime={3}\tcarNumber={4}\tcardNumber={5}\tcarType={6}\tentranceArea={7}\tparkingLot={8}\tcarArea={9}",0,1,Info.StartTime,Info.EndTime,System.Text.Encoding.UTF8.GetBytes(Info.CarNO),"",1/*1白2黑*/,0,"","",Info.id);
+                            content=string.Format("id={10}\tuserId={0}\tstate={1}\tstratTime={2}\tendTime={3}\tcarNumber={4}\tcardNumber={5}\tcarType={6}\tentranceArea={7}\tparkingLot={8}\tcarArea={9}",0,1,Info.StartTime,Info.EndTime,Info.CarNO,"",1/*1白2黑*/,0,"","",Info.id);
                             download.content = content;
                             // This calls the data layer's Update, not this class's Update, so it
                             // skips the lookup that decides between create and update.
