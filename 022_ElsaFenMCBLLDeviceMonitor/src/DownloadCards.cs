@@ -80,14 +80,16 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
             if (running)
                 return enumStartRemoteThreadType.ALREADY_START;
 
-            // Set before the device check, so a NO_DEVICE return still leaves the service marked
-            // as running.
+            // Set before the device check; a NO_DEVICE return clears it again.
             running = true;
 
             GetAllLocalDevice();
 
             if (EnvironmentInfo.LocalDeviceInfoList.Count == 0)
+            {
+                running = false;
                 return enumStartRemoteThreadType.NO_DEVICE;
+            }
 
 
             OnBoradCastObject(crm.GetString("StartDoenloadLicensePlant", ""));
