@@ -67,8 +67,8 @@ namespace ElsaFen.MC.BLL.DeviceRecord
         public int GetMaxDeviceInOrOutID(int deviceID, string deviceip)
         {
             int result = 0;
-            // Searches only the cached window, so older records for this device are not counted.
-            List<DeviceRecordInOut> list = listLast10000.Where(r => r.DeviceID.Equals(deviceID) && r.DeviceIP.Equals(deviceip)).ToList();
+            // Searches all stored records, so older records for this device are counted too.
+            List<DeviceRecordInOut> list = tempDal.FindAll().Where(r => r.DeviceID.Equals(deviceID) && r.DeviceIP.Equals(deviceip)).ToList();
 
             if (list != null && list.Count > 0)
                 result = list.Max(i => i.DeviceInOrOutID);
