@@ -285,21 +285,21 @@ namespace ElsaFen.MC.BLL.DeviceRecord
                // A database null arrives as DBNull, not null. This check does not catch it, and
                // int.Parse then throws on the empty string.
                model.ParkID = dr["parkid"] == null ? 0 : int.Parse(dr["parkid"].ToString());
-                // id, check_in_time and register_type are parsed without guards. A bad value in
-                // any of them throws out of the whole method.
+                // id and check_in_time are parsed without guards, and register_type is guarded only
+                // against a database null. A bad value in any of them throws out of the whole method.
                 model.id = int.Parse(dr["id"].ToString());
-                model.channel_in_id = dr["channel_in_id"] == null ? 0 : int.Parse(dr["channel_in_id"].ToString());
-                model.channel_state = dr["channel_state"] == null ? 0 : int.Parse(dr["channel_state"].ToString());
-                model.event_type = dr["event_type"] == null ? 0 : int.Parse(dr["event_type"].ToString());
-                model.status = dr["status"] == null ? 0 : int.Parse(dr["status"].ToString());
-                model.manual_process_id = dr["manual_process_id"] == null ? 0 : int.Parse(dr["manual_process_id"].ToString());
+                model.channel_in_id = dr["channel_in_id"] == null || dr["channel_in_id"] == System.DBNull.Value ? 0 : int.Parse(dr["channel_in_id"].ToString());
+                model.channel_state = dr["channel_state"] == null || dr["channel_state"] == System.DBNull.Value ? 0 : int.Parse(dr["channel_state"].ToString());
+                model.event_type = dr["event_type"] == null || dr["event_type"] == System.DBNull.Value ? 0 : int.Parse(dr["event_type"].ToString());
+                model.status = dr["status"] == null || dr["status"] == System.DBNull.Value ? 0 : int.Parse(dr["status"].ToString());
+                model.manual_process_id = dr["manual_process_id"] == null || dr["manual_process_id"] == System.DBNull.Value ? 0 : int.Parse(dr["manual_process_id"].ToString());
                 model.car_number = dr["car_number"].ToString();
                 model.channel_in_Name = dr["channel_in_name"].ToString();
                 model.check_in_time = System.DateTime.Parse(dr["check_in_time"].ToString());
                 model.photo_path_in = dr["photo_path_in"].ToString();
                 model.WorkStationIP = dr["WorkStationIP"].ToString();
                 // Looks up the car type from the cached list. When no id matches, CarType is null.
-                model.CarType = ElsaFen.Common.Entities.EnvironmentInfo.ListCardTypeInfo.FirstOrDefault(v => v.id == int.Parse(dr["register_type"].ToString()));
+                model.CarType = ElsaFen.Common.Entities.EnvironmentInfo.ListCardTypeInfo.FirstOrDefault(v => dr["register_type"] != System.DBNull.Value && v.id == int.Parse(dr["register_type"].ToString()));
                 model.UserAuth = new ElsaFen.Common.Entities.User() { username = dr["username"].ToString() };
                 // The person fields and remark are filled on a best-effort basis. A failure is
                 // logged and the row is still added with whatever was set so far.
