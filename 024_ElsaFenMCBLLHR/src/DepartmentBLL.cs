@@ -147,7 +147,7 @@ namespace ElsaFen.MC.BLL.HR
             }
 
             string hql = string.Empty;
-            Department defaultDepartment = GetDefaultDepartment();
+            Department defaultDepartment = GetDepartmentByCode("10000001");
             if (defaultDepartment == null)
             {
                 hql = string.Format(" update pers_person set dept_id = null where dept_id ={0} ", department.id);
@@ -166,7 +166,7 @@ namespace ElsaFen.MC.BLL.HR
             departmentIDs = ToIdList(departmentIDs);
             //将employee下面部门的部门设置为公司
             string hql = string.Empty;
-            Department defaultDepartment = GetDefaultDepartment();
+            Department defaultDepartment = GetDepartmentByCode("10000001");
             if (defaultDepartment == null)
             {
                 hql = string.Format(" update pers_person set dept_id = null where dept_id in({0}) ", departmentIDs);
