@@ -268,8 +268,14 @@ namespace ElsaFen.MC.BLL.HR
       
         public int GetMaxPin()
         {
-            string hql = " select Max(e.emp_pin) from pers_person e";
-            return employeeDAL.CreateSQLQuery(hql, null);
+            string hql = " select Max(e.pin) from pers_person e";
+            var ds = employeeDAL.ExecuteDataSet(hql, null);
+            int maxPin;
+            if (ds.Tables.Count > 0 && ds.Tables[0].Rows.Count > 0 && int.TryParse(Convert.ToString(ds.Tables[0].Rows[0][0]), out maxPin))
+            {
+                return maxPin;
+            }
+            return 0;
         }
         public System.Data.DataTable GetEmplooyeeWithDataTable(string sql)
         {
@@ -405,7 +411,7 @@ LEFT JOIN park_car_number C ON P . ID = C .person_id where 1=1", symbol);
             string s_set = string.Empty;
             if (flag == 1)
             {
-                s_set = " emp_pwd = '' ";
+                s_set = " person_pwd = '' ";
             }
             else
             {
