@@ -93,7 +93,7 @@ namespace ElsaFen.MC.BLL.SystemSetting
         private static void ConnectDB(string backupFilePath, bool createTable = true)
         {
             string connectionStr = string.Format("Data Source={0}", backupFilePath);
-            BuildConfiguration(connectionStr, createTable, DatabaseKind.PostgreSQL);
+            BuildConfiguration(connectionStr, createTable, DatabaseKind.SQLite);
             //BuildSessionFactory
             BackupSessionFactory = cfg.BuildSessionFactory();
         }
