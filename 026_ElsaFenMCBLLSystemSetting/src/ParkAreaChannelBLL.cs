@@ -60,12 +60,12 @@ namespace ElsaFen.MC.BLL.SystemSetting
                 string sql = "delete from park_parking_area_channel where  parking_area_id=" + info.id;
                 int s = Dal.CreateResultSQLQuery(sql, null);
 
-                // Deleting one or more rows sets UnKnow here, but the loop below overwrites it
+                // A completed delete (any row count) sets Success here; the loop below overwrites it
                 // whenever the list is non-empty.
-                if (s > 0)
-                    result = Framework.Global.Enviroment.ErrorCode.UnKnow;
-                else
+                if (s >= 0)
                     result = Framework.Global.Enviroment.ErrorCode.Success;
+                else
+                    result = Framework.Global.Enviroment.ErrorCode.UnKnow;
                 foreach (park_parking_area_channel p in info.ListParkAreaChannel)
                 {
                     // Stops at the first failed insert; links already removed and those inserted
