@@ -134,7 +134,10 @@ namespace ElsaFen.MC.BLL.SystemSetting
 
             result = DalSystemSetting.DeleteWuSun();
             if (lst.Count == 0)
+            {
+                EnvironmentInfo.CurrentSystemInfo.LstWuSun = DalSystemSetting.GetWuSun();
                 return true;
+            }
 
             foreach (var w in lst)
             {
