@@ -611,7 +611,7 @@ namespace ElsaFen.MC.Controlor.ControllerBase
                 }
                 if (ListAll != listT && ListAll != null)
                 {
-                    int n = 0;
+                    int n = -1;
                     for (int i = 0; i < ListAll.Count; i++)
                     {
                         if (ListAll[i].id == model.id)
@@ -620,7 +620,7 @@ namespace ElsaFen.MC.Controlor.ControllerBase
                             break;
                         }
                     }
-                    ListAll.RemoveAt(n);
+                    if (n >= 0) ListAll.RemoveAt(n);
                 }
 
 
@@ -650,6 +650,9 @@ namespace ElsaFen.MC.Controlor.ControllerBase
                 {
                     if (null != OnSetButtonStatus)
                         OnSetButtonStatus(false);
+                    EventLogBLL.CreateLog(model.GetType().ToString(), "删除", string.Format("删除信息({0}) 操作员:{1}", model.Model2String(), LoginManagement.CurrentLoginUserName));
+
+                    ShowMessage(crm.GetString("OperationSuccess"));
 
                 }
                 // When the list becomes empty, currentIndex keeps the removed position (for
