@@ -39,8 +39,8 @@ namespace ElsaFen.MC.Controlor.DeviceRecord
         {
             IssueManage issueInfo = issueBiz.GetByCarNO(CarNO);
             // Fall back when no permission exists or its start date is later than today; comparing
-            // with DateTime.Now.Date means a permission starting today still counts.
-            if (issueInfo == null || issueInfo.strat_time > DateTime.Now.Date)
+            // with the start of tomorrow means a permission starting at any time today still counts.
+            if (issueInfo == null || issueInfo.strat_time >= DateTime.Now.Date.AddDays(1))
             {
                 //读权限失败则获取临时权限
                 issueInfo = this.issueBiz.GetByCarNO(string.Empty);
