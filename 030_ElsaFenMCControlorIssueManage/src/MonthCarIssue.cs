@@ -240,6 +240,11 @@ namespace ElsaFen.MC.Controlor.IssueManage
                 if (info.id > 0)//更新
                 {
                     i_AddResult = Biz.Edit(info);
+                    if (i_AddResult <= 0)//发生错误
+                    {
+                        bgwadd.ReportProgress(4, 100);
+                        break;
+                    }
                 }
                 else
                 {
