@@ -233,7 +233,7 @@ namespace ElsaFen.MC.Controls.ChargingStandar
             this.ckbChargeTimeCantainFreeTime.Checked = Info.IncludingFlag == 1;
             this.txtParkAllDay.Text = Info.MaxFeePerDay.ToString();
             this.cmbPark.SelectedItem = Info.Park != null ? Info.Park.name : "";
-            this.cmbCarType.SelectedItem = Info.ParkCarType != null ? Info.ParkCarType.name : "";
+            if (Info.ParkCarType != null) this.cmbCarType.SelectedItem = Info.ParkCarType.name;
             this.ckbRollCharge.Checked = Info.ScrollingBillingFlag == 1;
             this.cmbNautreDayControl.SelectedIndex = Info.NaturalDays - 1;
             this.txtRollMaxCharge.Text = Info.RollingChargeLimit.ToString();
@@ -809,8 +809,8 @@ namespace ElsaFen.MC.Controls.ChargingStandar
         /// <param name="e"></param>
         private void lblDefaultChargeStandard_Click(object sender, EventArgs e)
         {
-            // Reloads every stored standard and shows the first one.
-            this.currentStandardLst = bizTempStandard.GetAll();
+            // Reloads every stored standard that has a car type and shows the first one.
+            this.currentStandardLst = bizTempStandard.GetAll().FindAll(v => v.ParkCarType != null);
             if (this.currentStandardLst != null && this.currentStandardLst.Count > 0)
             {
                 this.CurrentShowInfo = this.currentStandardLst[0];
