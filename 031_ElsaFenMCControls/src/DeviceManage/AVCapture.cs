@@ -191,13 +191,14 @@ namespace ElsaFen.MC.Controls.DeviceManage
                 {
                     // A path that gives no image leaves the current view, mode and timer as they
                     // were.
-                    if (ElsaFen.Common.Image.fun.getImg(ImagePath) == null)
+                    var img = ElsaFen.Common.Image.fun.getImg(ImagePath);
+                    if (img == null)
                     {
                         return;
                     }
                     deleteTmpFile();
                     pic.Image = null;
-                    pic.Image = ElsaFen.Common.Image.fun.getImg(ImagePath);
+                    pic.Image = img;
                     Imagepath = ImagePath;
                     this.lastImagePath = ImagePath;
                 }
