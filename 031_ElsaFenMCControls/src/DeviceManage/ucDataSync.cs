@@ -358,12 +358,12 @@ namespace ElsaFen.MC.Controls.DeviceManage
                 // ParkCarType id is 1.
                 TempChargingStandard BLL = new TempChargingStandard();
                 List<ParkTempChargingStandard> list = BLL.GetAll();
-                if (list.Count > 0)
-                    StandardInfo = list.Find(v => v.ParkCarType.id == 1);
-                else
+                StandardInfo = list.Find(v => v.ParkCarType != null && v.ParkCarType.id == 1);
+                if (StandardInfo == null)
                 {
                     AddMessage(string.Format("【{0}】收费标准未设置", _device.ip_address));
-                    // An empty standards table ends the run at the first device.
+                    // An empty standards table, or one with no entry for car type 1, ends the run
+                    // at the first device.
                     return;
                 }
 
