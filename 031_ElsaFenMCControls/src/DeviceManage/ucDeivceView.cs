@@ -223,13 +223,16 @@ namespace ElsaFen.MC.Controls.DeviceManage
             }
             else
             {
-                // Each row is removed from the list whatever Delete returns. Only the result of
-                // the last Delete call chooses the message.
+                // A row is removed from the list only when its Delete succeeds. Any failed
+                // Delete call chooses the failure message.
                 ErrorCode errorCode = ErrorCode.Succeed;
                 foreach (park_device m in lists)
                 {
-                    errorCode = BLL.Delete(m);
-                    currentListCarType.Remove(m);
+                    ErrorCode result = BLL.Delete(m);
+                    if (result == ErrorCode.Succeed)
+                        currentListCarType.Remove(m);
+                    else
+                        errorCode = result;
                 }
 
                 if (errorCode == ErrorCode.Succeed)
@@ -243,6 +246,7 @@ namespace ElsaFen.MC.Controls.DeviceManage
                 }
                 else
                 {
+                    gridControl1.RefreshDataSource();
                     XtraMessageBoxHelper.Error(crm.GetString("DeleteFailure"));
                 }
             }
@@ -336,9 +340,11 @@ namespace ElsaFen.MC.Controls.DeviceManage
             int[] selectedRowHandles = gridView1.GetSelectedRows();
             foreach (int i in selectedRowHandles)
             {
-                // Selected row handles are used directly as list indexes. This holds only while
-                // the grid view is neither sorted nor filtered.
-                lists.Add(currentListCarType[i]);
+                // Selected row handles are mapped to list indexes. Group rows give no data row
+                // and are skipped.
+                int index = gridView1.GetDataSourceRowIndex(i);
+                if (index >= 0 && index < currentListCarType.Count)
+                    lists.Add(currentListCarType[index]);
             }
             return lists;
         }
