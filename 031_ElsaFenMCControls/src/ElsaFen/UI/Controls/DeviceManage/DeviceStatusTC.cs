@@ -228,7 +228,7 @@ namespace ElsaFen.UI.Controls.DeviceManage
                 }
 
             }
-            if (picAssist.Tag != null) msgDG = picAssist.Tag.ToString();
+            if (picAssist.Tag != null) msgDG = (lblDG.Tag != null ? lblDG.Tag.ToString() : "") + picAssist.Tag.ToString();
 
 
             // Keeps the caller's instance, not a copy. If the caller changes that same object and
