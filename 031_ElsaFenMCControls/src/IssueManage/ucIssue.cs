@@ -368,12 +368,12 @@ namespace ElsaFen.MC.Controls.IssueManage
         }
 
         /// <summary>
-        /// The index is only checked against the row count; focus goes to the last row.
+        /// The index is checked against the row count; focus goes to that row.
         /// </summary>
         private void CtrlMonthCarIssue_OnSetCurrentIndex(int t)
         {
-            if (this.dgRecord.Rows.Count > t)
-                this.dgRecord.CurrentCell = this.dgRecord.Rows[this.dgRecord.Rows.Count - 1].Cells["TipCode"];
+            if (t >= 0 && this.dgRecord.Rows.Count > t)
+                this.dgRecord.CurrentCell = this.dgRecord.Rows[t].Cells["TipCode"];
         }
 
         /// <summary>
@@ -420,8 +420,8 @@ namespace ElsaFen.MC.Controls.IssueManage
 
                 icm.strat_time = dtBeginDate.DateTime.Date;
                 icm.end_time = dtEndDate.DateTime.Date;
-                // Only Money is set on this path. The new-issue path sets both debt and Money from
-                // the deposit box.
+                // Both debt and Money are set from the deposit box, as on the new-issue path.
+                icm.debt = decimal.Parse(txtDebt.Text);
                 icm.Money = decimal.Parse(txtDebt.Text);
 
                 // Looks up the car type by its display name in the full list. If no name matches,
@@ -499,8 +499,8 @@ namespace ElsaFen.MC.Controls.IssueManage
 
         /// <summary>
         /// Fills in the end date and deposit from the chosen plan. ChargeType 1 counts TimeUnit in
-        /// months; any other value counts days. The count starts from the loaded issue's start
-        /// time, not from the begin-date box. Example: start 1 Jan, TimeUnit 3, type 1 gives an end
+        /// months; any other value counts days. The count starts from the begin-date box.
+        /// Example: start 1 Jan, TimeUnit 3, type 1 gives an end
         /// of 1 Apr; the same values with another type give 4 Jan. Any error is swallowed.
         /// </summary>
         private void cmbMonthStandard_SelectedIndexChanged(object sender, EventArgs e)
@@ -516,12 +516,12 @@ namespace ElsaFen.MC.Controls.IssueManage
                 {
                     if (pmcs.ChargeType == 1)
                     {
-                        dtEndDate.Text = currentIssueInfo.strat_time.AddMonths(pmcs.TimeUnit).ToShortDateString();
+                        dtEndDate.Text = dtBeginDate.DateTime.Date.AddMonths(pmcs.TimeUnit).ToShortDateString();
                         txtDebt.Text = pmcs.Amount.ToString();
                     }
                     else
                     {
-                        dtEndDate.Text = currentIssueInfo.strat_time.AddDays(pmcs.TimeUnit).ToShortDateString();
+                        dtEndDate.Text = dtBeginDate.DateTime.Date.AddDays(pmcs.TimeUnit).ToShortDateString();
                         txtDebt.Text = pmcs.Amount.ToString();
                     }
                 }
@@ -581,8 +581,9 @@ namespace ElsaFen.MC.Controls.IssueManage
         }
 
         /// <summary>
-        /// If validation fails it returns before the reload. Otherwise, even when the save throws,
-        /// it waits 700 ms, reloads page 1 and shows the last record.
+        /// If validation fails it returns before the reload. If the save throws, it shows the
+        /// error, reopens the form for entry and returns. Otherwise it waits 700 ms, reloads
+        /// page 1 and shows the last record.
         /// </summary>
         private void ucButtonList1_OnClickBtnUpdate(object sender, EventArgs e)
         {
@@ -599,6 +600,9 @@ namespace ElsaFen.MC.Controls.IssueManage
             catch (Exception ex)
             {
                 WriteException.Write(ex);
+                SetFromStatus(true);
+                XtraMessageBoxHelper.Error(ex.Message);
+                return;
             }
 
             System.Threading.Thread.Sleep(700);
