@@ -191,7 +191,7 @@ namespace ElsaFen.MC.Controls.IssueManage
             // lstIssueInfo, so those change even if the save fails.
             IssueManage info = CurrentInfo;
             info.end_time = this.dtEndDateNew.DateTime.Date;
-            info.strat_time = this.dtBeginDate.DateTime.Date;
+            info.strat_time = this.dtBeginDateNew.DateTime.Date;
             return info;
         }
         //获取签发记录的Model
@@ -207,7 +207,7 @@ namespace ElsaFen.MC.Controls.IssueManage
                 // returned with only plate, operator and time filled.
                 m.debt = Convert.ToDecimal(this.txtDebt.Text);
                 m.end_time = this.dtEndDateNew.DateTime;
-                m.start_time = this.dtBeginDate.DateTime;
+                m.start_time = this.dtBeginDateNew.DateTime;
                 m.operate_type = 2;
                 // Person fields are filled only when the tag holds an IssueManage with a car and
                 // an employee. In that case the stored plate replaces the typed text.
@@ -240,7 +240,7 @@ namespace ElsaFen.MC.Controls.IssueManage
             IssueManage info = this.BLL.GetByCarNO(this.txtCarNO.Text);
             if (info == null)
             { XtraMessageBoxHelper.Error(crm.GetString("NotAuthorParkNumber", "")); }
-            else if (EnvironmentInfo.CurrentSystemInfo.Monthcar_Defer_Chargestand_Flag == 1 && this.cmbMonthStandard.SelectedItem == null)
+            else if (EnvironmentInfo.CurrentSystemInfo.Monthcar_Defer_Chargestand_Flag == 1 && string.IsNullOrEmpty(Convert.ToString(this.cmbMonthStandard.SelectedItem)))
             {XtraMessageBoxHelper.Error(crm.GetString("SelectStandanderCharge", ""));}
             else
             {
