@@ -106,8 +106,8 @@ namespace ElsaFen.MC.Controls.SystemSetting
             {
                 //数据库还原  打开文件检查文件大小
                 System.IO.FileStream stream = System.IO.File.OpenRead(txtDBstore.Text);
-                int fileSize = 0;
-                fileSize = (int)stream.Length;
+                long fileSize = 0;
+                fileSize = stream.Length;
                 if (fileSize < 1)
                 {
                     ElsaFen.UI.ControlsHelp.XtraMessageBoxHelper.Error("数据库还原失败");
@@ -468,7 +468,7 @@ namespace ElsaFen.MC.Controls.SystemSetting
 
 
 
-                lstWuSun = new List<ParkWuSun>();
+                List<ParkWuSun> lstNewWuSun = new List<ParkWuSun>();
                 // Commits the cell still being edited so the loop reads what was typed, not the
                 // old value.
                 this.zkDataGridViewWS.EndEdit();
@@ -486,12 +486,12 @@ namespace ElsaFen.MC.Controls.SystemSetting
                         ElsaFen.UI.ControlsHelp.XtraMessageBoxHelper.Information(this.crm.GetString("车牌不允许包含特殊字符", "车牌不允许包含特殊字符"));
                         return;
                     }
-                    lstWuSun.Add(item);
+                    lstNewWuSun.Add(item);
                 }
 
                 if (lstWuSun.Count >= 0)
                 {
-                    bResult = systemBLL.UpdateWuSun(lstWuSun);
+                    bResult = systemBLL.UpdateWuSun(lstNewWuSun) && bResult;
                     // Reloads from the store so the grid shows what was persisted rather than the
                     // rows just built.
                     lstWuSun = systemBLL.getAllWuSun();
