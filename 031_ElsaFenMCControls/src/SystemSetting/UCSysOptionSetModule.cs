@@ -511,7 +511,7 @@ namespace ElsaFen.MC.Controls.SystemSetting
             {
                 if (index == 0)
                     returnValue = "1" + returnValue.Substring(1, 7);
-                else
+                else if (index + 3 <= 7)
                 {
                     //匹配当前模块车类型
                     returnValue = returnValue.Substring(0, index+3) + "1" + returnValue.Substring(index + 1+3, 7 - index-3);
