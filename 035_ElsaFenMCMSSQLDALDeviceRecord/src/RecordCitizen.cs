@@ -20,7 +20,7 @@ namespace ElsaFen.MC.MSSQLDAL.DeviceRecord
         {
             T_Citizen Info = null;
               string sql = " select * from  t_citizen  where  f_verified<>0 and f_verifytime> '{0}' order  by f_verifytime desc";
-            sql=  string.Format(sql, dt.ToString("yyyy-MM-dd HH: mm:ss"));
+            sql=  string.Format(sql, dt.ToString("yyyy-MM-dd HH:mm:ss"));
             DataTable tb = MSSQL.GetDataTableText(sql, null);
             if (tb.Rows.Count > 0)
             {
