@@ -264,13 +264,13 @@ namespace ElsaFen.MC.PostgresDAL.DeviceRecord
         private park_recordin GetInfo(DataRow dr)
         {
             ElsaFen.Common.Entities.park_recordin Info = new ElsaFen.Common.Entities.park_recordin();
-            Info.ParkID = (dr["parkid"] == null) ? 0 : int.Parse(dr["parkid"].ToString());
+            Info.ParkID = dr.IsNull("parkid") ? 0 : int.Parse(dr["parkid"].ToString());
             Info.id = int.Parse(dr["id"].ToString());
-            Info.channel_in_id = (dr["channel_in_id"] == null) ? 0 : int.Parse(dr["channel_in_id"].ToString());
-            Info.channel_state = (dr["channel_state"] == null) ? 0 : int.Parse(dr["channel_state"].ToString());
-            Info.event_type = (dr["event_type"] == null) ? 0 : int.Parse(dr["event_type"].ToString());
-            Info.status = (dr["status"] == null) ? 0 : int.Parse(dr["status"].ToString());
-            Info.manual_process_id = (dr["manual_process_id"] == null) ? 0 : int.Parse(dr["manual_process_id"].ToString());
+            Info.channel_in_id = dr.IsNull("channel_in_id") ? 0 : int.Parse(dr["channel_in_id"].ToString());
+            Info.channel_state = dr.IsNull("channel_state") ? 0 : int.Parse(dr["channel_state"].ToString());
+            Info.event_type = dr.IsNull("event_type") ? 0 : int.Parse(dr["event_type"].ToString());
+            Info.status = dr.IsNull("status") ? 0 : int.Parse(dr["status"].ToString());
+            Info.manual_process_id = dr.IsNull("manual_process_id") ? 0 : int.Parse(dr["manual_process_id"].ToString());
             Info.car_number = dr["car_number"].ToString();
             Info.channel_in_Name = dr["channel_in_name"].ToString();
 
@@ -280,7 +280,7 @@ namespace ElsaFen.MC.PostgresDAL.DeviceRecord
 
             Info.remark = dr["remark"].ToString();
 
-            Info.CarType = ElsaFen.Common.Entities.EnvironmentInfo.ListCardTypeInfo.FirstOrDefault(v => v.id == int.Parse(dr["register_type"].ToString()));
+            Info.CarType = ElsaFen.Common.Entities.EnvironmentInfo.ListCardTypeInfo.FirstOrDefault(v => !dr.IsNull("register_type") && v.id == int.Parse(dr["register_type"].ToString()));
             Info.UserAuth = userDal.GetUserRole((dr["auth_user_id"] == DBNull.Value) ? 0 : int.Parse(dr["auth_user_id"].ToString()));
             return Info;
         }
@@ -393,10 +393,10 @@ namespace ElsaFen.MC.PostgresDAL.DeviceRecord
                                             and car_number like '{1}' and check_in_time<='{2}' and status=1 ",
                                             parkID, EscapeSql(carNO), recordinTime.ToString("yyyy-MM-dd HH:mm:ss"));
 
-            object obj = Postgres.ExecuteScalarText(sql);
+            int obj = Postgres.ExecuteNonQueryText(sql);
 
 
-            if (obj != null)
+            if (obj > 0)
             {
                 return true;
             }
@@ -431,7 +431,7 @@ namespace ElsaFen.MC.PostgresDAL.DeviceRecord
                    Info.HasMarch ? 1 : 0,
                    EscapeSql(Info.car_number),
                    Info.id,
-                   Info.CarType.code
+                   Info.CarType.id
                );
             flag = Postgres.ExecuteNonQueryText(sql) > 0;
             Framework.Utility.WriteException.PrintLog("update carNO:" + sql + ",ret:" + flag.ToString());
@@ -527,6 +527,7 @@ namespace ElsaFen.MC.PostgresDAL.DeviceRecord
                 int flag = Postgres.ExecuteNonQueryText(sql);
 
                 Framework.Utility.WriteException.PrintLog("update carNO:" + info.car_number + ",deletecount:" + flag.ToString() + sql);
+                return flag;
 
 
             }
