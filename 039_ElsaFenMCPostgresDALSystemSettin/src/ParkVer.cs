@@ -52,13 +52,13 @@ namespace ElsaFen.MC.PostgresDAL.SystemSetting
                                            ,last_update_time
                                            ,remark)
                                      VALUES
-                                           ({6},'{0}','{1}','{2}','{3}','{4}','{5}')";
+                                           ({6},'{0}','{1}','{2}','{3}','{4}','{5}') RETURNING id";
             string verTime = ver.VerTime.ToString("yyyy-MM-dd HH:mm:ss");
             string dbTime = ver.DataBaseCreateTime.ToString("yyyy-MM-dd HH:mm:ss");
             string lastTime = ver.LastUpdateTime.ToString("yyyy-MM-dd HH:mm:ss");
-            // An id of zero is written as 99, so an unset id never becomes row 0. Single quotes in
+            // An id of zero is replaced by the next id after the current highest, so an unset id never becomes row 0. Single quotes in
             // text fields are doubled to keep the literals closed.
-            sql = string.Format(sql, EscapeText(ver.VerName), EscapeText(ver.Ver), verTime, dbTime, lastTime, EscapeText(ver.Remark), ver.id == 0 ? 99 : ver.id);
+            sql = string.Format(sql, EscapeText(ver.VerName), EscapeText(ver.Ver), verTime, dbTime, lastTime, EscapeText(ver.Remark), ver.id == 0 ? "(SELECT COALESCE(MAX(id), 0) + 1 FROM park_ver)" : ver.id.ToString());
             object i = Postgres.ExecuteScalarText(sql);
             return i != null;
         }
