@@ -99,7 +99,7 @@ namespace ElsaFen.MC.UI.Report.AttendanceReport
         {
             Issue serviceIssueApply = new Issue();
             string searchCondition = GenerateSubCriteria.GetSubin(templateEntity);
-            DataSet datasetservice = serviceIssueApply.GetReportData("", templateEntity.CarNO, ReportDateTimeFormat.convertToDateTime(templateEntity.FormDate), ReportDateTimeFormat.convertToDateTime(templateEntity.ToDate));
+            DataSet datasetservice = serviceIssueApply.GetReportData(searchCondition, templateEntity.CarNO, ReportDateTimeFormat.convertToDateTime(templateEntity.FormDate), ReportDateTimeFormat.convertToDateTime(templateEntity.ToDate));
 
             DataTable dt = new DataTable();
             // With no result table, an empty table is used, so the report gets zero rows and the
