@@ -328,11 +328,11 @@ namespace ElsaFen.MC.UI.Report
 
             TreeNode node = treeView1.SelectedNode;
             ReportTemplate currentTemplete = node.Tag as ReportTemplate;
-            bool isExist = templist.Any(P => P.ActualValue == currentTemplete.ReportID);
+            bool isExist = currentTemplete != null && templist.Any(P => P.ActualValue == currentTemplete.ReportID);
 
             if (isExist)
             {
-                ReportTypes currentType = templist.First(P => P.ActualValue == currentTemplate.ReportID);
+                ReportTypes currentType = templist.First(P => P.ActualValue == currentTemplete.ReportID);
                 // Extend the to-date to the last second of the picked day so the query covers that
                 // whole day. A picker value at midnight becomes 23:59:59 of the same day. This
                 // overwrites the date-only value that GetTemplateValue stored.
