@@ -80,10 +80,10 @@ namespace ElsaFen.MC.UI.Report
                             {
                                 dr["end_time"] = DateTime.Parse(dr["end_time"].ToString()).ToString("yyyy-MM-dd");
                             }
-                            // A null deposit makes Convert.ToDecimal throw, which abandons the
-                            // whole result and shows the ErrData message. A value of 12.5 is shown
+                            // A null deposit is left null. A value of 12.5 is shown
                             // as "12.50".
-                            dr["debt"] =String.Format("{0:F2}",Convert.ToDecimal(dr["debt"]));
+                            if (dr["debt"] != DBNull.Value)
+                                dr["debt"] =String.Format("{0:F2}",Convert.ToDecimal(dr["debt"]));
                             if (!string.IsNullOrEmpty(dr["end_time"].ToString()) && !string.IsNullOrEmpty(dr["start_time"].ToString()))
                             {
                                 TimeSpan ret = System.Convert.ToDateTime(dr["end_time"]).Subtract(System.Convert.ToDateTime(dr["start_time"]));
