@@ -92,9 +92,9 @@ namespace ElsaFen.MC.UI.Report
                                 row["end_time"] = Convert.ToDateTime(row["end_time"]).ToString("yyyy-MM-dd");
                             if (!string.IsNullOrEmpty(row["register_time"].ToString()))
                                 row["register_time"] = Convert.ToDateTime(row["register_time"]).ToString("yyyy-MM-dd HH:mm:ss");
-                            // There is no empty check here, so a DBNull deposit throws and the
-                            // grid keeps its previous rows. A value of 50 is shown as "50.00".
-                            row["debt"] = String.Format("{0:F2}", Convert.ToDecimal(row["debt"]));
+                            // A DBNull deposit is left as it is. A value of 50 is shown as "50.00".
+                            if (!string.IsNullOrEmpty(row["debt"].ToString()))
+                                row["debt"] = String.Format("{0:F2}", Convert.ToDecimal(row["debt"]));
                         }
                     }
                     // This also runs for zero rows, so the grid is cleared and the total reads 0.
