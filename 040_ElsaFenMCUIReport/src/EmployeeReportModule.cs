@@ -312,9 +312,9 @@ namespace ElsaFen.MC.UI.Report
                 List<ReportTypes> reportTypeList = ReportTypes.GetEmployeeReportType(crm);
                 TreeNode parentNode = treeView1.SelectedNode;
                 ReportTemplate currentTemplete = parentNode.Tag as ReportTemplate;
-                // The selected node's Tag is read as the ReportTemplate. Its ReportID must match
-                // one of the employee report types, or nothing is shown.
-                bool isAnyMatch = reportTypeList.Any(P => P.ActualValue == currentTemplete.ReportID);
+                // The selected node's Tag is read as the ReportTemplate. It must be one, and its
+                // ReportID must match one of the employee report types, or nothing is shown.
+                bool isAnyMatch = currentTemplete != null && reportTypeList.Any(P => P.ActualValue == currentTemplete.ReportID);
                 if (isAnyMatch)
                 {
                     ReportTypes dispalyEntity = reportTypeList.First(P => P.ActualValue == currentTemplete.ReportID);
