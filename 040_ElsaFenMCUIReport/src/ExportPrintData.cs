@@ -30,7 +30,15 @@ namespace ElsaFen.MC.UI.Report
             // Nothing is exported when the dialog is not closed with Save.
             if (sfd.ShowDialog() != DialogResult.OK) return 0; //被点了取消
             string strFileName = sfd.FileName;
-            Excel.Application xlApp = new Excel.Application();
+            Excel.Application xlApp;
+            try
+            {
+                xlApp = new Excel.Application();
+            }
+            catch (Exception)
+            {
+                return 1;
+            }
 
             if (xlApp == null)
             {
