@@ -172,7 +172,8 @@ namespace ElsaFen.MC.UI.SystemSetting
                     this.treeList1.Enabled = ret;
                     this.roleTreeList6.Enabled = ret;
                 }
-                IList<Datafilter> ds = roleBLL.GetRoleDatafilter(currentRole.id).role_datafilterList;
+                Role dataRole = roleBLL.GetRoleDatafilter(historyRole.id);
+                IList<Datafilter> ds = dataRole != null ? dataRole.role_datafilterList : null;
                 List<Department> deptlist = new List<Department>();
                 if (ds != null && ds.Count > 0)
                 {
