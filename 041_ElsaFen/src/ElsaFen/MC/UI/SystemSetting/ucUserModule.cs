@@ -159,6 +159,7 @@ namespace ElsaFen.MC.UI.SystemSetting
             this.edtEmail.Text = string.Empty;
             this.mEdit_Remark.Text = string.Empty;
             this.chkList_Role.UnCheckAll();
+            this.InitialFingersStatus();
             this.CancelEnroll();
         }
         #endregion
@@ -200,6 +201,11 @@ namespace ElsaFen.MC.UI.SystemSetting
                 // 角色信息
                 currentUser = new UserBLL().GetUserRole(currentUser.id);
                 SelectedRole();
+            }
+            if (currentUser == null)
+            {
+                CCurrentRecord.AllowDelete = false;
+                return false;
             }
             LoadEnrollFP();
             this.txt_UserName.Focus();
