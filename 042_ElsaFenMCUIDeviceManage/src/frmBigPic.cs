@@ -33,6 +33,7 @@ namespace ElsaFen.MC.UI.DeviceManage
 
         Control avControl = new Control();
         int avOpsion_ = 0;
+        private bool closing_ = false;
 
         public event TwoParamsHandler<int, object> OnAVCallBack;
 
@@ -41,6 +42,10 @@ namespace ElsaFen.MC.UI.DeviceManage
         /// </summary>
         private void frmBigPic_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (closing_)
+                return;
+            closing_ = true;
+
             if (this.OnAVCallBack != null)
                 OnAVCallBack(avOpsion_, avControl);
 
