@@ -28,6 +28,7 @@ namespace ElsaFen.MC.UI.DeviceManage
         private ElsaFen.UI.ControlBase.SimpleButton btnFleetModelOpen;
 
         private object rinfo = new object();
+        private bool isClosing = false;
         ElsaFen.MC.IBIZ.IDeviceCommon ibiz = ElsaFen.TC.IBIZ.FactoryTC.CreateIDeviceCommon();
         private System.ComponentModel.IContainer components = null;
         public frmOpenGateVisitTC(RealTimeWatch RealTimeWatch)
@@ -123,6 +124,9 @@ namespace ElsaFen.MC.UI.DeviceManage
 
         private void frmOpenGateVisitTC_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (isClosing)
+                return;
+            isClosing = true;
             this.Close();
         }
 
