@@ -40,6 +40,7 @@ namespace ElsaFen.MC.UI.DeviceManage
             {
                 this.recordIn = (ElsaFen.Common.Entities.park_recordin)rec;
                 this.txtCarNO.Text = recordIn.car_number;
+                this._CarNO = recordIn.car_number;
                 this.ChannelID = recordIn.channel_in_id;
 
                 FormCaption = crm.GetString("ckb_RegisetCarnoIn.Text");
@@ -50,6 +51,7 @@ namespace ElsaFen.MC.UI.DeviceManage
                 // are read from it.
                 this.recordOut = (ElsaFen.Common.Entities.park_parking_meter)rec;
                 this.txtCarNO.Text = recordOut.Park_recordout.car_number;
+                this._CarNO = recordOut.Park_recordout.car_number;
                 this.ChannelID = recordOut.Park_recordout.channel_out_id;
                 FormCaption = crm.GetString("ckb_RegisetCarnoOut.Text");
             

@@ -225,6 +225,8 @@ namespace Screens.Tests
             using (GateMessages messages = new GateMessages())
             {
                 form.Show();
+                Assert.Equal("京X" + Tag, F<Control>(form, "txtCarNO").Text);
+                F<Control>(form, "txtCarNO").Text = "";
                 Click(form, "btnOK");
                 Assert.Single(messages.Texts);
                 Assert.True(form.Visible);
