@@ -669,7 +669,7 @@ namespace ElsaFen.MC.UI.DeviceManage
         private void simpleButton21_Click(object sender, EventArgs e)
         {
             IsNeedClearCode = true;
-            int fee = Convert.ToInt32( "1");
+            int fee = Convert.ToInt32(decimal.Parse(this.fee));
             Product pro = new Product();
             pro.Body = "停车收费";
             pro.Goods_Tag = "停车收费";
@@ -700,7 +700,7 @@ namespace ElsaFen.MC.UI.DeviceManage
                 {
                     try
                     {
-                        if (HttpService.Get(this.ScrennServerurl + result) != "OK")
+                        if (HttpService.Get(this.ScrennServerurl + result) == "OK")
                         {
                             this.NeedQuery = true;
                             this.QueryState(code);
