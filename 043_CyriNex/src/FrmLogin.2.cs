@@ -167,7 +167,7 @@ namespace CyriNex
                 LanguageSetting.Get_CarTops();
 
                 Globalization();
-                StaticHelper.m_FrmAbout.Globalization();
+                if (StaticHelper.m_FrmAbout != null) StaticHelper.m_FrmAbout.Globalization();
                 LanguageSetting.Set_Language(Convert.ToInt32(LangeHelper.m_Nation));
             }
             catch (Exception ex)
