@@ -247,9 +247,12 @@ namespace CyriNex
                                 managerVO.m_WorkMessage.m_LoginTime = StaticHelper.getCurTime();
                             }
 
+                            //保存登录信息
+                            LoginUsersSetting.Set_LoginUser(managerVO, chkRememberInfo.Checked);
+
                             //赋予班次信息
                             managerVO.m_ID = data.shiftsInfo.dutyId;//班次ID
-                            managerVO.m_Name = data.shiftsInfo.dutyName;//班次名称
+                            managerVO.m_Name = data.shiftsInfo.dutyName;//当班人员姓名
                             managerVO.m_WorkMessage.m_NoteNum = data.shiftsInfo.workRecordId;//班次记录ID
                             managerVO.m_WorkMessage.m_ClockInTime = StaticHelper.JavaToCSharpTime(data.shiftsInfo.dutyStartTime); //开始时间
                             managerVO.m_WorkMessage.m_ClockOutTime = StaticHelper.JavaToCSharpTime(data.shiftsInfo.dutyEndTime); //结束时间
@@ -269,8 +272,6 @@ namespace CyriNex
                                 StaticHelper.frmUpLoadManage.Close();
                             }
 
-                            //保存登录信息
-                            LoginUsersSetting.Set_LoginUser(managerVO, chkRememberInfo.Checked);
                             //账户保存
                             StaticHelper.m_Manager = managerVO;
                         }
