@@ -118,14 +118,14 @@ namespace CyriNex
 
         /// <summary>
         /// Same scan as Get_SendStructDatas but keeps every record whatever its isSend value, and
-        /// it reads the same file.
+        /// it reads NotSendedGather.ini.
         /// </summary>
         public static List<NoUpDataVO> Get_SendedStructDatas()
         {
             List<NoUpDataVO> list = new List<NoUpDataVO>();
             try
             {
-                string[] strArray = IniFileHelper.INIGetAllSectionNames(StaticHelper.SoftPath + "NotSendGather.ini");
+                string[] strArray = IniFileHelper.INIGetAllSectionNames(StaticHelper.SoftPath + "NotSendedGather.ini");
                 if (strArray != null)
                 {
                     foreach (string str in strArray)
@@ -136,10 +136,10 @@ namespace CyriNex
                         }
                         NoUpDataVO item = new NoUpDataVO {
                             id = int.Parse(str.Substring(str.LastIndexOf('_') + 1)),
-                            upNumCur = int.Parse(IniFileHelper.IniReadValue(StaticHelper.SoftPath + "NotSendGather.ini", str, "upNumCur")),
-                            isSend = bool.Parse(IniFileHelper.IniReadValue(StaticHelper.SoftPath + "NotSendGather.ini", str, "isSend")),
-                            function = IniFileHelper.IniReadValue(StaticHelper.SoftPath + "NotSendGather.ini", str, "function"),
-                            sendData = IniFileHelper.IniReadValue(StaticHelper.SoftPath + "NotSendGather.ini", str, "sendData")
+                            upNumCur = int.Parse(IniFileHelper.IniReadValue(StaticHelper.SoftPath + "NotSendedGather.ini", str, "upNumCur")),
+                            isSend = bool.Parse(IniFileHelper.IniReadValue(StaticHelper.SoftPath + "NotSendedGather.ini", str, "isSend")),
+                            function = IniFileHelper.IniReadValue(StaticHelper.SoftPath + "NotSendedGather.ini", str, "function"),
+                            sendData = IniFileHelper.IniReadValue(StaticHelper.SoftPath + "NotSendedGather.ini", str, "sendData")
                         };
                         list.Add(item);
                     }
@@ -168,13 +168,13 @@ namespace CyriNex
         }
 
         /// <summary>
-        /// Removes the section from NotSendedGather.ini, not NotSendGather.ini, which HaveIniFile
+        /// Removes the section from NotSendGather.ini, which HaveIniFile
         /// prepares and the readers use.
         /// </summary>
         public static void Delete_SendStructData(NoUpDataVO noUpData)
         {
             HaveIniFile();
-            IniFileHelper.INIDeleteSection(StaticHelper.SoftPath + "NotSendedGather.ini", "NoUpData_" + noUpData.id.ToString());
+            IniFileHelper.INIDeleteSection(StaticHelper.SoftPath + "NotSendGather.ini", "NoUpData_" + noUpData.id.ToString());
         }
 
         /// <summary>
