@@ -270,12 +270,12 @@ namespace CyriNex
                         temp.CrosstimeSpitFlag = byte.Parse(arr[si++]);
                         temp.MaxFeePerDay = float.Parse(arr[si++]);
                         // Holds up to 16 rule ids; more than 16 trailing values overflow the
-                        // array. Each id is parsed as a byte, so values above 255 fail to parse.
+                        // array. Each id is parsed as a uint, matching the values the sender writes.
                         temp.GenChargeRuleIDs = new uint[16];
                         var j = 0;
                         while (si < arr.Length)
                         {
-                            temp.GenChargeRuleIDs[j] = byte.Parse(arr[si++]);
+                            temp.GenChargeRuleIDs[j] = uint.Parse(arr[si++]);
                             j++;
                         }
                         return temp;
