@@ -22,6 +22,9 @@ namespace CyriNex
 
         static string m_NoteDir = "OperationNotes";
 
+        [ThreadStatic]
+        static bool m_InErrorNote;
+
         /// <summary>
         /// 日志写入文件
         /// </summary>
@@ -73,9 +76,20 @@ namespace CyriNex
             }
             catch (System.Exception exc)
             {
-                // A failure here calls WriteNote again with the same directory and file logic, so
-                // a lasting I/O fault recurses until the stack is exhausted.
-                NoteOperation.WriteNote("异常", "写入日志:" + exc.Message, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, exc.StackTrace);
+                // A failure here calls WriteNote once more with the same directory and file logic;
+                // a failure inside that nested call is not written again.
+                if (!m_InErrorNote)
+                {
+                    m_InErrorNote = true;
+                    try
+                    {
+                        NoteOperation.WriteNote("异常", "写入日志:" + exc.Message, System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name, System.Reflection.MethodBase.GetCurrentMethod().Name, exc.StackTrace);
+                    }
+                    finally
+                    {
+                        m_InErrorNote = false;
+                    }
+                }
 
                AllWebSocketFunctions.ExceNoteUpLoad_JSon(new Model.ExceptionNoteVO("写入日志:" + System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name + exc.Message), System.Reflection.MethodBase.GetCurrentMethod().DeclaringType.Name); 
 
