@@ -36,11 +36,12 @@ namespace CyriNex.Operation
         public static void ZipFilesBackup()
         {
             // A call made while isBackuping is set returns without doing anything. The flag is
-            // cleared only at the end, so an exception partway through leaves it set for the rest
-            // of the process.
+            // cleared when the run ends, even if an exception is thrown partway through.
             if (isBackuping == false)
             {
                 isBackuping = true;
+                try
+                {
                 // Old backups are pruned before today's folder is created. Today's date can never
                 // meet the deletion rule, so the order does not matter for it.
                 DeleteBackup();
@@ -61,9 +62,9 @@ namespace CyriNex.Operation
                 if (Directory.Exists(deviceLogFilesName))
                 {
                     bl = FilesHelper.ZipClass.ZipAllFile(deviceLogFilesName, deviceLogBackupFilesName, "");
-                    // The source folder is deleted right after zipping. bl is overwritten by each
-                    // step and is not checked.
-                    Directory.Delete(deviceLogFilesName, true);
+                    // The source folder is deleted only when zipping succeeded.
+                    if (bl)
+                        Directory.Delete(deviceLogFilesName, true);
                 }
                 //备份操作文件
                 //操作文件
@@ -73,7 +74,8 @@ namespace CyriNex.Operation
                 if (Directory.Exists(opreationFilesName))
                 {
                     bl = FilesHelper.ZipClass.ZipAllFile(opreationFilesName, opreationBackupFilesName, "");
-                    Directory.Delete(opreationFilesName, true);
+                    if (bl)
+                        Directory.Delete(opreationFilesName, true);
                 }
                 //备份websocket文件
                 //websocket文件
@@ -83,7 +85,8 @@ namespace CyriNex.Operation
                 if (Directory.Exists(websocketFilesName))
                 {
                     bl = FilesHelper.ZipClass.ZipAllFile(websocketFilesName, websocketBackupFilesName, "");
-                    Directory.Delete(websocketFilesName, true);
+                    if (bl)
+                        Directory.Delete(websocketFilesName, true);
                 }
                 //备份未发送到服务器文件
                 //未发送到服务器文件
@@ -93,9 +96,14 @@ namespace CyriNex.Operation
                 if (Directory.Exists(notUploadDataFilesName))
                 {
                     bl = FilesHelper.ZipClass.ZipAllFile(notUploadDataFilesName, notUploadDataBackupFilesName, "");
-                    Directory.Delete(notUploadDataFilesName, true);
+                    if (bl)
+                        Directory.Delete(notUploadDataFilesName, true);
                 }
-                isBackuping = false;
+                }
+                finally
+                {
+                    isBackuping = false;
+                }
             }
         }
         /// <summary>
@@ -159,6 +167,8 @@ namespace CyriNex.Operation
             if (isBackuping == false)
             {
                 isBackuping = true;
+                try
+                {
                 Console.WriteLine("开始备份时间：" + DateTime.Now.ToString("HH:mm:ss"));
                 string dateFileName = DateTime.Now.ToString("yyyy-MM-dd");
                 string dateFileFullName = m_SaveDirPath + "\\" + dateFileName;
@@ -224,7 +234,11 @@ namespace CyriNex.Operation
                 }
                 CopyDirectoryAndDeleteFile(notUploadDataFilesName, notUploadDataBackupFilesName);
                 Console.WriteLine("结束备份时间：" + DateTime.Now.ToString("HH:mm:ss"));
-                isBackuping = false;
+                }
+                finally
+                {
+                    isBackuping = false;
+                }
             }
         }
         /// <summary>
@@ -272,9 +286,14 @@ namespace CyriNex.Operation
                     if (FileUsing(file))
                     {
                         // If a file of the same name is already in the backup folder, the source
-                        // file is deleted and the copy already in the backup is kept.
+                        // file's content is appended to that copy and the source file is deleted.
                         if (System.IO.File.Exists(destPath + tmp))
                         {
+                            byte[] data = System.IO.File.ReadAllBytes(file);
+                            using (FileStream fs = new FileStream(destPath + tmp, FileMode.Append, FileAccess.Write))
+                            {
+                                fs.Write(data, 0, data.Length);
+                            }
                             System.IO.File.Delete(file);
                         }
                         else
