@@ -34,7 +34,7 @@ namespace CyriNex
         [XmlIgnore]
         [System.ComponentModel.Browsable(false)]
         [System.Runtime.Serialization.DataMember(IsRequired = false)]
-        public UInt32 ServerPort = 0;
+        public UInt32 ServerPort = UInt32.MaxValue;
         [XmlIgnore]
         [System.ComponentModel.Browsable(false)]
         [System.Runtime.Serialization.DataMember(IsRequired = false)]
