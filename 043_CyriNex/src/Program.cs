@@ -34,7 +34,14 @@ namespace CyriNex
             AllWebSocketFunctions.OpenReceiveData();
 
             //启动自动重启程序
-            RebootExeStart();
+            try
+            {
+                RebootExeStart();
+            }
+            catch (Exception exp)
+            {
+                NoteOperation.WriteNote("异常", "启动自动重启程序：" + exp.Message, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, exp.StackTrace);
+            }
 
             try
             {
