@@ -102,9 +102,8 @@ namespace CyriNex
                 string hour = str[5].Split('=')[1];
                 string minute = str[6].Split('=')[1];
                 string second = str[7].Split('=')[1]; ;
-                // Year, month and day are joined with no separator, e.g. "20211217 09:05:30", so
-                // parsing works only if month and day are zero-padded.
-                dt = DateTime.Parse(year + month + day + " " + hour + ":" + minute + ":" + second);
+                // Year, month and day are joined with '-', e.g. "2021-12-17 09:05:30".
+                dt = DateTime.Parse(year + "-" + month + "-" + day + " " + hour + ":" + minute + ":" + second);
                 // rt becomes true even when SetDate fails, so it only reports that the reply was
                 // parsed.
                 TimeIsochronousOperation.SetDate(dt);
