@@ -355,6 +355,7 @@ namespace CyriNex
                 {
                     case 1:
                         ManagerVO managerVO = null;
+                        if (LstHistoryUser == null) LstHistoryUser = new List<ManagerVO>();
                         if (LstHistoryUser != null)//找到历史用户中是否在
                         {
                             foreach (ManagerVO item in LstHistoryUser)
@@ -480,12 +481,12 @@ namespace CyriNex
         {
             try
             {
-                txtAdvancePayment.Text = "0";//预付金额
                 txtAdvancePayment.Tag = changeShift;
                 lblBusinessMoneyInfo.Text = changeShift.turnover.ToString("0.00");
                 lblBusinessMoneyInfo.Tag = changeShift.turnover;
                 lblSaleMoneyInfo.Text = changeShift.discountAmount.ToString("0.00");
                 lblSaleMoneyInfo.Tag = changeShift.discountAmount;
+                txtAdvancePayment.Text = "0";//预付金额
                 lblSumMoneyInfo.Text = (changeShift.turnover + changeShift.discountAmount).ToString("0.00");
                 txtActualMoney.Text = "0";//实际金额
                 StaticHelper.m_Manager.m_WorkMessage.m_FeeChargingManager.m_AllMoney = changeShift.turnover + changeShift.discountAmount;//总金额
@@ -605,7 +606,7 @@ namespace CyriNex
             txtAdvancePayment.Select(txtAdvancePayment.Text.Length, 1);//把光标定位在文本最后
             double moneyStart = Double.Parse(txtAdvancePayment.Text.Trim());
             double moneyBusiness = (double)lblBusinessMoneyInfo.Tag;
-            lblSumMoneyInfo.Text = (moneyBusiness + moneyStart).ToString("0.00");
+            lblSumMoneyInfo.Text = (moneyBusiness + (double)lblSaleMoneyInfo.Tag + moneyStart).ToString("0.00");
             this.txtAdvancePayment.TextChanged += new System.EventHandler(this.txtAdvancePayment_TextChanged);
         }
         /// <summary>
