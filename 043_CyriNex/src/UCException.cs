@@ -77,6 +77,7 @@ namespace CyriNex
                     // side, e.g. 100 + 1 + 1 * 2 = 103.
                     this.Width = lblExceptionInfo.Width + lblExceptionInfo.Location.X + lineWidth * 2;
                 }
+                this.Height = lblExceptionInfo.Height + lineWidth * 2;
                 //画Label
                 GraphicsPath gPath = new GraphicsPath();
                 // Outline in the label's own coordinates, going clockwise from the left edge. Each
@@ -135,8 +136,8 @@ namespace CyriNex
         }
 
         /// <summary>
-        /// Height is set only here, on first load. Later ShowMessage calls change the width and
-        /// shape but not the height. With the designer label of 14 px, the control is 16 px tall.
+        /// Height is set here on first load and again by each ShowMessage call, which also changes
+        /// the width and shape. With the designer label of 14 px, the control is 16 px tall.
         /// </summary>
         private void UCException_Load(object sender, EventArgs e)
         {
