@@ -527,7 +527,7 @@ namespace CyriNex
                 int heightP = pnlMax.Height;
 
                 /* Width比例 */
-                double ratioW_P = (Convert.ToDouble(widthP) / Math.Abs(downRight_X - moveRight_X));
+                double ratioW_P = (Convert.ToDouble(this.Width) / Math.Abs(downRight_X - moveRight_X));
                 double ratioW_P_Temp = (sumRatios_X * ratioW_P);
                 if (ratioW_P_Temp > maxRatio)
                 {
@@ -540,7 +540,7 @@ namespace CyriNex
                 }
 
                 /* Height比例 */
-                double ratioH_P = (Convert.ToDouble(heightP) / Math.Abs(downRight_Y - moveRight_Y));
+                double ratioH_P = (Convert.ToDouble(this.Height) / Math.Abs(downRight_Y - moveRight_Y));
                 double ratioH_P_Temp = (sumRatios_Y * ratioH_P);
                 if (ratioH_P_Temp > maxRatio)
                 {
@@ -682,6 +682,8 @@ namespace CyriNex
                     g.DrawLine(pen, moveRight_X, downRight_Y, moveRight_X, moveRight_Y);
                     g.DrawLine(pen, moveRight_X, moveRight_Y, downRight_X, moveRight_Y);
                     g.DrawLine(pen, downRight_X, moveRight_Y, downRight_X, downRight_Y);
+                    g.Dispose();
+                    pen.Dispose();
                 }
             }
             catch (Exception ex)
@@ -707,11 +709,8 @@ namespace CyriNex
         {
             try
             {
-                int widthP = pnlMax.Width;
-                int heightP = pnlMax.Height;
-
                 /* 计算比例尺寸 */
-                double ratioW_P = (Convert.ToDouble(widthP) / Math.Abs(downRight_X - moveRight_X));
+                double ratioW_P = (Convert.ToDouble(this.Width) / Math.Abs(downRight_X - moveRight_X));
                 double tempSumRatios_X = sumRatios_X;
                 double ratioW_P_Temp = (sumRatios_X * ratioW_P);
                 if (ratioW_P_Temp > maxRatio)
@@ -723,7 +722,7 @@ namespace CyriNex
                 {
                     tempSumRatios_X = ratioW_P_Temp;
                 }
-                double ratioH_P = (Convert.ToDouble(heightP) / Math.Abs(downRight_Y - moveRight_Y));
+                double ratioH_P = (Convert.ToDouble(this.Height) / Math.Abs(downRight_Y - moveRight_Y));
                 double tempSumRatios_Y = sumRatios_Y;
                 double ratioH_P_Temp = (sumRatios_Y * ratioH_P);
                 if (ratioH_P_Temp > maxRatio)
