@@ -148,6 +148,11 @@ namespace CyriNex
         {
             try
             {
+                if (this.InvokeRequired)
+                {
+                    this.BeginInvoke(new EventHandler(timer_Tick), sender, e);
+                    return;
+                }
                 if (isOpen)
                 {
                     // Slides right by one step per tick. The stop test reduces to newLocationposX
