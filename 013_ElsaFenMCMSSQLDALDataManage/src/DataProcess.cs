@@ -31,13 +31,13 @@ namespace ElsaFen.MC.MSSQLDAL.DataManage
             {
                // Before restoring, the batch kills every session listed against this database
                // name, because RESTORE ... WITH REPLACE needs exclusive access to the database.
-               string sql = " DECLARE @SQL NVARCHAR(2000)\r\n\t                            DECLARE @spid INT\r\n                                DECLARE @iCount INT\r\n\t                            DECLARE @i INT    \r\n\r\n\t\r\n                                drop table #tmp\r\n \t                            create table #tmp\r\n\t                            (\r\n\t\t                            spid int,\r\n\t\t                            hostname nvarchar(100),\r\n\t\t                            name nvarchar(100)\r\n\t                            )\r\n                              insert into #tmp select  spid,hostname,name FROM master.dbo.sysprocesses,master.dbo.sysdatabases WHERE name= @DBName \r\n   \r\n                              SELECT @iCount = COUNT(spid) FROM #tmp \r\n  \t\r\n\t                            IF (@iCount > 0)\r\n\t                            BEGIN\r\n\t\t                            SET @i = 0\r\n\t\t                            WHILE (@i<=@iCount)\r\n\t\t                            BEGIN\r\n\t\t\t                            SELECT TOP 1 @spid = spid FROM #tmp\r\n\t\t\t                            SET @SQL = ' KILL ' + CAST(@spid AS VARCHAR)\r\n\t\t\t                            EXECUTE sp_executesql @SQL\r\n\t\t\t                            DELETE #tmp WHERE spid = @spid\r\n\t\t\t                            SET @i = @i + 1\r\n\t\t                            END\r\n\t                            END\r\n\t                            select * from #tmp\r\n\t                            DROP TABLE #tmp\r\n\r\n                                RESTORE DATABASE @DBName FROM DISK = @Path WITH REPLACE ";
+               string sql = "USE master\r\n DECLARE @SQL NVARCHAR(2000)\r\n\t                            DECLARE @spid INT\r\n                                DECLARE @iCount INT\r\n\t                            DECLARE @i INT    \r\n\r\n\t\r\n                                drop table #tmp\r\n \t                            create table #tmp\r\n\t                            (\r\n\t\t                            spid int,\r\n\t\t                            hostname nvarchar(100),\r\n\t\t                            name nvarchar(100)\r\n\t                            )\r\n                              insert into #tmp select  spid,hostname,name FROM master.dbo.sysprocesses,master.dbo.sysdatabases WHERE master.dbo.sysprocesses.dbid = master.dbo.sysdatabases.dbid AND name= @DBName \r\n   \r\n                              SELECT @iCount = COUNT(spid) FROM #tmp \r\n  \t\r\n\t                            IF (@iCount > 0)\r\n\t                            BEGIN\r\n\t\t                            SET @i = 0\r\n\t\t                            WHILE (@i<=@iCount)\r\n\t\t                            BEGIN\r\n\t\t\t                            SELECT TOP 1 @spid = spid FROM #tmp\r\n\t\t\t                            SET @SQL = ' KILL ' + CAST(@spid AS VARCHAR)\r\n\t\t\t                            EXECUTE sp_executesql @SQL\r\n\t\t\t                            DELETE #tmp WHERE spid = @spid\r\n\t\t\t                            SET @i = @i + 1\r\n\t\t                            END\r\n\t                            END\r\n\t                            select * from #tmp\r\n\t                            DROP TABLE #tmp\r\n\r\n                                RESTORE DATABASE @DBName FROM DISK = @Path WITH REPLACE ";
                                 // A null name or path is sent as an empty string rather than
                                 // DBNull.
                                 SqlParameter[] parms = new SqlParameter[] { new SqlParameter("@DBName", (object)strDBName ?? string.Empty), new SqlParameter("@Path", (object)path ?? string.Empty) };
-                                int retCode = MSSQL.ExecuteNonQuery(sql, parms);
+                                int retCode = MSSQL.ExecuteNonQueryText(sql, parms);
                                     // Success is judged by the affected count that
-                                    // MSSQL.ExecuteNonQuery returns. Any exception is logged and
+                                    // MSSQL.ExecuteNonQueryText returns. Any exception is logged and
                                     // the method returns false.
                                     return (retCode > 0);
             }
@@ -104,7 +104,7 @@ namespace ElsaFen.MC.MSSQLDAL.DataManage
                 // Each ']' is doubled so the name stays inside the bracket quoting. For example,
                 // "a]b" becomes [a]]b]. A null name becomes an empty string.
                 string strSql = string.Format("CREATE DATABASE [{0}] ", (DatabaseName ?? string.Empty).Replace("]", "]]"));
-                int nRet = MSSQL.ExecuteNonQuery(strSql);
+                int nRet = MSSQL.ExecuteNonQueryText(strSql);
                 return nRet > 0;
             }
             catch (Exception ex)
