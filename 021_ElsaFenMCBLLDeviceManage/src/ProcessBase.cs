@@ -2320,7 +2320,7 @@ namespace ElsaFen.MC.BLL.DeviceManage
                     if (CurrentChannelLocalInfo.chareaid != null && CurrentChannelLocalInfo.chareaid.arearoup != null)
                     {
                         var rarea = CurrentChannelLocalInfo.chareaid.arearoup.listarea.FirstOrDefault(v => v.id != CurrentChannelLocalInfo.chareaid.id);
-                        var rchannel = rarea.listchannel.FirstOrDefault(v => v.state == 1);
+                        var rchannel = rarea == null ? null : rarea.listchannel.FirstOrDefault(v => v.state == 1);
                         park_recordin info = new park_recordin();
                         info.status = 1;
                         info.check_in_time = meter.Park_recordout.check_out_time;
@@ -2328,8 +2328,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                         info.check_in_timebak = DateTime.Now.AddYears(-30);
                         info.channel_state = 1;
                         info.car_number = meter.Park_recordout.car_number;
-                        info.channel_in_id = rchannel.id;
-                        info.channel_in_Name = rchannel.name;
+                        info.channel_in_id = rchannel == null ? 0 : rchannel.id;
+                        info.channel_in_Name = rchannel == null ? "" : rchannel.name;
                         if (meter.Park_recordin != null && meter.Park_recordin.id > 0)
                         {
                             info.enumEventType = meter.Park_recordin.enumEventType;
