@@ -307,20 +307,20 @@ namespace ElsaFen.MC.MSSQLDAL.DeviceRecord
         private park_recordin GetInfo(DataRow dr)
         {
             var Info = new park_recordin();
-            Info.ParkID = dr["parkid"] == null ? 0 : int.Parse(dr["parkid"].ToString());
+            Info.ParkID = dr.IsNull("parkid") ? 0 : int.Parse(dr["parkid"].ToString());
             Info.id = int.Parse(dr["id"].ToString());
-            Info.channel_in_id = dr["channel_in_id"] == null ? 0 : int.Parse(dr["channel_in_id"].ToString());
-            Info.channel_state = dr["channel_state"] == null ? 0 : int.Parse(dr["channel_state"].ToString());
-            Info.event_type = dr["event_type"] == null ? 0 : int.Parse(dr["event_type"].ToString());
-            Info.status = dr["status"] == null ? 0 : int.Parse(dr["status"].ToString());
-            Info.manual_process_id = dr["manual_process_id"] == null ? 0 : int.Parse(dr["manual_process_id"].ToString());
+            Info.channel_in_id = dr.IsNull("channel_in_id") ? 0 : int.Parse(dr["channel_in_id"].ToString());
+            Info.channel_state = dr.IsNull("channel_state") ? 0 : int.Parse(dr["channel_state"].ToString());
+            Info.event_type = dr.IsNull("event_type") ? 0 : int.Parse(dr["event_type"].ToString());
+            Info.status = dr.IsNull("status") ? 0 : int.Parse(dr["status"].ToString());
+            Info.manual_process_id = dr.IsNull("manual_process_id") ? 0 : int.Parse(dr["manual_process_id"].ToString());
             Info.car_number = dr["car_number"].ToString();
             Info.channel_in_Name = dr["channel_in_name"].ToString();
             Info.check_in_time = DateTime.Parse(dr["check_in_time"].ToString());
             Info.photo_path_in = dr["photo_path_in"].ToString();
             Info.WorkStationIP = dr["WorkStationIP"].ToString();
             Info.remark = dr["remark"].ToString();
-            Info.CarType = EnvironmentInfo.ListCardTypeInfo.FirstOrDefault(w => w.id == int.Parse(dr["register_type"].ToString()));
+            Info.CarType = EnvironmentInfo.ListCardTypeInfo.FirstOrDefault(w => !dr.IsNull("register_type") && w.id == int.Parse(dr["register_type"].ToString()));
             Info.UserAuth = userDal.GetUserRole(dr["auth_user_id"] == DBNull.Value ? 0 : int.Parse(dr["auth_user_id"].ToString()));
 
             return Info;
@@ -422,8 +422,8 @@ namespace ElsaFen.MC.MSSQLDAL.DeviceRecord
         {
             var sql = string.Format(@"delete  from park_park_recordin where parkid={0} 
                                             and car_number like @carNO and check_in_time<='{1}' and status=1 ", parkID, recordinTime.ToString("yyyy-MM-dd HH:mm:ss"));
-            var result = MSSQL.ExecuteScalarText(sql, new SqlParameter[] { new SqlParameter("@carNO", carNO ?? string.Empty) });
-            return result != null;
+            var result = MSSQL.ExecuteNonQueryText(sql, new SqlParameter[] { new SqlParameter("@carNO", carNO ?? string.Empty) });
+            return result > 0;
         }
         public bool Edit(park_recordin Info)
         {
@@ -446,7 +446,7 @@ namespace ElsaFen.MC.MSSQLDAL.DeviceRecord
                 new SqlParameter("@channelInName", Info.channel_in_Name ?? string.Empty),
                 new SqlParameter("@photoPathIn", Info.photo_path_in ?? string.Empty),
                 new SqlParameter("@carNumber", Info.car_number ?? string.Empty),
-                new SqlParameter("@registerType", (object)Info.CarType.code ?? string.Empty)
+                new SqlParameter("@registerType", Info.CarType.id)
             };
             result = MSSQL.ExecuteNonQueryText(sql, parameters) > 0;
             WriteException.PrintLog("update carNO:" + sql + ",ret:" + result.ToString());
@@ -523,6 +523,7 @@ namespace ElsaFen.MC.MSSQLDAL.DeviceRecord
                                             , info.id);
                 var result = MSSQL.ExecuteNonQueryText(sql, new SqlParameter[] { new SqlParameter("@carNO", info.car_number ?? string.Empty) });
                 WriteException.PrintLog("update carNO:" + info.car_number + ",deletecount:" + result.ToString() + sql);
+                return result;
             }
             catch (Exception ex)
             {
