@@ -75,10 +75,9 @@ namespace ElsaFen.MC.PostgresDAL.ChargingStandard
                 foreach (ElsaFen.Common.Entities.DiscountPolicy policy in park_shop.ListParkPolicy)
                 {
 
-                    // The shop is found again by name, so this relies on names being unique; a
-                    // duplicate name would give the subquery more than one row and fail.
-                    string policysql = string.Format("INSERT INTO park_shop_discount VALUES ({0}, (select id from park_shop where name ='{1}'))",
-                        policy.id, EscapeText(park_shop.name));
+                    // The link takes the id given to the shop above.
+                    string policysql = string.Format("INSERT INTO park_shop_discount VALUES ({0}, {1})",
+                        policy.id, id);
                     Postgres.ExecuteNonQueryText(policysql);
                 }
                 #endregion
