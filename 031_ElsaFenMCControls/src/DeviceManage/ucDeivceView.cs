@@ -206,7 +206,7 @@ namespace ElsaFen.MC.Controls.DeviceManage
                 currentListCarType = BLL.Get();
                 gridControl1.DataSource = currentListCarType;
                 XtraMessageBoxHelper.Information(crm.GetString("operationSucceed", ""));
-                EnviromentSetting.Set();
+                EnviromentSetting.Reset();
             }
             else
             {
@@ -242,7 +242,7 @@ namespace ElsaFen.MC.Controls.DeviceManage
                     // SelectionChanged.
                     gridView1.SelectRow(gridView1.RowCount-1);
                     XtraMessageBoxHelper.Information(crm.GetString("DeleteSuccess"));
-                    EnviromentSetting.Set();
+                    EnviromentSetting.Reset();
                 }
                 else
                 {
