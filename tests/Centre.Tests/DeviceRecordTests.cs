@@ -66,6 +66,17 @@ namespace Centre.Tests
         }
 
         [Fact]
+        public void AnEntryWithoutACarTypeStillShowsInTheMonitorReport()
+        {
+            ElsaFen.Common.SetEnvironment.Enviroment.Set();
+            RecordIn biz = new RecordIn();
+            park_recordin entry = In("N" + Park, T0);
+            entry.CarType = null;
+            Assert.True(biz.Update(entry));
+            Assert.Null(biz.GetReportDataMonitor(0, "N" + Park, T0.AddHours(-1), T0.AddHours(1)).Single().CarType);
+        }
+
+        [Fact]
         public void PaymentClosesTheWaitingEntryAndPendingOrdersAreReplaced()
         {
             string plate = "P" + Park;

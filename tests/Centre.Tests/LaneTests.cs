@@ -335,5 +335,14 @@ namespace Centre.Tests
             HalfHourly();
             Assert.Equal(7, Fee(D.AddHours(10), D.AddDays(1).AddHours(2), enumEventTypeTC.过期, D));
         }
+
+        [Fact]
+        public void AStayLongerThanAllSegmentsIsChargedTheSegmentsAndEnds()
+        {
+            LaneTests.Standard(p, 1, 0, 2, new ParkTempChargingStandardEx { PayPerOnce = 0, PeriodMoneySum = 5, UnitTimeAll = 60 });
+            System.Threading.Tasks.Task<double> fee = System.Threading.Tasks.Task.Run(() => Fee(D.AddHours(9), D.AddHours(12)));
+            Assert.True(fee.Wait(TimeSpan.FromSeconds(30)));
+            Assert.Equal(5, fee.Result);
+        }
     }
 }

@@ -236,6 +236,8 @@ namespace Client.Tests
             int mark = b.Mark(), tickets = TicketCount();
             b.Ui(() => b.Main.InChangeManager());
             b.WaitLog(mark, "-> GetChangeShift", "\"turnover\":2.0");
+            b.Ui(() => Field<TextBox>(shift, "txtAdvancePayment").Text = "10");
+            b.Ui(() => Assert.Equal(((double)Field<Label>(shift, "lblBusinessMoneyInfo").Tag + (double)Field<Label>(shift, "lblSaleMoneyInfo").Tag + 10).ToString("0.00"), Field<Label>(shift, "lblSumMoneyInfo").Text));
             Button sure = Field<Button>(shift, "btnChangeSure");
             b.Ui(() => { Field<ComboBox>(shift, "cmbLoginName").Text = "bob"; Field<TextBox>(shift, "txtLoginPassword").Text = "wrong"; sure.PerformClick(); });
             b.WaitLog(mark, "-> LoginVerification ret=2");
