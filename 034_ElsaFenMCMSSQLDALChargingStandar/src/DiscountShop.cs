@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using ElsaFen.Common.Entities;
 using ElsaFen.MC.IDAL;
 using Framework.DBAccess;
@@ -45,27 +44,25 @@ namespace ElsaFen.MC.MSSQLDAL.ChargingStandard
             try
             {
                 // The columns are positional: name, address, phone, contact in table order.
-                string strSql = "SET XACT_ABORT ON; BEGIN TRAN; "
-                    + "SELECT TOP 0 id INTO #new_shop FROM park_shop UNION ALL SELECT TOP 0 id FROM park_shop; "
-                    + "INSERT INTO park_shop OUTPUT inserted.id INTO #new_shop VALUES (@name, @address, @phone, @contact); ";
-                List<SqlParameter> parameters = new List<SqlParameter>
+                string strSql = "INSERT INTO park_shop VALUES (@name, @address, @phone, @contact); SELECT SCOPE_IDENTITY()";
+                object shopId = MSSQL.ExecuteScalarText(strSql, new SqlParameter[]
                 {
                     new SqlParameter("@name", (object)park_shop.name ?? DBNull.Value),
                     new SqlParameter("@address", (object)park_shop.address ?? DBNull.Value),
                     new SqlParameter("@phone", (object)park_shop.phone ?? DBNull.Value),
                     new SqlParameter("@contact", (object)park_shop.contact ?? DBNull.Value)
-                };
+                });
                 // An empty policy list stores only the shop. A null list throws and returns false.
-                int index = 0;
                 foreach (ElsaFen.Common.Entities.DiscountPolicy policy in park_shop.ListParkPolicy)
                 {
-                    // The shop id is taken from the row inserted in the same transaction.
-                    strSql += "INSERT INTO park_shop_discount SELECT @id" + index + ", id FROM #new_shop; ";
-                    parameters.Add(new SqlParameter("@id" + index, (object)policy.id ?? DBNull.Value));
-                    index++;
+                    // The shop id is the one the insert above gave, so a shop name may repeat.
+                    string strParkShopDiscountSql = "INSERT INTO park_shop_discount VALUES (@id, @shopId)";
+                    MSSQL.ExecuteNonQueryText(strParkShopDiscountSql, new SqlParameter[]
+                    {
+                        new SqlParameter("@id", (object)policy.id ?? DBNull.Value),
+                        new SqlParameter("@shopId", shopId)
+                    });
                 }
-                strSql += "COMMIT; DROP TABLE #new_shop;";
-                MSSQL.ExecuteNonQueryText(strSql, parameters.ToArray());
                 return true;
             }
             catch (Exception)
