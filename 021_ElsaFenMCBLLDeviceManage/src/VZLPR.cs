@@ -436,11 +436,6 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 string path = ImageProcessFun.GetTempPictureSavePath(this.m_MachineIP, 0, result.plate + "VZ");//随机生成缓存图片
                 var ret = VzClientSDK.VzLPRClient_ImageSaveToJpeg(pImgFull, path, 100);
                 result.img_path = path;
-                var length = Marshal.SizeOf(result);
-                IntPtr intPtr = Marshal.AllocHGlobal(length);
-                Marshal.StructureToPtr(result, intPtr, false);
-                Marshal.DestroyStructure(intPtr, typeof(VzClientSDK.VZ_LPR_MSG_PLATE_INFO));
-                Marshal.FreeHGlobal(intPtr);
 
                 Framework.Utility.WriteException.PrintLog("Received license plate information:" + result.plate + DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss fff"));
 
@@ -1351,11 +1346,12 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 m[i].struTMEnable.nHour = Convert.ToInt16(fixedcarlist[s].StartDate.Hour);
                 m[i].struTMEnable.nMin = Convert.ToInt16(fixedcarlist[s].StartDate.Minute);
                 m[i].struTMEnable.nSec = Convert.ToInt16(fixedcarlist[s].StartDate.Second);
-                m[i].struTMOverdule.nYear = Convert.ToInt16(fixedcarlist[s].EndDate.AddDays(1).Year);
-                m[i].struTMOverdule.nMonth = Convert.ToInt16(fixedcarlist[s].EndDate.AddDays(1).Month);
                 // The end date is moved on by one day, carrying into the next month or year
                 // where needed, so the stored date always exists.
-                m[i].struTMOverdule.nMDay = Convert.ToInt16(fixedcarlist[s].EndDate.AddDays(1).Day);
+                DateTime overdue = fixedcarlist[s].EndDate.AddDays(1);
+                m[i].struTMOverdule.nYear = Convert.ToInt16(overdue.Year);
+                m[i].struTMOverdule.nMonth = Convert.ToInt16(overdue.Month);
+                m[i].struTMOverdule.nMDay = Convert.ToInt16(overdue.Day);
                 m[i].struTMOverdule.nHour = Convert.ToInt16(fixedcarlist[s].EndDate.Hour);
                 m[i].struTMOverdule.nMin = Convert.ToInt16(fixedcarlist[s].EndDate.Minute);
                 m[i].struTMOverdule.nSec = Convert.ToInt16(fixedcarlist[s].EndDate.Second);
