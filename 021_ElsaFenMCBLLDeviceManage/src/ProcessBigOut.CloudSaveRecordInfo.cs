@@ -150,7 +150,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
                 SoundComfirm(recordCharge, cardInfo, deviceInfo);
             }
             //车牌识别无牌车则将显示信息改为 无牌车出场
-            recordCharge.Park_recordout.car_number = recordCharge.Park_recordin.car_number = "无牌车出场";
+            if (string.IsNullOrEmpty(recordCharge.Park_recordout.car_number) || recordCharge.Park_recordout.car_number.Contains("yun") || recordCharge.Park_recordout.car_number.Contains("无牌") || recordCharge.Park_recordout.car_number.Contains("无"))
+                recordCharge.Park_recordout.car_number = recordCharge.Park_recordin.car_number = "无牌车出场";
 
             // The amount is formatted to one decimal place and then shown with two. For example,
             // 12.345 becomes "12.3", which is shown as "12.30".
