@@ -166,7 +166,7 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
             {
                 bgw.ReportProgress(1, string.Format("{0}提取设备新记录开始", deviceinfo.ip_address));
                 //下载记录
-                SaveDeviceRecord(deviceinfo);
+                bool saved = SaveDeviceRecord(deviceinfo);
                 //获取带缴费记录标志
                 bool isIn = GerInOutDeviceInFlag(deviceinfo);
                 // The caches are reloaded after the in and out records are saved, so the charge
@@ -176,7 +176,8 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
                 bizRecord.reLoadData();
                 bizRecordOut.reLoadData();
                 //如果是出口设备还需要进行设备缴费记录保存
-                if (!isIn)
+                // Charges are matched to the raw exit records, so they wait until those are saved.
+                if (!isIn && saved)
                 {
                     //下载缴费记录
                     SaveDeviceRecordMeter(deviceinfo);
@@ -245,14 +246,16 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
             // InOutState 0 records become entry records and 1 records become exit records. Records
             // with any other value are only kept in the raw batch saved below.
             var resultInList = deviceRecordInOut.FindAll(lrp => lrp.InOutState.Equals(0));
-            SaveRecordInOffLine(resultInList, deviceinfo);
+            bool inDone = SaveRecordInOffLine(resultInList, deviceinfo);
             bgw.ReportProgress(1, string.Format("{0}开始处理出场记录", deviceinfo.ip_address));
             var resultOutlist = deviceRecordInOut.FindAll(lop => lop.InOutState.Equals(1));
-            SaveRecordOutOffLine(resultOutlist, deviceinfo);
+            bool outDone = SaveRecordOutOffLine(resultOutlist, deviceinfo);
             // The raw device records are stored only after the entry and exit handling. The next
-            // run's starting id depends on them. If this insert fails, the same records are
-            // fetched again next run, and the duplicate checks in UpdateIn and UpdateOut absorb
-            // the repeats.
+            // run's starting id depends on them. If that handling was stopped or failed, or this
+            // insert fails, the same records are fetched again next run, and the duplicate checks
+            // in UpdateIn and UpdateOut absorb the repeats.
+            if (!inDone || !outDone)
+                return false;
             var eventResult = bizRecordInOut.AddBatchDeviceInOut(listModel);
             if (eventResult)
             {
@@ -271,7 +274,7 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
         /// </summary>
         /// <param name="listRecordIn"></param>
         /// <param name="deviceinfo"></param>
-        private void SaveRecordInOffLine(List<DeviceRecordInOut> listRecordIn, park_device deviceinfo)
+        private bool SaveRecordInOffLine(List<DeviceRecordInOut> listRecordIn, park_device deviceinfo)
         {
             try
             {
@@ -284,7 +287,7 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
                     if (!m_running)
                     {
                         bgw.ReportProgress(1, string.Format("取消获取入场记录"));
-                        return;
+                        return false;
                     }
                     var recordIn = listrecordInOffline.ToList()[i];
                     var recordCar = new park_recordin();
@@ -361,10 +364,12 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
                 {
                     bgw.ReportProgress(1, string.Format("{0}处理入场记录进度{1}/{2}", deviceinfo.ip_address, 0, 0));
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 Framework.Utility.WriteException.Write(ex);
+                return false;
             }
         }
 
@@ -427,7 +432,7 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
         /// </summary>
         /// <param name="listRecordOut"></param>
         /// <param name="deviceinfo"></param>
-        private void SaveRecordOutOffLine(List<DeviceRecordInOut> listRecordOut, park_device deviceinfo)
+        private bool SaveRecordOutOffLine(List<DeviceRecordInOut> listRecordOut, park_device deviceinfo)
         {
             try
             {
@@ -438,7 +443,7 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
                     if (!m_running)
                     {
                         bgw.ReportProgress(1, string.Format("取消获取出场记录"));
-                        return;
+                        return false;
                     }
                     var recordOut = listrecordOutOffline.ToList()[i];
                     var recordOutInfo = new park_recordout();
@@ -545,10 +550,12 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
                 {
                     bgw.ReportProgress(1, string.Format("{0}处理出场记录进度{1}/{2}", deviceinfo.ip_address, 0, 0));
                 }
+                return true;
             }
             catch (Exception ex)
             {
                 Framework.Utility.WriteException.Write(ex);
+                return false;
             }
         }
 
