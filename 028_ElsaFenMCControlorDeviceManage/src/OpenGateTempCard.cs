@@ -364,7 +364,7 @@ namespace ElsaFen.MC.Controlor.DeviceManage
                 }
             }
 
-            realTimeWatchTC.processSetThread(channel.id,null, 1, cardInfo);
+            realTimeWatchTC.processSetThread(recordInfo.Park_recordout.channel_out_id,null, 1, cardInfo);
             // The customer display is reset to 0 once the exit is handled.
             setClientScreen(0);
 
