@@ -92,7 +92,10 @@ namespace ElsaFen.MC.MSSQLDAL.DeviceRecord
             var dt = MSSQL.GetDataTableText(sql, new SqlParameter[] { new SqlParameter("@ip", IP ?? string.Empty) });
             if (dt != null && dt.Rows.Count > 0)
             {
-                return dt.Rows[0]["qty"] == DBNull.Value ? 0 : int.Parse(dt.Rows[0]["qty"].ToString());
+                int ret = 0;
+                for (int i = 0; i < dt.Rows.Count; i++)
+                    ret += dt.Rows[i]["qty"] == DBNull.Value ? 0 : int.Parse(dt.Rows[i]["qty"].ToString());
+                return ret;
             }
             return 0;
         }
