@@ -529,8 +529,11 @@ namespace Framework.DBAccess
             //设置命令连接
             cmd.Connection = conn;
             //设置命令文本
-            cmd.CommandText = cmdText.Replace("@", ":").Replace("?", ":");
-            cmd.CommandText = cmd.CommandText.Replace("[", "\"").Replace("]", "\"");
+            //单引号内的字面值保持原样
+            string[] parts = cmdText.Split('\'');
+            for (int i = 0; i < parts.Length; i += 2)
+                parts[i] = parts[i].Replace("@", ":").Replace("?", ":").Replace("[", "\"").Replace("]", "\"");
+            cmd.CommandText = string.Join("'", parts);
             if (trans != null)
                 cmd.Transaction = trans;
             //设置命令类型
