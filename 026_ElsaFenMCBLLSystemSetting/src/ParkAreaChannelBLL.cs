@@ -3,6 +3,8 @@ using Framework.Global.Enviroment;
 using ElsaFen.MC.IDAL;
 using Framework.Utility;
 using ElsaFen.Common.Entities;
+using Framework.DBAccess;
+using NHibernate;
 
 namespace ElsaFen.MC.BLL.SystemSetting
 {
@@ -54,29 +56,20 @@ namespace ElsaFen.MC.BLL.SystemSetting
         {
             try
             {
-                ErrorCode result = Framework.Global.Enviroment.ErrorCode.UnKnow;
-                // Replaces the whole channel list of the area: first delete all its links, then
-                // insert the ones carried on info.
+                // Replaces the whole channel list of the area in one transaction: its links are
+                // deleted and the ones carried on info inserted; a failure rolls both back.
                 string sql = "delete from park_parking_area_channel where  parking_area_id=" + info.id;
-                int s = Dal.CreateResultSQLQuery(sql, null);
-
-                // A completed delete (any row count) sets Success here; the loop below overwrites it
-                // whenever the list is non-empty.
-                if (s >= 0)
-                    result = Framework.Global.Enviroment.ErrorCode.Success;
-                else
-                    result = Framework.Global.Enviroment.ErrorCode.UnKnow;
-                foreach (park_parking_area_channel p in info.ListParkAreaChannel)
+                using (ISession session = SessionManager.GetSession())
+                using (ITransaction tx = session.BeginTransaction())
                 {
-                    // Stops at the first failed insert; links already removed and those inserted
-                    // before it stay as they are.
-                    result = Add(p);
-                    if (result != Framework.Global.Enviroment.ErrorCode.Success)
-                        return result;
+                    session.CreateSQLQuery(sql).ExecuteUpdate();
+                    foreach (park_parking_area_channel p in info.ListParkAreaChannel)
+                    {
+                        session.Save(p);
+                    }
+                    tx.Commit();
                 }
-
-
-                return result;
+                return Framework.Global.Enviroment.ErrorCode.Success;
 
             }
             catch
