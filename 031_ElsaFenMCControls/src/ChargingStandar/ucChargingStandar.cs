@@ -204,6 +204,8 @@ namespace ElsaFen.MC.Controls.ChargingStandar
                     currenInfo.LstParkTempChargingStandardEx.Clear();
                 foreach (var ucCharging in this.ucControls)
                 {
+                    // A rule that fails to parse comes back null; the access below then throws, so
+                    // the list stops before that rule and the rule checks see it incomplete.
                     ParkTempChargingStandardEx standard = ucCharging.Value.GetStandardEx();
                     standard.ParkTempChargingStandard = currenInfo;
                     currenInfo.LstParkTempChargingStandardEx.Add(standard);

@@ -63,8 +63,8 @@ namespace ElsaFen.MC.Controls.ChargingStandar
 
         /// <summary>
         /// Fills and returns the same CurrentInfo instance on every call. If a field fails to
-        /// parse, the error is logged. Fields before it keep their new values and the rest keep
-        /// their previous ones.
+        /// parse, the error is logged and null is returned. Fields before it keep their new values
+        /// in CurrentInfo and the rest keep their previous ones.
         /// </summary>
         public ParkTempChargingStandardEx GetStandardEx()
         {
@@ -87,7 +87,7 @@ namespace ElsaFen.MC.Controls.ChargingStandar
             catch (Exception ex)
             {
                 Framework.Utility.WriteException.Write(ex);
-
+                return null;
             }
             return CurrentInfo;
         }
