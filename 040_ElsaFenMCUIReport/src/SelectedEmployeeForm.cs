@@ -48,10 +48,13 @@ namespace ElsaFen.MC.UI.Report
             if (_emps!=null)
             {
                 _emps.ForEach(a=>selectedEmpList.Add(new Employee(){id = a}));
+                treelistModel1.CheckedEmps = selectedEmpList;
             }
-
-            // After load, every employee in the tree is checked.
-            treelistModel1.CheckAll();
+            else
+            {
+                // Without a given selection, every employee in the tree is checked.
+                treelistModel1.CheckAll();
+            }
         }
 
         /// <summary>
