@@ -58,8 +58,8 @@ namespace CyriNex
                     byte[] changeItemBytes = new byte[byteLen];
                     Array.Copy(bs, i * byteLen, changeItemBytes, 0, byteLen);
                     // Bytes 16 and 17, then 20 and 21, are swapped in each item before it is
-                    // converted to a struct. The setter does not swap them back, so a set followed
-                    // by a get does not return the same bytes.
+                    // converted to a struct. The setter swaps them the same way, so a set followed
+                    // by a get returns the same plates.
                     byte temp = changeItemBytes[16];
                     changeItemBytes[16] = changeItemBytes[17];
                     changeItemBytes[17] = temp;
@@ -84,6 +84,12 @@ namespace CyriNex
                 for (int i = 0; i < infos.Length; i++)
                 {
                     byte[] tmp = ToolfunOperation.StructureToByteArray(infos[i], byteLen);
+                    byte temp = tmp[16];
+                    tmp[16] = tmp[17];
+                    tmp[17] = temp;
+                    temp = tmp[20];
+                    tmp[20] = tmp[21];
+                    tmp[21] = temp;
                     Array.Copy(tmp, 0, bs, i * byteLen, byteLen);
                 }
                 plateList = Convert.ToBase64String(bs);

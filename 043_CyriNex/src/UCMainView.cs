@@ -65,7 +65,7 @@ namespace CyriNex
                 BntSetting();
                 // The enlarged-image panel is added to pnlMainView only after LayoutInit has built
                 // the grid. Any later ConstantLayout call clears pnlMainView and removes this
-                // panel from it.
+                // panel from it; MaxInOutImage_View adds it back when an image is shown.
                 MaxInOutImage_Init();
                 ManualWorkThrough();
                 // Only the value 1 shows the WeChat pay image. Every other value hides it. The
@@ -112,8 +112,12 @@ namespace CyriNex
         /// <param name="bmp"></param>
         public void MaxInOutImage_View(Bitmap bmp)
         {
-            // The panel is brought to the front of pnlMainView so it covers the grid cells while
-            // shown.
+            // A layout change clears pnlMainView, so the panel is put back into it first. It is
+            // brought to the front of pnlMainView so it covers the grid cells while shown.
+            if (pnlInOutMax.Parent != pnlMainView)
+            {
+                pnlMainView.Controls.Add(pnlInOutMax);
+            }
             pnlInOutMax.BringToFront();
             // The previous image is disposed before the new one is assigned. The bitmap passed in
             // is disposed by the next call to this method or by MaxInOutImage_Hidden, so callers
