@@ -71,6 +71,8 @@ namespace Centre.Tests
             DataTable dt = Postgres.GetDataTableText("select @a::int + 1 as v, 'x' as [name]", new NpgsqlParameter("@a", 41));
             Assert.Equal(42, Convert.ToInt32(dt.Rows[0]["v"]));
             Assert.Equal("x", dt.Rows[0]["name"]);
+            // Text inside quotes reaches the server as written; [v] outside them is still an identifier.
+            Assert.Equal("it's a@b.example?[1]", Postgres.ExecuteScalarText("select 'it''s a@b.example?[1]' as [v]"));
             Assert.Equal(3L, Convert.ToInt64(Postgres.ExecuteScalarText("select count(*) from generate_series(1, 3)")));
         }
     }

@@ -187,6 +187,31 @@ namespace Centre.Tests
             Assert.Equal(9, charge.receive_amount);
             Assert.False(openedBeforePaying);
             Assert.NotNull(Wait(() => ActionsSince(mark, ipOut).FirstOrDefault(l => l.Contains(" OpenGate "))));
+            // The booth dialog also handles an exit on a lane that this workstation does not serve (id not in its list).
+            park_parking_meter elsewhere = new park_parking_meter { Park_recordin = new park_recordin { check_in_time = DateTime.Now.AddHours(-1) }, Park_recordout = new park_recordout { car_number = Plate("E"), channel_out_id = -1, check_out_time = DateTime.Now, CarType = Type("01") } };
+            new OpenGateTempCard(watch, elsewhere, Env.TempCardInfo).Cancel();
+        }
+
+        [Fact]
+        public void ACloudExitBillCarriesTheCarsPlate()
+        {
+            // The exit lane's own process, as RealTimeWatch.Start made and initialised it.
+            ProcessBigOut exit = (ProcessBigOut)((IDictionary)typeof(RealTimeWatch)
+                .GetField("processes", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .GetValue(watch))[chOut.id];
+            string plate = Plate("Y");
+            Feed(ipIn, plate);
+            park_recordin entry = In(plate);
+            park_parking_meter meter = new park_parking_meter
+            {
+                Park_recordin = entry,
+                Park_recordout = new park_recordout { car_number = plate, PICCarNO = plate, CarType = Type("01"), check_out_time = DateTime.Now, channel_out_id = chOut.id, ParkID = EnvironmentInfo.ParkID, Parkingserial = entry.Parkingserial }
+            };
+            PYun.API.APIReply<object> reply = exit.PyunSaveRecordInfo(meter, ToolCardInfo.getDefaultCardInfo(plate), chOut);
+            Assert.Equal("1001", reply.ResultCode);
+            Assert.Equal(plate, ((PYun.API.Reply.ParkingBilling)reply.Payload).Plate);
+            Assert.Equal(plate, meter.Park_recordout.car_number);
+            Assert.Equal(plate, entry.car_number);
         }
 
         [Fact]

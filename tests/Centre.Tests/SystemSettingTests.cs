@@ -119,6 +119,10 @@ namespace Centre.Tests
 
             north.ListParkAreaChannel = new List<park_parking_area_channel> { new park_parking_area_channel { park_parking_area = north, park_channel = lanes[0] } };
             Assert.Equal(ErrorCode.Success, new ParkAreaChannelBLL().Update(north));
+            // A failed replace keeps the area's links as they were.
+            north.ListParkAreaChannel = null;
+            Assert.Equal(ErrorCode.UnKnow, new ParkAreaChannelBLL().Update(north));
+            Assert.Contains(new ParkAreaChannelBLL().Get(), c => c.park_parking_area != null && c.park_parking_area.id == north.id);
             Assert.False(areas.Delete(north));
             Assert.True(areas.Delete(south));
 

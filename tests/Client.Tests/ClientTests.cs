@@ -99,6 +99,14 @@ namespace Client.Tests
             b.Ui(() => Field<RadioButton>(View, "rb1_1").Checked = true);
             Assert.Equal(1, On(b.Main, () => Field<Panel>(View, "pnlMinView").Controls.Count));
             b.Ui(() => Field<RadioButton>(View, "rb2_2").Checked = true);
+            // The enlarged in/out image is shown in the grid after the layout was switched.
+            Assert.True(On(b.Main, () =>
+            {
+                View.MaxInOutImage_View(new System.Drawing.Bitmap(8, 8));
+                bool inGrid = View.pnlInOutMax.Parent == grid;
+                View.MaxInOutImage_Hidden();
+                return inGrid;
+            }));
             LoginDeviceVO exit = StaticHelper.m_Devices[1];
             Assert.True(On(b.Main, () => b.Main.ForbiddenMainWinOpenOtherWin(E_WinType.Device, true, exit)));
             Assert.Equal(1000 + exit.m_ControlHandle, b.Main.ucMaxView.playHandel);
@@ -323,6 +331,22 @@ namespace Client.Tests
             b.Main.BeginInvoke(new Action(() => { password.Text = "bob2"; b.Main.ucClose.btnLogout_Click(null, null); }));
             b.WaitLog(mark, "<- csLogout", "bob");
             WaitFor(() => b.Main.IsDisposed);
+        }
+
+        [Fact]
+        public void PlateListReadsBackTheDatesThatWereSet()
+        {
+            DeviceSDK.PLATE_INFO plate = new DeviceSDK.PLATE_INFO
+            {
+                szPlate = new byte[16],
+                fromDate = new DeviceSDK.XDate { nYear = 2024, nMonth = 1, nDay = 2 },
+                toDate = new DeviceSDK.XDate { nYear = 2025, nMonth = 12, nDay = 31 }
+            };
+            BlackWhiltMonthPlateJSon json = new BlackWhiltMonthPlateJSon { plateLists = new[] { plate } };
+            DeviceSDK.PLATE_INFO back = json.plateLists[0];
+            Assert.Equal(2024, back.fromDate.nYear);
+            Assert.Equal(2025, back.toDate.nYear);
+            Assert.Equal(31, back.toDate.nDay);
         }
 
         [Fact]

@@ -328,11 +328,18 @@ namespace Screens.Tests
                 Click(screen, "btnSave_Click");
             }
             screen = new ucChargingStandar();
+            using (var modals = new ScreenModals())
             using (Show(screen))
             {
                 F<ComboBoxEdit>(screen, "cmbCarType").SelectedItem = carType.name;
                 Assert.Equal(2, F<DevExpress.XtraTab.XtraTabControl>(screen, "xtraTabControl1").TabPages.Count);
                 Assert.Equal(65, F<SpinEdit>(screen, "txtParkAllDay").Value);
+                // A period whose start time is cleared can't be read, so the standard is not saved
+                // with that period's old values.
+                F<TimeEdit>(F<Dictionary<int, ucChargingStandarEx>>(screen, "ucControls")[1], "txtBeginTime").EditValue = null;
+                F<SpinEdit>(screen, "txtParkAllDay").Value = 70;
+                Click(screen, "btnSave_Click");
+                Assert.Equal(65, new TempChargingStandard().GetAll().First(s => s.ParkCarType != null && s.ParkCarType.id == carType.id).MaxFeePerDay);
             }
         }
 

@@ -270,6 +270,24 @@ namespace Screens.Tests
         }
 
         /// <summary>
+        /// The employee dialog of the report cards: with no ids every employee is checked, with ids only those.
+        /// </summary>
+        [Fact]
+        public void EmployeeDialogChecksTheGivenEmployees()
+        {
+            Seed();
+            List<int> all = new EmployeeBLL().GetEmployeeForTree().Select(emp => emp.id).OrderBy(id => id).ToList();
+            foreach (List<int> given in new[] { null, all.Take(1).ToList() })
+            using (SelectedEmployeeForm form = new SelectedEmployeeForm(given))
+            {
+                form.Show();
+                Application.DoEvents();
+                Assert.Equal(given ?? all, form.GetSelectedEmployeeID().OrderBy(id => id));
+                form.Close();
+            }
+        }
+
+        /// <summary>
         /// Two cars of an owner get monthly cards as the Issue screen makes them (no registration time given) and
         /// saves them (Issue.Add), and the owner a gender in the database: the car issue report lists the cards for
         /// this week with owner, car type and dates and not for the week before, the Att report's car issue report
