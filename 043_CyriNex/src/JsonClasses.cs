@@ -60,12 +60,7 @@ namespace CyriNex
                     // Bytes 16 and 17, then 20 and 21, are swapped in each item before it is
                     // converted to a struct. The setter swaps them the same way, so a set followed
                     // by a get returns the same plates.
-                    byte temp = changeItemBytes[16];
-                    changeItemBytes[16] = changeItemBytes[17];
-                    changeItemBytes[17] = temp;
-                    temp = changeItemBytes[20];
-                    changeItemBytes[20] = changeItemBytes[21];
-                    changeItemBytes[21] = temp;
+                    SwapDateBytes(changeItemBytes);
                     PLATE_INFO platInfo = (PLATE_INFO)ToolfunOperation.BytesToStuct(changeItemBytes, plateType);
                     changeInfos[i] = platInfo;
                 }
@@ -84,17 +79,27 @@ namespace CyriNex
                 for (int i = 0; i < infos.Length; i++)
                 {
                     byte[] tmp = ToolfunOperation.StructureToByteArray(infos[i], byteLen);
-                    byte temp = tmp[16];
-                    tmp[16] = tmp[17];
-                    tmp[17] = temp;
-                    temp = tmp[20];
-                    tmp[20] = tmp[21];
-                    tmp[21] = temp;
+                    SwapDateBytes(tmp);
                     Array.Copy(tmp, 0, bs, i * byteLen, byteLen);
                 }
                 plateList = Convert.ToBase64String(bs);
             }
         }
+
+        /// <summary>
+        /// Swaps bytes 16 and 17, then 20 and 21, of one PLATE_INFO item: the message holds them
+        /// in the other order from the struct.
+        /// </summary>
+        static void SwapDateBytes(byte[] item)
+        {
+            byte temp = item[16];
+            item[16] = item[17];
+            item[17] = temp;
+            temp = item[20];
+            item[20] = item[21];
+            item[21] = temp;
+        }
+
         [XmlIgnore()]
         [System.ComponentModel.Browsable(false)]
         [System.Runtime.Serialization.DataMember(IsRequired = false)]

@@ -204,9 +204,11 @@ namespace ElsaFen.MC.Controls.ChargingStandar
                     currenInfo.LstParkTempChargingStandardEx.Clear();
                 foreach (var ucCharging in this.ucControls)
                 {
-                    // A rule that fails to parse comes back null; the access below then throws, so
-                    // the list stops before that rule and the rule checks see it incomplete.
+                    // A rule that fails to parse comes back null: the list stops before it, and the
+                    // rule checks see it incomplete.
                     ParkTempChargingStandardEx standard = ucCharging.Value.GetStandardEx();
+                    if (standard == null)
+                        break;
                     standard.ParkTempChargingStandard = currenInfo;
                     currenInfo.LstParkTempChargingStandardEx.Add(standard);
                 }
