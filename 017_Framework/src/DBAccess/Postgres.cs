@@ -179,23 +179,23 @@ namespace Framework.DBAccess
         {
             string SortType = isDesc ? " DESC" : " ASC";
             if (pageIndex == 1)
-                return "select top " + pageSize.ToString() + " " + fldName + " from " + tblName.ToString() + (string.IsNullOrEmpty(condition) ? string.Empty : (" where " + condition))
-                    + " order by " + fldSort.ToString() + SortType;
+                return "select " + fldName + " from " + tblName.ToString() + (string.IsNullOrEmpty(condition) ? string.Empty : (" where " + condition))
+                    + " order by " + fldSort.ToString() + SortType + " limit " + pageSize.ToString();
             else
             {
                 StringBuilder strSql = new StringBuilder();
-                strSql.AppendFormat("select top {0} {1} from {2} ", pageSize, fldName, tblName);
+                strSql.AppendFormat("select {1} from {2} ", pageSize, fldName, tblName);
                 //判断当前是第几页，如果是第一页，直接取前N行数据即可，否则按照主键索引取除去前几页多少行之后的数据
-                strSql.AppendFormat(" where {1} not in (select top {0} {1} from {2} ", pageSize * (pageIndex - 1), fldSort.Substring(fldSort.LastIndexOf(',') + 1, fldSort.Length - fldSort.LastIndexOf(',') - 1), tblName);
+                strSql.AppendFormat(" where {1} not in (select {1} from {2} ", pageSize * (pageIndex - 1), fldSort.Substring(fldSort.LastIndexOf(',') + 1, fldSort.Length - fldSort.LastIndexOf(',') - 1), tblName);
                 if (!string.IsNullOrEmpty(condition))
                 {
-                    strSql.AppendFormat(" where {0} order by {1}{2}) and {0}", condition, fldSort, SortType);
+                    strSql.AppendFormat(" where {0} order by {1}{2} limit {3}) and {0}", condition, fldSort, SortType, pageSize * (pageIndex - 1));
                 }
                 else
                 {
-                    strSql.AppendFormat(" order by {0}{1}) ", fldSort, SortType);
+                    strSql.AppendFormat(" order by {0}{1} limit {2}) ", fldSort, SortType, pageSize * (pageIndex - 1));
                 }
-                strSql.AppendFormat(" order by {0}{1}", fldSort, SortType);
+                strSql.AppendFormat(" order by {0}{1} limit {2}", fldSort, SortType, pageSize);
                 return strSql.ToString();
             }
         }
@@ -612,7 +612,7 @@ namespace Framework.DBAccess
 
                 string cmd = sb.ToString();
 
-                string workingDirectory = "E:\\Program Files\\PostgreSQL\\9.5\\bin";
+                string workingDirectory = "C:\\DataZKTC\\postgresql\\bin";
 
                 StartCmd(workingDirectory, cmd);
             }
