@@ -1210,10 +1210,8 @@ namespace ElsaFen.MC.BLL.DeviceManage
         {
             int ret = -1;
 
-            // Every call first deletes all vehicles stored under code "01", which is the code
-            // AddCard writes for all three list types. The per-plate deletions that follow then
-            // handle whatever the re-read still returns.
-            ret = VzClientSDK.VzLPRClient_WhiteListDeleteVehicleByCode(m_dwLoginID, "01");//清空所有预警车辆
+            // Only the requested list type is deleted, plate by plate. AddCard writes code "01"
+            // for all three types, so deleting by code would empty the other lists as well.
             if (type == 2)
             {
                 List<AddCardModel> fixedcarlist =new List<AddCardModel>();

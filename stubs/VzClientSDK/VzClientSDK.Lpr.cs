@@ -751,15 +751,6 @@ public partial class VzClientSDK
             return camera.Device.Vehicles.RemoveAll(v => v.strPlateID == strPlateID) > 0 ? 0 : -1;
     }
 
-    public static int VzLPRClient_WhiteListDeleteVehicleByCode(int handle, string strCode)
-    {
-        Camera camera = Get(handle);
-        if (camera == null) return -1;
-        lock (sync)
-            camera.Device.Vehicles.RemoveAll(v => v.strCode == strCode);
-        return 0;
-    }
-
     private static List<VZ_LPR_WLIST_VEHICLE> FindVehicles(Camera camera, IntPtr pSearchWhere)
     {
         List<VZ_LPR_WLIST_VEHICLE> found;
