@@ -515,6 +515,17 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
                         // and an open entry is closed so the car no longer counts as in the lot.
                         recordInInfo = bizRecord.GetRecordInModelByCarNo(recordOutInfo.car_number);
                         //如果根据车牌查询的记录未找到,则按照出场时间与车牌进行查;如果没有记录则默认为车辆不进入规则计算
+                        if (null == recordInInfo)
+                        {
+                            // Without a plate match, the device's own source id and IP are used to
+                            // find the raw entry record, and the entry found through it is linked
+                            // and closed in the same way.
+                            DeviceRecordInOut record = bizRecordInOut.GetDeviceInOrOut(recordOut.InSrcID, recordOut.InIP);
+                            if (null != record)
+                            {
+                                recordInInfo = bizRecord.GetRecordInModelByTimeAndCarNo(record.TimeSecond, record.CarNumber);
+                            }
+                        }
                         if (null != recordInInfo)
                         {
                             recordCharge.Park_recordin = recordInInfo;
@@ -525,16 +536,6 @@ namespace ElsaFen.MC.BLL.DeviceMonitor
                                 recordInInfo.HasMarch = true;
                                 recordInInfo.status = 0;
                                 bizRecord.Update(recordInInfo);
-                            }
-                        }
-                        else
-                        {
-                            // Without a plate match, the device's own source id and IP are used to
-                            // find the raw entry record.
-                            DeviceRecordInOut record = bizRecordInOut.GetDeviceInOrOut(recordOut.InSrcID, recordOut.InIP);
-                            if (null != record)
-                            {
-                                recordInInfo = bizRecord.GetRecordInModelByTimeAndCarNo(record.TimeSecond, record.CarNumber);
                             }
                         }
 
