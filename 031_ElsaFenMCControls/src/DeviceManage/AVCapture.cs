@@ -31,9 +31,8 @@ namespace ElsaFen.MC.Controls.DeviceManage
             label1.Top = this.Height - label1.Height;
             label1.Text = "";
             setCurrentStatus();
-            // Only this value applies until Dealy is set, so a snapshot shown first lasts 100 ms,
-            // not the 5000 ms the backing field suggests.
-            timer1.Interval = 100;
+            // A snapshot lasts Dealy, 5000 ms until it is set.
+            timer1.Interval = timeInterval;
             pic.MouseDoubleClick += new MouseEventHandler(pic_MouseDoubleClick);
         }
 
