@@ -78,13 +78,15 @@ namespace ElsaFen.UI.ControlsBase
         }
 
         /// <summary>
-        /// 勾选或取消 Tag 等于 tag 的节点。
+        /// 勾选或取消 Tag 等于 tag 的节点；另行读出的同一条记录按类型和 id 相等。
         /// </summary>
         public void SetNodesCheck(object tag, bool check)
         {
+            Framework.ModelBase.BasicInfo info = tag as Framework.ModelBase.BasicInfo;
             foreach (TreeNode node in GetSelectNodes())
             {
-                if (node.Tag != null && node.Tag.Equals(tag)) node.Checked = check;
+                Framework.ModelBase.BasicInfo nodeInfo = node.Tag as Framework.ModelBase.BasicInfo;
+                if (node.Tag != null && (node.Tag.Equals(tag) || (info != null && nodeInfo != null && nodeInfo.GetType() == info.GetType() && nodeInfo.id == info.id))) node.Checked = check;
             }
         }
 

@@ -405,7 +405,7 @@ namespace ElsaFen.MC.Controls.IssueManage
         /// <summary>
         /// Builds the records to save. With a loaded issue (id &gt; 0) it edits that one object in
         /// place and returns one item. Otherwise it makes one new issue for each car in the pending
-        /// grid. Each car's existing issue is deleted by plate while the list is built, before
+        /// grid, and each car's existing issue is deleted by plate while the list is built, before
         /// BatchAdd runs. decimal.Parse throws on a non-numeric deposit, and the update handler
         /// catches that.
         /// </summary>
@@ -440,10 +440,8 @@ namespace ElsaFen.MC.Controls.IssueManage
                     }
                 }
 
-                // The old issue for this plate is removed first, so the re-added record replaces
-                // it and does not sit beside it.
-                dalIssueManage.DeleteCarIssue(icm.ParkCarNO.car_number);
-
+                // The loaded issue is saved over itself (BatchAdd edits an id > 0), so it is not
+                // deleted by plate first; that would leave nothing to save over.
                 list.Add(icm);
             }
             else
