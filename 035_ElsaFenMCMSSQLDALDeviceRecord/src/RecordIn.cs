@@ -406,7 +406,7 @@ namespace ElsaFen.MC.MSSQLDAL.DeviceRecord
         public bool HasSameRecord(int parkID,string carNO,DateTime recordinTime)
         {
             var sql = string.Format(@"select id  from park_park_recordin where parkid={0} 
-                                            and car_number like @carNO and check_in_time='{1}' and status=0 ", parkID, recordinTime.ToString("yyyy-MM-dd HH:mm:ss"));
+                                            and car_number like @carNO and check_in_time='{1}' and status=1 ", parkID, recordinTime.ToString("yyyy-MM-dd HH:mm:ss"));
             var dt = MSSQL.GetDataTableText(sql, new SqlParameter[] { new SqlParameter("@carNO", carNO ?? string.Empty) });
             if (dt.Rows.Count > 0)
                 return true;

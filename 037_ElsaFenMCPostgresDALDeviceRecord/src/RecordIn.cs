@@ -371,7 +371,7 @@ namespace ElsaFen.MC.PostgresDAL.DeviceRecord
         public bool HasSameRecord(int parkID, string carNO, DateTime recordinTime)
         {
             string sql = string.Format(@"select id  from park_park_recordin where parkid={0} 
-                                            and car_number like '{1}' and check_in_time='{2}' and status=0 ",
+                                            and car_number like '{1}' and check_in_time='{2}' and status=1 ",
                                             parkID, EscapeSql(carNO), recordinTime.ToString("yyyy-MM-dd HH:mm:ss"));
 
             DataTable dt = Postgres.GetDataTableText(sql);
