@@ -39,9 +39,11 @@ namespace ElsaFen.MC.UI.DeviceManage
         {
             // Runs on every edit of the advance amount; total and received are both reset to
             // advance plus turnover, so any amount typed into the received box is overwritten.
-            // Example: advance 50 and turnover 120.5 give "170.50". A partial entry that
-            // Double.Parse rejects throws here.
-            txtSumCharge.Text=txtReceiveAmount.Text = (Double.Parse(this.txtAdvanceAmount.Text) + Double.Parse(this.txtCharge4.Text)).ToString("#0.00");
+            // Example: advance 50 and turnover 120.5 give "170.50". An entry that can't be read
+            // as a number, such as an emptied box, leaves both as they were.
+            double advance;
+            if (Double.TryParse(this.txtAdvanceAmount.Text, out advance))
+                txtSumCharge.Text=txtReceiveAmount.Text = (advance + Double.Parse(this.txtCharge4.Text)).ToString("#0.00");
         }
 
         private void frmOpenGateVisitTC_Load(object sender, EventArgs e)
@@ -145,14 +147,22 @@ namespace ElsaFen.MC.UI.DeviceManage
                 }
             }
 
-            // If ApplicationQuit is false, lastInfo is not checked for null before this line, so a
-            // station with no last operator fails here rather than showing the failure message.
+            // A station with no last operator shows the failure message here too when the dialog
+            // was not opened for quitting.
+            if (lastInfo == null)
+            {
+                XtraMessageBoxHelper.Error(crm.GetString("ShiftChangeFailure", ""));
+                return;
+            }
+
+            // The amounts are read before the shift is marked ended, so a box that can't be read
+            // stops the handover before anything is saved.
+            ParkUserWork entity=this.GetInfo();
             lastInfo.EndDate = DateTime.Now;
             lastInfo.Remark = "system auto";
             //更新底层最后一次工作人员的信息为已结束
             bizUserWorkRecord.Update(lastInfo);
 
-            ParkUserWork entity=this.GetInfo();
             entity.userWorkRecordID = lastInfo.id;
             this.bizUserWork.Update(entity);
             try
