@@ -437,21 +437,20 @@ namespace CyriNex
         {
             try
             {
-                // Only exact child counts of 1, 4 or 9 re-select a layout button. Any other count,
-                // for example after an extra panel has been added to pnlMainView, leaves the
-                // selection unchanged.
-                int view_count = pnlMainView.Controls.Count;
+                // The grid of 1, 4 or 9 cells is laid out again at the new size. The cells are
+                // counted in lstMainView, as pnlMainView may also hold the enlarged-image panel.
+                int view_count = lstMainView.Count;
                 if (view_count == 1)
                 {
-                    rb1_1.Checked = true;
+                    ConstantLayout(1, 1);
                 }
                 else if (view_count == 4)
                 {
-                    rb2_2.Checked = true;
+                    ConstantLayout(2, 2);
                 }
                 else if (view_count == 9)
                 {
-                    rb3_3.Checked = true;
+                    ConstantLayout(3, 3);
                 }
             }
             catch (Exception ex)

@@ -273,12 +273,16 @@ namespace CyriNex
                 // itself is cleared in VerifyMessage.
                 AfreshVerifyInit();
 
-                // Saving and the success timer happen only when the check passes. Otherwise the
+                // Saving and the success timer happen only when the check passes; a request that
+                // can't be built ends here, with no success timer or message. Otherwise the
                 // flicker timer runs and nothing is sent.
                 if (VerifyMessage())
                 {
                     //设置限行模式
-                    SetLimitInMode();
+                    if (!SetLimitInMode())
+                    {
+                        return;
+                    }
 
                     tmSucceed.Start();
 
@@ -303,7 +307,7 @@ namespace CyriNex
         /// <summary>
         /// 设置限行模式
         /// </summary>
-        private void SetLimitInMode()
+        private bool SetLimitInMode()
         {
             try
             {
@@ -370,11 +374,14 @@ namespace CyriNex
                 // Both ID lists go to the server in one call. Every channel in the checklist lands
                 // in exactly one of them.
                 AllWebSocketFunctions.LimitInMode_JSon(limitInModeJSon, MethodBase.GetCurrentMethod().DeclaringType.Name);
+                return true;
             }
             catch (Exception ex)
             {
                 NoteOperation.WriteNote("异常", "问题说明：" + ex.Message, MethodBase.GetCurrentMethod().DeclaringType.Name, MethodBase.GetCurrentMethod().Name, ex.StackTrace);
                 AllWebSocketFunctions.ExceNoteUpLoad_JSon(new ExceptionNoteVO("问题说明:" + MethodBase.GetCurrentMethod().DeclaringType.Name + ex.Message), MethodBase.GetCurrentMethod().DeclaringType.Name);
+                // Nothing was sent, so the caller shows no success.
+                return false;
             }
         }
 
