@@ -214,8 +214,10 @@ namespace Centre.Tests
             Assert.Equal(enumResultType.OK, device.AddCard(camera, cards).Result);
             Assert.Equal(new[] { "京A12345", "京B67890" }, Plates(device.GetCard(camera, 2)));
             Assert.Empty(Plates(device.GetCard(camera, 0)));
+            Assert.Equal(enumResultType.OK, device.AddCard(camera, new List<AddCardModel> { new AddCardModel { CardNumber = "京W13579", StartDate = DateTime.Today, EndDate = DateTime.Today.AddMonths(1), State = 0 } }).Result);
             Assert.Equal(enumResultType.OK, device.ClearCard(camera, 2).Result);
             Assert.Empty(Plates(device.GetCard(camera, 2)));
+            Assert.Equal(new[] { "京W13579" }, Plates(device.GetCard(camera, 0)));
         }
 
         [Fact]

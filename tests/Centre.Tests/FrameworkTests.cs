@@ -74,6 +74,17 @@ namespace Centre.Tests
             // Text inside quotes reaches the server as written; [v] outside them is still an identifier.
             Assert.Equal("it's a@b.example?[1]", Postgres.ExecuteScalarText("select 'it''s a@b.example?[1]' as [v]"));
             Assert.Equal(3L, Convert.ToInt64(Postgres.ExecuteScalarText("select count(*) from generate_series(1, 3)")));
+            // Pages of 3 in id order; a later page skips the rows of the pages before it.
+            Func<int, string, string> page = (index, condition) =>
+            {
+                string ids = "";
+                using (System.Data.Common.DbDataReader r = new Postgres().GetPageList(null, "(select generate_series(1, 7) as id) s", "id", 3, index, "id", false, condition))
+                    while (r.Read()) ids += r.GetInt32(0);
+                return ids;
+            };
+            Assert.Equal("123", page(1, null));
+            Assert.Equal("456", page(2, null));
+            Assert.Equal("567", page(2, "id > 1"));
         }
     }
 }

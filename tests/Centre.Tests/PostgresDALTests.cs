@@ -126,6 +126,9 @@ namespace Centre.Tests
             a.status = 0;
             a.CarType = new park_car_type { code = "0" };
             Assert.True(dal.Edit(a));
+            Assert.False(dal.HasSameRecord(park, "DAL1C", t0));
+            a.status = 1;
+            Assert.True(dal.Edit(a));
             Assert.True(dal.HasSameRecord(park, "DAL1C", t0));
 
             park_recordin c = NewIn(park, "DAL1B", t0.AddHours(2), enumDeviceEntryType.LongCardOut, user);

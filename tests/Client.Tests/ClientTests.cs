@@ -107,6 +107,10 @@ namespace Client.Tests
                 View.MaxInOutImage_Hidden();
                 return inGrid;
             }));
+            // A resized window lays the grid out again at its new size.
+            b.Ui(() => b.Main.Width -= 200);
+            Assert.Equal(On(b.Main, () => grid.Width / 2), On(b.Main, () => grid.Controls.Cast<Control>().First(c => c.Name.StartsWith("maxView_")).Width + 3 * Field<int>(View, "viewInterval")));
+            b.Ui(() => b.Main.Width += 200);
             LoginDeviceVO exit = StaticHelper.m_Devices[1];
             Assert.True(On(b.Main, () => b.Main.ForbiddenMainWinOpenOtherWin(E_WinType.Device, true, exit)));
             Assert.Equal(1000 + exit.m_ControlHandle, b.Main.ucMaxView.playHandel);

@@ -399,8 +399,17 @@ namespace Screens.Tests
                 Until(() => new ElsaFen.MC.BLL.IssueManage.Issue().GetByCarNO("P2" + tag) != null);
             }
             issue = new ucIssue();
+            using (var modals = new ScreenModals())
             using (Show(issue))
+            {
                 Until(() => (F<List<IssueManage>>(issue, "listIssueInfo") ?? new List<IssueManage>()).Count(i => i.ParkCarNO.car_number.EndsWith(tag) && i.park_device_areaList.Single().id == areas[0].id) == 2);
+                // Saving a shown issue with a later end keeps it, with the new end.
+                Do(issue, "CtrlMonthCarIssue_OnSetModel", F<List<IssueManage>>(issue, "listIssueInfo").First(i => i.ParkCarNO.car_number == "P2" + tag));
+                F<DateEdit>(issue, "dtEndDate").DateTime = DateTime.Today.AddMonths(2);
+                Click(issue, "ucButtonList1_OnClickBtnUpdate");
+                Until(() => new ElsaFen.MC.BLL.IssueManage.Issue().GetByCarNO("P2" + tag)?.end_time == DateTime.Today.AddMonths(2));
+                Assert.Equal(areas[0].id, new ElsaFen.MC.BLL.IssueManage.Issue().GetByCarNO("P2" + tag).park_device_areaList.Single().id);
+            }
 
             var defer = new ucMonthDefer();
             using (var modals = new ScreenModals())
@@ -542,13 +551,15 @@ namespace Screens.Tests
         {
             string file = Path.Combine(Path.GetTempPath(), "snap" + tag + ".bmp");
             new System.Drawing.Bitmap(8, 8).Save(file);
-            var box = new AVCapture { Dealy = 300 };
+            var box = new AVCapture();
             using (Show(box))
             {
                 box.AddAV(new Panel());
                 box.SetImage(file);
                 PictureBox picture = F<PictureBox>(box, "pic");
+                for (int i = 0; i < 25; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
                 Assert.True(picture.Visible && picture.Image != null);
+                box.Dealy = 300;
                 Until(() => !picture.Visible);
             }
         }

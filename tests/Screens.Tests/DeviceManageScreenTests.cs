@@ -251,6 +251,14 @@ namespace Screens.Tests
                 Click(empty, "btnOK");
                 Assert.Single(messages.Texts);
                 empty.Close();
+                // A station with no open shift: the handover fails with a message.
+                EnvironmentInfo.CurrentWorkStationName = "none" + Tag;
+                frmUserWork nobody = new frmUserWork(false);
+                nobody.Show();
+                Click(nobody, "btnOK");
+                Assert.Equal(2, messages.Texts.Count);
+                nobody.Close();
+                EnvironmentInfo.CurrentWorkStationName = booth.workStationIP;
             }
             Assert.Equal(new DateTime(1900, 1, 1), new BaseDAL<ParkUserWorkRecord>().GetEntity(shift.id).EndDate);
 
@@ -259,6 +267,12 @@ namespace Screens.Tests
             frmUserWork form = new frmUserWork(false);
             form.Show();
             Assert.Equal("30.50", F<Control>(form, "txtCharge4").Text);
+            // An emptied advance box waits to be filled in.
+            F<Control>(form, "txtAdvanceAmount").Text = "";
+            // An amount that can't be read stops the handover before the shift is ended.
+            F<Control>(form, "txtReceiveAmount").Text = "";
+            Assert.Throws<FormatException>(() => Click(form, "btnOK"));
+            Assert.Equal(new DateTime(1900, 1, 1), new BaseDAL<ParkUserWorkRecord>().GetEntity(shift.id).EndDate);
             F<Control>(form, "txtAdvanceAmount").Text = "20";
             Click(form, "btnOK");
             Assert.True(form.IsDisposed);
