@@ -131,28 +131,20 @@ namespace ElsaFen.MC.UI.DeviceManage
                 }
             }
 
-            if (ApplicationQuit)
-            {
-                if (lastInfo != null)
-                {
-                    if (XtraMessageBoxHelper.ConfirmYesNo(crm.GetString("OperationShiftChangeSure", "")) != System.Windows.Forms.DialogResult.Yes)
-                    {
-                        return;
-                    }
-                }
-                else
-                {
-                    XtraMessageBoxHelper.Error(crm.GetString("ShiftChangeFailure", ""));
-                    return;
-                }
-            }
-
-            // A station with no last operator shows the failure message here too when the dialog
-            // was not opened for quitting.
+            // A station with no last operator shows the failure message, whether or not the dialog
+            // was opened for quitting.
             if (lastInfo == null)
             {
                 XtraMessageBoxHelper.Error(crm.GetString("ShiftChangeFailure", ""));
                 return;
+            }
+
+            if (ApplicationQuit)
+            {
+                if (XtraMessageBoxHelper.ConfirmYesNo(crm.GetString("OperationShiftChangeSure", "")) != System.Windows.Forms.DialogResult.Yes)
+                {
+                    return;
+                }
             }
 
             // The amounts are read before the shift is marked ended, so a box that can't be read

@@ -184,9 +184,9 @@ namespace Framework.DBAccess
             else
             {
                 StringBuilder strSql = new StringBuilder();
-                strSql.AppendFormat("select {1} from {2} ", pageSize, fldName, tblName);
+                strSql.AppendFormat("select {0} from {1} ", fldName, tblName);
                 //判断当前是第几页，如果是第一页，直接取前N行数据即可，否则按照主键索引取除去前几页多少行之后的数据
-                strSql.AppendFormat(" where {1} not in (select {1} from {2} ", pageSize * (pageIndex - 1), fldSort.Substring(fldSort.LastIndexOf(',') + 1, fldSort.Length - fldSort.LastIndexOf(',') - 1), tblName);
+                strSql.AppendFormat(" where {0} not in (select {0} from {1} ", fldSort.Substring(fldSort.LastIndexOf(',') + 1, fldSort.Length - fldSort.LastIndexOf(',') - 1), tblName);
                 if (!string.IsNullOrEmpty(condition))
                 {
                     strSql.AppendFormat(" where {0} order by {1}{2} limit {3}) and {0}", condition, fldSort, SortType, pageSize * (pageIndex - 1));
